@@ -1,0 +1,8 @@
+/*
+ * Empty MonoBehaviour with no fields or callbacks, so attaching it adds no behavior.
+ */
+using UnityEngine;
+
+public class AdsTest : MonoBehaviour
+{
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class AmaterasuSkill : Skill1
+{
+    public GameObject amaterasuFire;
+    public Transform amaterasuPointLeft;
+    public Transform amaterasuPointRight;
+    protected string side;
+    public void InitAmaterasu()
+    {
+        SoundManager.Instance.MakeFireSound();
+        amaterasuFire.transform.position = amaterasuPointRight.position;
+        amaterasuFire.transform.rotation = amaterasuPointRight.rotation;
+
+        amaterasuFire.SetActive(true);
+    }
+
+    public override bool UseSkillRight()
+    {
+        if (base.UseSkillRight())
+        {
+            side = "right";
+            return true;
+        }
+
+        return false;
+    }
+
+    public override bool UseSkillLeft()
+    {
+        if (base.UseSkillLeft())
+        {
+            side = "left";          
+            return true;
+        }
+        return false;
+    }
+
+    public override void FinishSkillAttack1()
+    {
+        AttackScript.Instance.canAttack = true;
+        ThrowScript.Instance.canThrow = true;
+        AttackScript.Instance.AutoReturn(delayToReturnIdle);
+        GetComponent<Health>().isDie = false;
+
+    }
+
+    public void StarAmaterasuSkill()
+    {
+        SoundManager.Instance.MakeRockleeSkillSound();
+
+    }
+
+}

@@ -1,0 +1,10 @@
+/*
+ * Marker component holding the isBombBird flag, true by default.
+ */
+using UnityEngine;
+
+public class BombBirdChecker : MonoBehaviour {
+
+    public bool isBombBird = true;
+
+}

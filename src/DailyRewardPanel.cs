@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class DailyRewardPanel : MonoBehaviour
+{
+
+    public Text rewardValue;
+    private void OnEnable()
+    {
+    }
+}

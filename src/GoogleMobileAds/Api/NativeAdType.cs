@@ -1,0 +1,10 @@
+/*
+ * Enumerates native ad formats, and CustomTemplate is its only, default member.
+ */
+namespace GoogleMobileAds.Api
+{
+	public enum NativeAdType
+	{
+		CustomTemplate
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LeaderBoardButton : MonoBehaviour
+{
+
+    public void Click()
+    {
+        SoundManager.Instance.MakeClickSound();
+        PlayerPrefs.DeleteAll();
+    }
+}

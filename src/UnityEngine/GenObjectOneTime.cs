@@ -1,0 +1,13 @@
+namespace UnityEngine
+{
+	public class GenObjectOneTime : MonoBehaviour
+	{
+		public GameObject[] gameobjects;
+		public Transform[] gameobjectTransforms;
+
+		public void GenObject(int i)
+		{
+			GameObject abc = Instantiate(gameobjects[i], gameobjectTransforms[i].position, gameobjectTransforms[i].rotation) as GameObject;
+		}
+	}
+}

@@ -15,4 +15,3 @@ public enum GameState
 	Boss
 }
 
-public delegate void OnStateChangeHandler();

@@ -1,0 +1,20 @@
+// The start: does the engine's part for the game's scripts. It registers the scenes by build index,
+// loads the menu, then runs frames and reads one command a line from standard input (see Shell).
+using System;
+using UnityEngine;
+
+public static class Program
+{
+	public static int Main(string[] args)
+	{
+		Scenes.Register();
+		Engine.LoadScene(0);
+		Engine.Step();
+		var shell = new Shell();
+		string line;
+		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+			if (!shell.Execute(line)) break;
+		PlayerPrefs.Save();
+		return 0;
+	}
+}

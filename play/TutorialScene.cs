@@ -1,0 +1,2 @@
+// The tutorial level. (Being written.)
+public static class TutorialScene { public static void Build() { Kit.Clear(); } }

@@ -1,0 +1,51 @@
+// Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api): a full-screen ad. LoadAd loads a blank ad at
+// once; Show, when loaded, uses the ad up and raises OnAdClosed at once (the blank ad is closed as soon as it opens).
+// No network.
+using System;
+
+namespace GoogleMobileAds.Api
+{
+	public class InterstitialAd
+	{
+		private bool loaded;
+		private bool destroyed;
+
+		public InterstitialAd(string adUnitId)
+		{
+		}
+
+		public event EventHandler<EventArgs> OnAdClosed;
+
+		public void LoadAd(AdRequest request)
+		{
+			if (!destroyed)
+			{
+				loaded = true;
+			}
+		}
+
+		public bool IsLoaded()
+		{
+			return loaded;
+		}
+
+		public void Show()
+		{
+			if (!loaded || destroyed)
+			{
+				return;
+			}
+			loaded = false;
+			if (OnAdClosed != null)
+			{
+				OnAdClosed(this, EventArgs.Empty);
+			}
+		}
+
+		public void Destroy()
+		{
+			destroyed = true;
+			loaded = false;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in for Unity IAP (UnityEngine.Purchasing): the argument of IStoreListener.ProcessPurchase.
+// The stand-in store never builds one (it answers every purchase unpaid); the constructor is public only so that
+// a test can complete a purchase itself: new PurchaseEventArgs(controller.products.WithID(id)) handed to the
+// listener's ProcessPurchase.
+namespace UnityEngine.Purchasing
+{
+	public class PurchaseEventArgs
+	{
+		public PurchaseEventArgs(Product purchasedProduct)
+		{
+			this.purchasedProduct = purchasedProduct;
+		}
+
+		public Product purchasedProduct { get; private set; }
+	}
+}

@@ -1,0 +1,36 @@
+// Starts the program as the start does (scenes registered, a scene loaded, frames run) with a save
+// folder of the test's own, and reads what the screen shows.
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Harness
+{
+	static readonly Shell shell = new Shell();
+
+	public static void Start(int scene = 0)
+	{
+		Engine.Reset();
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		UnityEngine.Random.InitState(7);
+		Scenes.Register();
+		Engine.LoadScene(scene);
+		Engine.Step();
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	public static void Do(params string[] commands)
+	{
+		foreach (var c in commands) shell.Execute(c);
+	}
+
+	public static string Text(string name) => Engine.FindAll<Text>().First(t => t.name == name).text;
+	public static bool Shown(string name) => Kit.Panels.Any(p => p && p.name == name && p.activeInHierarchy);
+	public static T Find<T>() where T : Component => Engine.FindAll<T>().First();
+	public static int Pref(string key) => PlayerPrefs.GetInt(key);
+}

@@ -12,7 +12,7 @@ public static class MenuScene
 	public static void Build()
 	{
 		Kit.Clear();
-		Kit.Add<DataScript>("DataScript");
+		Kit.Add<DataScript>("DataScript").numChar = 35;
 		var sound = Kit.Obj("SoundManager");
 		sound.AddComponent<AudioSource>();
 		Kit.Placeholders(sound.AddComponent<SoundManager>());

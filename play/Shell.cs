@@ -49,8 +49,8 @@ public class Shell
 	{
 		var button = Engine.FindAll<Button>().FirstOrDefault(b => b.name == name && b.enabled && b.interactable);
 		var toggle = Engine.FindAll<Toggle>().FirstOrDefault(t => t.name == name && t.enabled && t.interactable);
-		if (button != null) button.onClick.Invoke();
-		else if (toggle != null) toggle.isOn = !toggle.isOn;
+		if (button != null) Engine.Post(button.onClick.Invoke);
+		else if (toggle != null) Engine.Post(() => toggle.isOn = !toggle.isOn);
 		else { Console.WriteLine("no active button: " + name); return false; }
 		Engine.Step();
 		return true;

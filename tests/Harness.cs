@@ -13,10 +13,11 @@ public static class Harness
 {
 	static readonly Shell shell = new Shell();
 
-	public static void Start(int scene = 0)
+	/// <summary>Starts the program anew; keepSave starts it again on the save of the run before.</summary>
+	public static void Start(int scene = 0, bool keepSave = false)
 	{
 		Engine.Reset();
-		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		if (!keepSave) Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		UnityEngine.Random.InitState(7);
 		Scenes.Register();
 		Engine.LoadScene(scene);
@@ -27,6 +28,17 @@ public static class Harness
 	public static void Do(params string[] commands)
 	{
 		foreach (var c in commands) shell.Execute(c);
+	}
+
+	/// <summary>Runs the commands and returns what the program printed meanwhile.</summary>
+	public static string Output(params string[] commands)
+	{
+		var old = Console.Out;
+		var writer = new StringWriter();
+		Console.SetOut(writer);
+		try { Do(commands); }
+		finally { Console.SetOut(old); }
+		return writer.ToString();
 	}
 
 	public static string Text(string name) => Engine.FindAll<Text>().First(t => t.name == name).text;

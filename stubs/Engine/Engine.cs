@@ -24,6 +24,7 @@ namespace UnityEngine
 		static int pendingScene = -1;
 		static AsyncOperation pendingAsync;
 		static float fixedAccumulator;
+		static readonly List<Action> posted = new List<Action>();
 
 		/// <summary>True once Application.Quit was called.</summary>
 		public static bool QuitRequested { get; internal set; }
@@ -40,7 +41,7 @@ namespace UnityEngine
 			foreach (var go in all.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
 			GoogleMobileAds.Api.RewardBasedVideoAd.Reset();
 			all.Clear(); scenes.Clear(); coroutines.Clear(); invokes.Clear(); delayed.Clear(); pendingDestroy.Clear();
-			touching.Clear(); Exceptions.Clear();
+			touching.Clear(); Exceptions.Clear(); posted.Clear();
 			pendingScene = -1; pendingAsync = null; fixedAccumulator = 0; QuitRequested = false; loading = false; inFrame = false;
 			Time.Reset(); Input.Reset();
 			Application.loadedLevel = 0;
@@ -382,10 +383,11 @@ namespace UnityEngine
 		}
 
 		// ---- scenes ----
-		internal static void RequestScene(int index)
-		{
-			if (inFrame) pendingScene = index; else LoadScene(index);
-		}
+		/// <summary>As Unity, a requested scene loads at the end of the frame.</summary>
+		internal static void RequestScene(int index) => pendingScene = index;
+
+		/// <summary>The start posts a UI event (a click); it runs during the next frame, after Update, as the UI's event system does.</summary>
+		public static void Post(Action uiEvent) => posted.Add(uiEvent);
 
 		internal static AsyncOperation RequestSceneAsync(int index)
 		{
@@ -435,6 +437,12 @@ namespace UnityEngine
 				Physics2D.Step(touching, MessageAll);
 			}
 			foreach (var mb in Behaviours()) if (Runs(mb) && mb.started) Message(mb, "Update");
+			foreach (var uiEvent in posted.ToList())
+			{
+				posted.Remove(uiEvent);
+				try { uiEvent(); }
+				catch (Exception e) { Report(e is TargetInvocationException t ? t.InnerException : e); }
+			}
 			RunInvokes();
 			RunCoroutines(false);
 			foreach (var anim in FindAll<Animator>().ToList()) anim.Tick();

@@ -64,6 +64,10 @@ public class Shell
 		foreach (var anim in Kit.Screens.Where(a => a)) Console.WriteLine($"{anim.name}: {anim.CurrentState}");
 		foreach (var text in Engine.FindAll<Text>().Where(t => t.enabled && t.text != ""))
 			Console.WriteLine($"  {text.name}: {text.text}");
+		var hero = GameObject.FindGameObjectWithTag("Player");
+		var enemies = Engine.FindAll<Transform>().Where(t => t.tag == "Enemy" && t.parent == null)
+			.Select(t => $"{t.name.Replace("(Clone)", "")} at {t.position.x - (hero ? hero.transform.position.x : 0):0.0}").ToList();
+		if (hero) Console.WriteLine($"hero at {hero.transform.position.x:0.0}, enemies: " + (enemies.Count > 0 ? string.Join(", ", enemies) : "-"));
 		Console.WriteLine($"save: coin {PlayerPrefs.GetInt("coin")}, kunai {PlayerPrefs.GetInt("kunai")}, " +
 			$"health items {PlayerPrefs.GetInt("itemHealth")}, mana items {PlayerPrefs.GetInt("itemMana")}, health level {PlayerPrefs.GetInt("health")}");
 	}

@@ -198,7 +198,7 @@ public class MenuTests
 		int offer = AdmobManager.Instance.rewardValue;
 		Assert.InRange(offer, 40, 99);
 		Assert.Equal($"Watch a short video to get {offer} coins?", Text("RewardText"));
-		Do("click Yes");
+		Do("click Yes", "wait 0.05");
 		Assert.Equal(5000 + offer, Pref("coin"));
 		Assert.False(Shown("WatchVideoPanel"));
 		Start();
@@ -324,6 +324,7 @@ public class MenuTests
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.Same(overlay, LoadingScreen.instance);
 		Engine.LoadScene(0);
+		Do("wait 0.02");
 		Assert.Single(Engine.FindAll<LoadingScreen>());
 	}
 

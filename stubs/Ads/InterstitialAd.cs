@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api): a full-screen ad. LoadAd loads a blank ad at
-// once; Show, when loaded, uses the ad up and raises OnAdClosed at once (the blank ad is closed as soon as it opens).
+// once; Show, when loaded, uses the ad up, and the blank ad is closed in the next frame (OnAdClosed), as a player
+// closes a real one after it was shown.
 // No network.
 using System;
 
@@ -36,10 +37,7 @@ namespace GoogleMobileAds.Api
 				return;
 			}
 			loaded = false;
-			if (OnAdClosed != null)
-			{
-				OnAdClosed(this, EventArgs.Empty);
-			}
+			UnityEngine.Engine.Post(() => OnAdClosed?.Invoke(this, EventArgs.Empty));
 		}
 
 		public void Destroy()

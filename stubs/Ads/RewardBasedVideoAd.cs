@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api): the rewarded video, one for the whole app
-// (Instance). LoadAd loads a blank video at once; Show, when loaded, uses it up and raises OnAdStarted, OnAdRewarded
-// (with a blank Reward) and OnAdClosed at once, so the watcher is always rewarded. No network.
+// (Instance). LoadAd loads a blank video at once; Show, when loaded, uses it up and in the next frame, as the blank
+// video has been watched, raises OnAdStarted, OnAdRewarded (with a blank Reward) and OnAdClosed. No network.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -49,18 +49,12 @@ namespace GoogleMobileAds.Api
 				return;
 			}
 			loaded = false;
-			if (OnAdStarted != null)
+			UnityEngine.Engine.Post(() =>
 			{
-				OnAdStarted(this, EventArgs.Empty);
-			}
-			if (OnAdRewarded != null)
-			{
-				OnAdRewarded(this, new Reward { Type = string.Empty, Amount = 0 });
-			}
-			if (OnAdClosed != null)
-			{
-				OnAdClosed(this, EventArgs.Empty);
-			}
+				OnAdStarted?.Invoke(this, EventArgs.Empty);
+				OnAdRewarded?.Invoke(this, new Reward { Type = string.Empty, Amount = 0 });
+				OnAdClosed?.Invoke(this, EventArgs.Empty);
+			});
 		}
 	}
 }

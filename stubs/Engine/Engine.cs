@@ -116,7 +116,14 @@ namespace UnityEngine
 		{
 			if (mb.destroyed || !mb.gameObject.activeInHierarchy) return;
 			if (!mb.awoken) { mb.awoken = true; Message(mb, "Awake"); }
-			if (mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy) Message(mb, "OnEnable");
+			if (mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy && !mb.onEnableCalled) { mb.onEnableCalled = true; Message(mb, "OnEnable"); }
+		}
+
+		static void Unwake(MonoBehaviour mb)
+		{
+			if (!mb.onEnableCalled) return;
+			mb.onEnableCalled = false;
+			Message(mb, "OnDisable");
 		}
 
 		static void WakeAll(IEnumerable<GameObject> gos)
@@ -141,12 +148,14 @@ namespace UnityEngine
 			foreach (var (go, was) in before)
 			{
 				if (!go.IsLive || was == go.activeInHierarchy) continue;
+				// As Unity: a deactivated animator starts again from its default state.
+				if (!go.activeInHierarchy) foreach (var anim in go.components.OfType<Animator>()) anim.Rewind();
 				foreach (var mb in go.components.OfType<MonoBehaviour>().ToList())
 				{
 					if (go.activeInHierarchy) Wake(mb);
 					else
 					{
-						if (mb.awoken && mb.enabled) Message(mb, "OnDisable");
+						Unwake(mb);
 						StopCoroutines(c => c.owner == mb);
 						CancelInvokes(mb, null);
 					}
@@ -162,7 +171,7 @@ namespace UnityEngine
 		internal static void EnabledChanged(Behaviour b)
 		{
 			if (loading || !(b is MonoBehaviour mb) || !mb.awoken || !b.gameObject.IsLive || !b.gameObject.activeInHierarchy) return;
-			Message(mb, b.enabled ? "OnEnable" : "OnDisable");
+			if (b.enabled) Wake(mb); else Unwake(mb);
 		}
 
 		// ---- coroutines and Invoke ----
@@ -333,7 +342,6 @@ namespace UnityEngine
 			if (obj is null || obj.destroyed) return;
 			if (t > 0f) delayed.Add((obj, Time.time + t));
 			else if (!pendingDestroy.Contains(obj)) pendingDestroy.Add(obj);
-			if (!inFrame && !loading && t <= 0f) FlushDestroys();
 		}
 
 		static void FlushDestroys()
@@ -374,7 +382,7 @@ namespace UnityEngine
 			if (c.destroyed) return;
 			if (c is MonoBehaviour mb)
 			{
-				if (active && mb.awoken && mb.enabled) Message(mb, "OnDisable");
+				if (active) Unwake(mb);
 				if (mb.awoken) Message(mb, "OnDestroy");
 				StopCoroutines(x => x.owner == mb);
 				CancelInvokes(mb, null);

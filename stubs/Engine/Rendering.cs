@@ -108,6 +108,8 @@ namespace UnityEngine
 			nextEvent = 0;
 		}
 
+		internal void Rewind() { state = null; stateTime = 0f; nextEvent = 0; }
+
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { state = CurrentState };
 
 		internal void Tick()

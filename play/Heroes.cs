@@ -1,0 +1,185 @@
+// The heroes of the levels and the tutorial: Heroes.Build makes the hero of a character (tagged
+// Player) with its attack, move, throw, health, items and skills, the objects they use, the
+// animator's event table, and the character's skill buttons on the controls panel it is given.
+// For now every character id builds character 1, Naruto; another character is added as one more
+// case in Build that reuses Body and SkillButton.
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>What Heroes.Build makes: the hero and the skill buttons (for Btn_ManaItem.buttons).</summary>
+public class Hero
+{
+	public GameObject gameObject;
+	public Animator animator;
+	public readonly List<GameObject> skillButtons = new List<GameObject>();
+}
+
+public static class Heroes
+{
+	/// <summary>The Move list's finishing skill state: MoveListController plays it on the hero.</summary>
+	public const string FinishingSkill = "Skill2";
+
+	/// <summary>Builds the hero of that character id (DataScript.GetCurrentId) at (x, y), its skill
+	/// buttons under controls.</summary>
+	public static Hero Build(int characterId, Transform controls, float x = 0, float y = 0)
+	{
+		switch (characterId)
+		{
+			// Every character is Naruto for now.
+			default: return Naruto(controls, x, y);
+		}
+	}
+
+	// ---- character 1: Naruto ----
+	static Hero Naruto(Transform controls, float x, float y)
+	{
+		var hero = Body("Naruto", x, y);
+		GameObject go = hero.gameObject;
+		Animator anim = hero.animator;
+
+		// Skill1 (both sides): the Kyubi's call strikes every enemy on the ray in front.
+		var kyubi = go.AddComponent<NarutoSkill>();
+		kyubi.nameState = "Skill1";
+		kyubi.skillLength = 6f;
+		kyubi.delayToReturnIdle = 0.2f;
+		anim.AddEvent("Skill1", 0f, "MakeSound");
+		anim.AddEvent("Skill1", 0.5f, "KyubiAttackEffect");
+		anim.AddEvent("Skill1", 1f, "FinishSkillAttack1");
+
+		// Skill2 (both sides, and the boss fight's finishing skill): the water dragon flies ahead.
+		var clone = go.AddComponent<NarutoClone>();
+		clone.nameState = FinishingSkill;
+		clone.delayToReturnIdle = 0.2f;
+		clone.waterDragon = WaterDragon();
+		clone.waterDragonPoint = Kit.Obj("WaterDragonPoint", go.transform, 1f, 0).transform;
+		anim.AddEvent(FinishingSkill, 0f, "StartWaterDragon");
+		anim.AddEvent(FinishingSkill, 0.3f, "GenDragon");
+		anim.AddEvent(FinishingSkill, 0.8f, "FinishSkillAttack2");
+
+		// SkillTwoSide: the Kyubi defence strikes both sides while it lasts and keeps hits off.
+		var defend = go.AddComponent<NarutoDefend>();
+		defend.nameState = "Skill2Side";
+		defend.skillLength = 5f;
+		defend.delayToReturnIdle = 0.2f;
+		anim.AddEvent("Skill2Side", 0f, "StartKyubyDefend");
+		anim.AddEvent("Skill2Side", 0.2f, "MakeSkillSound");
+		anim.AddEvent("Skill2Side", 1.2f, "FinishKyubyDefend");
+		anim.AddEvent("Skill2Side", 1.2f, "FinishSkillAttack2Side");
+
+		var health = go.AddComponent<NarutoHealth>();
+		health.nameState = "Die";
+		health.narutoDefend = defend;
+
+		var s1Left = SkillButton<ButtonSkill1Left>("Skill1Left", controls, 10f, hero);
+		s1Left.foreGround = Cooldown(s1Left);
+		s1Left.GetComponent<Button>().onClick.AddListener(s1Left.UseSkill);
+		var s1Right = SkillButton<ButtonSkill1Right>("Skill1Right", controls, 10f, hero);
+		s1Right.foreGround = Cooldown(s1Right);
+		s1Right.GetComponent<Button>().onClick.AddListener(s1Right.UseSkill);
+		var s2Left = SkillButton<ButtonSkill2Left>("Skill2Left", controls, 12f, hero);
+		s2Left.foreGround = Cooldown(s2Left);
+		s2Left.GetComponent<Button>().onClick.AddListener(s2Left.UseSkill);
+		var s2Right = SkillButton<ButtonSkill2Right>("Skill2Right", controls, 12f, hero);
+		s2Right.foreGround = Cooldown(s2Right);
+		s2Right.GetComponent<Button>().onClick.AddListener(s2Right.UseSkill);
+		var side = SkillButton<ButtonSkill2Side>("Skill2Side", controls, 20f, hero);
+		side.foreGround = Cooldown(side);
+		side.GetComponent<Button>().onClick.AddListener(side.UseSkill);
+		health.kyubiDefendButton = side;
+		return hero;
+	}
+
+	/// <summary>The water dragon NarutoClone.GenDragon throws: it strikes every enemy it passes.</summary>
+	static GameObject WaterDragon()
+	{
+		var p = Kit.Prefab("WaterDragon");
+		Kit.Renderer(p, 2f, 1.5f);
+		Kit.Box(p, 2f, 1.5f, true);
+		p.AddComponent<Rigidbody2D>().isKinematic = true;
+		var dragon = p.AddComponent<WaterDragon>();
+		dragon.moveSpeed = 8f;
+		Kit.Animator(p, "Fly").AddEvent("Fly", 2f, "Remove");
+		return p;
+	}
+
+	// ---- the parts every hero has ----
+	/// <summary>The hero's body and the scripts every character shares; the character adds its Health
+	/// subclass and skills. The hero faces right (rotation 0) at the start.</summary>
+	public static Hero Body(string name, float x, float y)
+	{
+		var go = Kit.Obj(name, null, x, y);
+		go.tag = "Player";
+		Kit.Renderer(go, 1f, 2f);
+		Kit.Box(go, 1f, 2f);
+		go.AddComponent<Rigidbody2D>();
+		var anim = Kit.Animator(go, "Idle");
+		var hero = new Hero { gameObject = go, animator = anim };
+
+		var direction = go.AddComponent<DirectionControl>();
+		direction.currentDirection = "right";
+		go.AddComponent<DetectorCollision>().startDirection = "right";
+
+		var attack = go.AddComponent<AttackScript>();
+		attack.minTypeAttack = 1;
+		attack.maxTypeAttack = 3;
+		attack.currentTypeAttack = 1;
+		attack.attackLength = 1.5f;
+		attack.hit_delayTime = 0.1f;
+		attack.miss_delayTime = 0.5f;
+		attack.missAnimation = Effect("MissEffect", go.transform, "Miss", 0.3f, "Disable");
+		attack.missAnimation.AddComponent<MissAnimationScript>();
+		for (int i = 1; i <= 3; i++) anim.AddEvent("Attack" + i, 0.1f, "Attack");
+
+		go.AddComponent<MoveScript>().distanceMove = 2f;
+
+		var thrower = go.AddComponent<ThrowScript>();
+		thrower.nameState = "Throw";
+		thrower.item = Kunai();
+		thrower.throwPoint = Kit.Obj("ThrowPoint", go.transform, 0.7f, 0).transform;
+		anim.AddEvent("Throw", 0.1f, "ThrowItem");
+
+		go.AddComponent<ControllerUseSkill>();
+		go.AddComponent<FlickerEffect>();
+		var healthItem = go.AddComponent<HealthItem>();
+		healthItem.effect = Effect("HealthEffect", go.transform, "Show", 0.5f, "Hide");
+		healthItem.effect.AddComponent<OneTimeEffect>();
+		var manaItem = go.AddComponent<ManaItem>();
+		manaItem.effect = Effect("ManaEffect", go.transform, "Show", 0.5f, "Hide");
+		manaItem.effect.AddComponent<OneTimeEffect>();
+		return hero;
+	}
+
+	/// <summary>The plain kunai ThrowScript throws along the throw point's right axis.</summary>
+	static GameObject Kunai()
+	{
+		var p = Kit.Prefab("Kunai");
+		p.tag = "Kunai";
+		Kit.Renderer(p, 0.5f, 0.2f);
+		Kit.Box(p, 0.5f, 0.2f, true);
+		p.AddComponent<Rigidbody2D>().isKinematic = true;
+		p.AddComponent<ItemScript>().moveSpeed = 12f;
+		return p;
+	}
+
+	/// <summary>A child effect that starts hidden and hides itself by an event at the end of its state.</summary>
+	static GameObject Effect(string name, Transform hero, string state, float length, string hide)
+	{
+		var fx = Kit.Obj(name, hero, 0, 0, false);
+		Kit.Renderer(fx);
+		Kit.Animator(fx, state).AddEvent(state, length, hide);
+		return fx;
+	}
+
+	/// <summary>A skill button on the controls panel, named for `click`, with its cooldown script.</summary>
+	public static T SkillButton<T>(string name, Transform controls, float coolTimeMax, Hero hero) where T : AbstractButtonSkill
+	{
+		var button = Kit.Button(name, controls, null);
+		var script = button.gameObject.AddComponent<T>();
+		script.coolTimeMax = coolTimeMax;
+		hero.skillButtons.Add(button.gameObject);
+		return script;
+	}
+
+	static Image Cooldown(Component button) => Kit.Image(button.name + "Cooldown", button.transform);
+}

@@ -1,8 +1,8 @@
 // The heroes of the levels and the tutorial: Heroes.Build makes the hero of a character (tagged
 // Player) with its attack, move, throw, health, items and skills, the objects they use, the
 // animator's event table, and the character's skill buttons on the controls panel it is given.
-// For now every character id builds character 1, Naruto; another character is added as one more
-// case in Build that reuses Body and SkillButton.
+// Level N is character N's (DataScript.getCharacterName); level 35 is character 23's Rinnegan set.
+// The characters are built in HeroesA/B/C.cs (partial class), each reusing Body and SkillButton.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -15,20 +15,16 @@ public class Hero
 	public readonly List<GameObject> skillButtons = new List<GameObject>();
 }
 
-public static class Heroes
+public static partial class Heroes
 {
 	/// <summary>The Move list's finishing skill state: MoveListController plays it on the hero.</summary>
 	public const string FinishingSkill = "Skill2";
 
-	/// <summary>Builds the hero of that character id (DataScript.GetCurrentId) at (x, y), its skill
-	/// buttons under controls.</summary>
-	public static Hero Build(int characterId, Transform controls, float x = 0, float y = 0)
+	/// <summary>Builds the hero of that level's character at (x, y), its skill buttons under controls.</summary>
+	public static Hero Build(int level, Transform controls, float x = 0, float y = 0)
 	{
-		switch (characterId)
-		{
-			// Every character is Naruto for now.
-			default: return Naruto(controls, x, y);
-		}
+		return BuildA(level, controls, x, y) ?? BuildB(level, controls, x, y) ?? BuildC(level, controls, x, y)
+			?? Naruto(controls, x, y);
 	}
 
 	// ---- character 1: Naruto ----

@@ -32,13 +32,13 @@ public static class LevelScene
 	public static void Build()
 	{
 		Kit.Clear();
-		var world = BuildWorld();
+		var world = BuildWorld(Application.loadedLevel);
 		world.spawner.enemies = EnemyPrefabs();
 	}
 
 	/// <summary>Everything of a level but the enemy prefabs. The spawner is built last so that all the
 	/// objects it reads exist; the tutorial disables it.</summary>
-	public static World BuildWorld()
+	public static World BuildWorld(int level)
 	{
 		Persistent();
 		var world = new World();
@@ -92,9 +92,9 @@ public static class LevelScene
 		Kit.Label("ManaItems", manaItemButton.transform).tag = "ManaButton";
 		Kit.Add<ControllerPanelHolder>("ControllerPanelHolder", c);
 
-		// The hero of the current character, his skill buttons on the controls.
-		int characterId = DataScript.Instance ? DataScript.Instance.GetCurrentId() : 1;
-		var hero = Heroes.Build(characterId, controls.transform);
+		// The hero of the level's character (level N is character N's; 35 is character 23's
+		// Rinnegan set), his skill buttons on the controls.
+		var hero = Heroes.Build(level, controls.transform);
 		world.hero = hero;
 		manaItemButton.buttons = hero.skillButtons.ToArray();
 		Kit.Screens.Add(hero.animator);

@@ -10,7 +10,7 @@ public static class TutorialScene
 	public static void Build()
 	{
 		Kit.Clear();
-		var world = LevelScene.BuildWorld();
+		var world = LevelScene.BuildWorld(1);
 		// The spawner stays for the enemies' kill reports (Spawner.instance) but sends no waves.
 		world.spawner.enabled = false;
 

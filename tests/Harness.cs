@@ -41,6 +41,23 @@ public static class Harness
 		return writer.ToString();
 	}
 
+	/// <summary>Starts a level with the waves stopped, so that a test places its own enemies.</summary>
+	public static GameObject Level(int level)
+	{
+		Start(level);
+		Spawner.instance.enabled = false;
+		return GameObject.FindGameObjectWithTag("Player");
+	}
+
+	/// <summary>Puts an enemy of that kind (the spawner's prefab kind - 1) dx from the hero, facing him.</summary>
+	public static AbstractEnemy EnemyAt(float dx, int kind = 1)
+	{
+		var hero = GameObject.FindGameObjectWithTag("Player").transform.position;
+		var rotation = dx < 0 ? Quaternion.Euler(0, 180, 0) : Quaternion.identity;
+		var enemy = (GameObject)UnityEngine.Object.Instantiate(Spawner.instance.enemies[kind - 1], new Vector3(hero.x + dx, Spawner.instance.transform.position.y, 0), rotation);
+		return enemy.GetComponent<AbstractEnemy>();
+	}
+
 	public static string Text(string name) => Engine.FindAll<Text>().First(t => t.name == name).text;
 	public static bool Shown(string name) => Kit.Panels.Any(p => p && p.name == name && p.activeInHierarchy);
 	public static T Find<T>() where T : Component => Engine.FindAll<T>().First();

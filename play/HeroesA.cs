@@ -2,6 +2,7 @@
 // the objects they drive, the animator's event tables and the skill buttons (Body gives the rest).
 // States: Skill1, Skill2 (also the boss fight's finishing skill), Skill2Side, plus the extra
 // states a script plays by name.
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -369,6 +370,9 @@ public static partial class Heroes
 		Animator anim = hero.animator;
 
 		// Skill1 and Skill2 (base): the SkillHelper sends a fire dragon ahead / raises an earth wall.
+		// HokageDeftSkill and HokageSkill3 both name their summon Sumon, so a Sumon event would run
+		// both (sticks and fire rain together): their states show their objects through the
+		// SkillHelper instead (objects 2, and 3..6).
 		var s1 = go.AddComponent<Skill1>();
 		s1.nameState = "Skill1";
 		s1.delayToReturnIdle = 0.2f;
@@ -378,14 +382,13 @@ public static partial class Heroes
 		var dragon = SkillObjA<SumonObject>("FireDragon", null, 0, 2f, 1.5f, "Fly", (1.5f, "Hide"));
 		dragon.moveSpeedX = 8f;
 		var wall = SkillObjA<SumonObject2>("EarthWall", null, 0, 1.5f, 2f, "Show", (1f, "Hide"));
-		HelperA(go, dragon.gameObject, Kit.Obj("DragonPoint", go.transform, 1f, 0).transform,
-			wall.gameObject, Kit.Obj("WallPoint", go.transform, 1.5f, 0).transform);
 		EventsA(anim, "Skill1", (0f, "MakeHandSealSound"), (0.6f, "FinishSkillAttack1"));
 		anim.AddEvent("Skill1", 0.3f, "SumonObject", 0);
 		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack2"));
 		anim.AddEvent(FinishingSkill, 0.3f, "SumonObject", 1);
 
-		// SkillTwoSide: sticks rise on both sides (HokageStick puts them back when hidden).
+		// SkillTwoSide: sticks rise on both sides; its finisher hides them, and HokageStick puts
+		// them back in place.
 		var deft = go.AddComponent<HokageDeftSkill>();
 		deft.nameState = "Skill2Side";
 		deft.delayToReturnIdle = 0.2f;
@@ -403,7 +406,8 @@ public static partial class Heroes
 			sticks.stickOrigionalTransforms[i] = Kit.Obj("StickPlace" + i, woods.transform, sx, 0).transform;
 		}
 		deft.woodJustsu = woods;
-		EventsA(anim, "Skill2Side", (0f, "MakeWindSound"), (0.3f, "Sumon"), (1f, "FinishSkillAttack2Side"));
+		EventsA(anim, "Skill2Side", (0f, "MakeWindSound"), (1f, "FinishSkillAttack2Side"));
+		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 2);
 
 		// The fourth skill (HokageSkill3, its own SkillButton "Skill3"): four fire balls drop.
 		var rain = go.AddComponent<HokageSkill3>();
@@ -411,14 +415,18 @@ public static partial class Heroes
 		rain.animator = anim;
 		rain.fires = new GameObject[4];
 		rain.firesPoint = new Transform[4];
+		var summons = new List<Object> { dragon.gameObject, Kit.Obj("DragonPoint", go.transform, 1f, 0).transform,
+			wall.gameObject, Kit.Obj("WallPoint", go.transform, 1.5f, 0).transform, woods, Kit.Obj("SticksPoint", go.transform).transform };
 		for (int i = 0; i < 4; i++)
 		{
 			var ball = SkillObjA<DropFireBal>("DropFire" + i, null, 0, 1f, 1f, "Fall", (0f, "MakeSnakeSound"), (2f, "Hide"));
 			ball.Vy = 6f;
-			rain.fires[i] = ball.gameObject;
-			rain.firesPoint[i] = Kit.Obj("FirePoint" + i, go.transform, 2f * i - 3f, 4f).transform;
+			summons.Add(rain.fires[i] = ball.gameObject);
+			summons.Add(rain.firesPoint[i] = Kit.Obj("FirePoint" + i, go.transform, 2f * i - 3f, 4f).transform);
+			anim.AddEvent("Skill3", 0.3f, "SumonObject", 3 + i);
 		}
-		EventsA(anim, "Skill3", (0f, "StartSumonSkill"), (0.3f, "Sumon"), (0.8f, "FinishSumonSkill"), (0.8f, "ActiveSumonSkillButton"));
+		HelperA(go, summons.ToArray());
+		EventsA(anim, "Skill3", (0f, "StartSumonSkill"), (0.8f, "FinishSumonSkill"), (0.8f, "ActiveSumonSkillButton"));
 		var button = Kit.Button("Skill3", controls, null);
 		var cooldown = button.gameObject.AddComponent<SkillButton>();
 		cooldown.coolTimeMax = 15f;

@@ -230,7 +230,9 @@ public class SkillTestsA
 
 		var left = EnemyAt(-2f);
 		var right = EnemyAt(2f);
-		Do("click Skill2Side", "wait 1.5");
+		Do("click Skill2Side", "wait 0.5");
+		Assert.Empty(Engine.FindAll<DropFireBal>());
+		Do("wait 1");
 		Assert.True(left.isDie && right.isDie);
 		ControlBack();
 

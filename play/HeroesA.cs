@@ -150,7 +150,7 @@ public static partial class Heroes
 		var gates = go.AddComponent<RockleeSkill>();
 		gates.nameState = "Skill2Side";
 		gates.delayToReturnIdle = 0.2f;
-		var counter = CounterA("GateCounter", controls, 6);
+		var counter = CounterA("GateCounter", controls.parent, 6);
 		counter.rockleeSkill = gates;
 		counter.effect = Kit.Obj("GateAura", go.transform, 0, 0, false);
 		counter.effect.AddComponent<RockleeOpenGateEffect>().startSprite = Kit.Renderer(counter.effect, 1.5f, 2.5f).sprite;
@@ -201,13 +201,14 @@ public static partial class Heroes
 		GameObject go = hero.gameObject;
 		Animator anim = hero.animator;
 
-		// Skill1: time stalls for the seal, then every enemy on his ray dies until skillTime ends.
+		// Skill1: time stalls for the seal (briefly: a boss arriving meanwhile cancels the skill
+		// without ResumeTime), then every enemy on his ray dies until skillTime ends.
 		var toadFire = go.AddComponent<JiraiyaSkill>();
 		toadFire.nameState = "Skill1";
 		toadFire.delayToReturnIdle = 0.2f;
 		toadFire.skillLength = 5f;
 		toadFire.skillTime = 1.5f;
-		EventsA(anim, "Skill1", (0f, "MakeSkill1HandSeal"), (0.1f, "MakeSealSound"), (0.2f, "PauseTime"), (0.25f, "ResumeTime"),
+		EventsA(anim, "Skill1", (0f, "MakeSkill1HandSeal"), (0.1f, "MakeSealSound"), (0.2f, "PauseTime"), (0.22f, "ResumeTime"),
 			(0.3f, "SetRayLength"), (0.3f, "FinishSkill"));
 		EventsA(anim, "Skill1End", (0f, "MakeFireSound"), (0.1f, "SetNormal"), (0.3f, "FinishSumonCoc"), (0.3f, "ActiveSkillButton1"));
 
@@ -381,7 +382,7 @@ public static partial class Heroes
 		s2.delayToReturnIdle = 0.2f;
 		var dragon = SkillObjA<SumonObject>("FireDragon", null, 0, 2f, 1.5f, "Fly", (1.5f, "Hide"));
 		dragon.moveSpeedX = 8f;
-		var wall = SkillObjA<SumonObject2>("EarthWall", null, 0, 1.5f, 2f, "Show", (1f, "Hide"));
+		var wall = SkillObjA<SumonObject2>("EarthWall", null, 0, 2f, 2f, "Show", (1f, "Hide"));
 		EventsA(anim, "Skill1", (0f, "MakeHandSealSound"), (0.6f, "FinishSkillAttack1"));
 		anim.AddEvent("Skill1", 0.3f, "SumonObject", 0);
 		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack2"));
@@ -416,7 +417,7 @@ public static partial class Heroes
 		rain.fires = new GameObject[4];
 		rain.firesPoint = new Transform[4];
 		var summons = new List<Object> { dragon.gameObject, Kit.Obj("DragonPoint", go.transform, 1f, 0).transform,
-			wall.gameObject, Kit.Obj("WallPoint", go.transform, 1.5f, 0).transform, woods, Kit.Obj("SticksPoint", go.transform).transform };
+			wall.gameObject, Kit.Obj("WallPoint", go.transform, 2.5f, 0).transform, woods, Kit.Obj("SticksPoint", go.transform).transform };
 		for (int i = 0; i < 4; i++)
 		{
 			var ball = SkillObjA<DropFireBal>("DropFire" + i, null, 0, 1f, 1f, "Fall", (0f, "MakeSnakeSound"), (2f, "Hide"));
@@ -624,8 +625,8 @@ public static partial class Heroes
 		return chidori;
 	}
 
-	/// <summary>The SharinganSkill of Sasuke / Itachi, its eye effect, red screen and counter (a UI
-	/// object under the controls; the mediator the caller adds makes the slow-down).</summary>
+	/// <summary>The SharinganSkill of Sasuke / Itachi, its eye effect, red screen and counter (on the
+	/// screen that holds the controls; the mediator the caller adds makes the slow-down).</summary>
 	static SharinganSkill SharinganA(GameObject hero, Animator anim, Transform controls, out GameObject counterObject)
 	{
 		var sharingan = hero.AddComponent<SharinganSkill>();
@@ -633,8 +634,8 @@ public static partial class Heroes
 		sharingan.delayToReturnIdle = 0.2f;
 		sharingan.sharinganEffect = Kit.Obj("SharinganEye", hero.transform, 0, 0.8f, false);
 		Kit.Renderer(sharingan.sharinganEffect, 0.5f, 0.3f);
-		sharingan.redBackground = Kit.Obj("RedBackground", controls, 0, 0, false);
-		var counter = CounterA("SharinganCounter", controls, 6);
+		sharingan.redBackground = Kit.Obj("RedBackground", controls.parent, 0, 0, false);
+		var counter = CounterA("SharinganCounter", controls.parent, 6);
 		counter.sharinganSkill = sharingan;
 		counter.redBackground = sharingan.redBackground;
 		counterObject = counter.gameObject;
@@ -642,10 +643,11 @@ public static partial class Heroes
 		return sharingan;
 	}
 
-	/// <summary>A countdown (CounterScript) on the controls, hidden until a skill shows it.</summary>
-	static CounterScript CounterA(string name, Transform controls, int duration)
+	/// <summary>A countdown (CounterScript) on the screen, hidden until a skill shows it. Not on the
+	/// controls: a boss hides them, and hiding the counter would end it without its clean-up.</summary>
+	static CounterScript CounterA(string name, Transform screen, int duration)
 	{
-		var obj = Kit.Obj(name, controls, 0, 0, false);
+		var obj = Kit.Obj(name, screen, 0, 0, false);
 		var counter = obj.AddComponent<CounterScript>();
 		counter.time = Kit.Label(name + "Time", obj.transform);
 		counter.duration = duration;

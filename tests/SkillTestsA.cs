@@ -119,7 +119,7 @@ public class SkillTestsA
 	{
 		Ready(6);
 		var ahead = EnemyAt(3);
-		Do("click Skill1Right", "wait 0.22");
+		Do("click Skill1Right", "wait 0.25");
 		Assert.Equal(0.1f, Time.timeScale, 3);
 		Do("wait 1");
 		Assert.Equal(1f, Time.timeScale);
@@ -288,6 +288,21 @@ public class SkillTestsA
 		Assert.True(left.isDie && right.isDie);
 		Assert.True(Health.Instance.canGetHit);
 		ControlBack();
+	}
+
+	[Fact]
+	public void EveryFinishingSkillKillsTheBoss()
+	{
+		for (int level = 2; level <= 12; level++)
+		{
+			Level(level);
+			var boss = EnemyAt(3.3f, 10);
+			Do("wait 1.5");
+			foreach (var arrow in MoveListController.instance.arrows) Do("tap " + arrow.currentDirection);
+			Do("wait 3");
+			Assert.True(boss.isDie, "level " + level);
+			ControlBack();
+		}
 	}
 
 	[Fact]

@@ -206,6 +206,7 @@ public class SkillTestsA
 		EnemyAt(1.2f);
 		Do("wait 2");
 		Assert.Equal("Defend", State());
+		Assert.True(Find<ItachiCloneScript>().birdEffect.activeSelf);
 		Do("wait 1.5");
 		Assert.Equal(3, HealthBarScript.instance.current_Health);
 		ControlBack();

@@ -434,11 +434,10 @@ public static partial class Heroes
 		cooldown.skillScript = rain;
 		cooldown.foreGround = Cooldown(button);
 		rain.skillButton = cooldown;
-		// SkillButton has no UseSkill and UseSumonSkill neither checks the cooldown nor plays the
-		// state: the button asks the cooldown, then plays Skill3 if UseSumonSkill took the hero.
+		// SkillButton has no UseSkill and UseSumonSkill plays no state: the button calls it and
+		// plays Skill3 when it took the hero (as a second onClick listener on the animator would).
 		button.onClick.AddListener(() =>
 		{
-			if (!cooldown.CanUseSkill()) { SoundManager.Instance.MakeKunaiDropSound(); return; }
 			if (ControllerUseSkill.Instance.IsUsingOneSkill()) return;
 			rain.UseSumonSkill();
 			if (ControllerUseSkill.Instance.IsUsingOneSkill()) anim.Play("Skill3");

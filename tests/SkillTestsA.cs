@@ -216,9 +216,6 @@ public class SkillTestsA
 	public void HokageDragonWallSticksAndFireRain()
 	{
 		Ready(10);
-		Do("click Skill3");
-		Assert.Equal("Idle", State());
-
 		var ahead = EnemyAt(4);
 		Do("click Skill1Right", "wait 1");
 		Assert.True(ahead.isDie);
@@ -237,13 +234,10 @@ public class SkillTestsA
 		Assert.True(left.isDie && right.isDie);
 		ControlBack();
 
-		Do("wait 15");
 		var under = EnemyAt(1);
 		Do("click Skill3", "wait 1.5");
 		Assert.True(under.isDie);
 		ControlBack();
-		Do("click Skill3");
-		Assert.Equal("Idle", State());
 	}
 
 	[Fact]

@@ -217,13 +217,11 @@ public static partial class Heroes
 		var katsuyu = Kit.Obj("Katsuyu", null, 0, 0, false);
 		Kit.Renderer(katsuyu, 3f, 2f);
 		var acid = PartC<SumonObjectScript>("Acid", katsuyu.transform, 0, 8f, 2f, 0.6f, "Hide");
-		acid.GetComponent<Animator>().AddEvent("Show", 0f, "MakeWaterSound");
-		acid.GetComponent<Animator>().AddEvent("Show", 0.5f, "FinishSkill");
+		EventsC(acid.GetComponent<Animator>(), "Show", 0, "MakeWaterSound", 0.5, "FinishSkill");
 		var ocSen = smoke.AddComponent<OcSenScript>();
 		ocSen.skillEffect = acid.gameObject;
 		ocSen.ocSen = katsuyu;
-		Kit.Animator(smoke, "Show");
-		EventsC(smoke.GetComponent<Animator>(), "Show", 0.4, "ShowSkillEffect", 1.2, "HideOcSen");
+		EventsC(Kit.Animator(smoke, "Show"), "Show", 0.4, "ShowSkillEffect", 1.2, "HideOcSen");
 		HelperC(go, (drop.gameObject, PointC(go, 1.5f)), (smoke, PointC(go, 0)), (katsuyu, PointC(go, 0)));
 		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 1", 0.3, "SumonObject 2");
 

@@ -43,11 +43,12 @@ public static partial class Heroes
 		anim.AddEvent("Skill1", 0.5f, "KyubiAttackEffect");
 		anim.AddEvent("Skill1", 1f, "FinishSkillAttack1");
 
-		// Skill2 (both sides, and the boss fight's finishing skill): the water dragon flies ahead.
+		// Skill2 (both sides, and the boss fight's finishing skill): the smoke of the shadow clone
+		// flies ahead and leaves the clone, who takes the enemies' blows and explodes at the third.
 		var clone = go.AddComponent<NarutoClone>();
 		clone.nameState = FinishingSkill;
 		clone.delayToReturnIdle = 0.2f;
-		clone.waterDragon = WaterDragon();
+		clone.waterDragon = ShadowClone();
 		clone.waterDragonPoint = Kit.Obj("WaterDragonPoint", go.transform, 1f, 0).transform;
 		anim.AddEvent(FinishingSkill, 0f, "StartWaterDragon");
 		anim.AddEvent(FinishingSkill, 0.3f, "GenDragon");
@@ -84,6 +85,34 @@ public static partial class Heroes
 		side.GetComponent<Button>().onClick.AddListener(side.UseSkill);
 		health.kyubiDefendButton = side;
 		return hero;
+	}
+
+	/// <summary>The smoke NarutoClone.GenDragon throws: it strikes the enemies it passes and shows
+	/// the clone (tagged Player, so enemies strike it), whose explosion strikes along its ray.</summary>
+	static GameObject ShadowClone()
+	{
+		var p = Kit.Prefab("Smoke");
+		Kit.Renderer(p, 1.5f, 1.5f);
+		Kit.Box(p, 1.5f, 1.5f, true);
+		p.AddComponent<Rigidbody2D>().isKinematic = true;
+		var smoke = p.AddComponent<Smoke>();
+		smoke.moveSpeed = 3f;
+		var anim = Kit.Animator(p, "Smoke");
+		anim.AddEvent("Smoke", 0.3f, "InitClone");
+		anim.AddEvent("Smoke", 8f, "Destroy");
+		var c = Kit.Obj("Clone", p.transform, 0, 0, false);
+		c.tag = "Player";
+		Kit.Renderer(c, 1f, 2f);
+		Kit.Box(c, 1f, 2f);
+		var cloneObject = c.AddComponent<CloneObject>();
+		cloneObject.skillLength = 6f;
+		cloneObject.rayOrigionPoint = c.transform;
+		c.AddComponent<CloneObjectHealth>();
+		var cloneAnim = Kit.Animator(c, "Stand");
+		cloneAnim.AddEvent("Explosion", 0f, "MakeWaterExplosionSound");
+		cloneAnim.AddEvent("Explosion", 0.5f, "DeActive");
+		smoke.clone = c;
+		return p;
 	}
 
 	/// <summary>The water dragon NarutoClone.GenDragon throws: it strikes every enemy it passes.</summary>

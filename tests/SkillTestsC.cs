@@ -30,6 +30,7 @@ public class SkillTestsC
 		Assert.Equal(HealthBarScript.instance.max_Health, Health);
 		Kills(4, "click Skill1Right", "wait 1.2");
 		Kills(-5, "click Skill2Left", "wait 1.2");
+		Assert.Single(Engine.FindAll<CloneObjectHealth>());
 		var left = EnemyAt(-2);
 		Kills(2, "click Skill2Side", "wait 1.5");
 		Assert.True(left.isDie);

@@ -342,6 +342,9 @@ public static partial class Heroes
 		Kit.Box(kunai, 0.5f, 0.5f);
 		kunai.AddComponent<Rigidbody2D>();
 		var ka = Kit.Animator(kunai, "Fly");
+		ka.AddKey("OnGround", 0f, "isExplosing", false);
+		ka.AddKey("Explosion", 0f, "isExplosing", true);
+		ka.AddKey("Explosion", 0f, "length", 3f);
 		ka.AddEvent("Explosion", 0.5f, "Hide");
 		var shadowKunai = kunai.AddComponent<ShadowKunai>();
 		shadowKunai.moveSpeedX = 6f;
@@ -349,7 +352,7 @@ public static partial class Heroes
 		shadowKunai.flyOrigion = shadowKunai.currentOrigion = kunai.transform;
 		shadowKunai.onGroundOrigion = Kit.Obj("GroundOrigin", kunai.transform, -1f, 0).transform;
 		shadowKunai.length = shadowKunai.origionLength = 1f;
-		shadowKunai.explosionLength = 3f;
+		shadowKunai.explosionLength = 3f; // the Explosion clip's length key
 		shadowKunai.delayTime = 1.5f;
 		EventsC(anim, FinishingSkill, 0, "Jump", 0.2, "StandInAir", 0.3, "SumonShadowKunai 1", 0.6, "FallDown", 0.8, "FinishFlySkill");
 		HelperC(go, (shadow, shadowPoint), (kunai, PointC(go, 0.8f, 0.5f)));

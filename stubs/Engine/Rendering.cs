@@ -99,6 +99,19 @@ namespace UnityEngine
 			list.Sort((a, b) => a.time.CompareTo(b.time));
 		}
 
+		/// <summary>The start adds a key of a clip's curve: at that time the state sets a public field of
+		/// the object's scripts to the value, as a clip animates a script's property.</summary>
+		public void AddKey(string stateName, float time, string field, object value) => AddEvent(stateName, time, "=" + field, value);
+
+		void SetKey(string field, object value)
+		{
+			foreach (var c in gameObject.GetComponents<Component>())
+			{
+				var f = c.GetType().GetField(field);
+				if (f != null) f.SetValue(c, System.Convert.ChangeType(value, f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+			}
+		}
+
 		/// <summary>As Unity: playing the state that already plays does not restart it.</summary>
 		public void Play(string stateName)
 		{
@@ -122,7 +135,8 @@ namespace UnityEngine
 			while (nextEvent < list.Count && list[nextEvent].time <= stateTime + 1e-5f && state == playing && !destroyed)
 			{
 				var e = list[nextEvent++];
-				if (e.argument != null) gameObject.SendMessage(e.function, e.argument); else gameObject.SendMessage(e.function);
+				if (e.function.StartsWith("=")) SetKey(e.function.Substring(1), e.argument);
+				else if (e.argument != null) gameObject.SendMessage(e.function, e.argument); else gameObject.SendMessage(e.function);
 			}
 		}
 	}

@@ -145,7 +145,12 @@ public static class LevelScene
 
 		var pause = Kit.Panel("PausePanel", c);
 		game.pausePanel = pause;
-		Kit.Button("Resume", pause.transform, game.Resume);
+		var resume = Kit.Button("Resume", pause.transform, game.Resume);
+		// Resume's second listener brings back a Sharingan slow-down the pause ended.
+		var mediator = world.hero.gameObject.GetComponent<Mediator>();
+		var itachiMediator = world.hero.gameObject.GetComponent<ItachiMediator>();
+		if (mediator) resume.onClick.AddListener(mediator.ResumeWhenSharingan);
+		if (itachiMediator) resume.onClick.AddListener(itachiMediator.ResumeWhenSharingan);
 		Kit.Button("Quit", pause.transform, game.Quit);
 
 		var gameOver = Kit.Panel("GameOverPanel", c);

@@ -44,6 +44,8 @@ public class SkillTestsA
 		Do("click Skill2Side", "wait 0.5");
 		Assert.Equal(0.5f, Time.timeScale);
 		Assert.Equal(2f, hero.GetComponent<Animator>().speed);
+		Do("click Pause", "click Resume");
+		Assert.Equal(0.5f, Time.timeScale);
 		Do("wait 6");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(ButtonSkill2Side.Instance.isActive);

@@ -101,8 +101,9 @@ public static partial class Heroes
 
 	// ---- the parts every hero has ----
 	/// <summary>The hero's body and the scripts every character shares; the character adds its Health
-	/// subclass and skills. The hero faces right (rotation 0) at the start.</summary>
-	public static Hero Body(string name, float x, float y)
+	/// subclass and skills. The hero faces right (rotation 0) at the start. attack / move: an
+	/// AttackScript / MoveScript subclass instead (e.g. MinatoAttack, MinatoMove).</summary>
+	public static Hero Body(string name, float x, float y, System.Type attackType = null, System.Type moveType = null)
 	{
 		var go = Kit.Obj(name, null, x, y);
 		go.tag = "Player";
@@ -116,7 +117,7 @@ public static partial class Heroes
 		direction.currentDirection = "right";
 		go.AddComponent<DetectorCollision>().startDirection = "right";
 
-		var attack = go.AddComponent<AttackScript>();
+		var attack = (AttackScript)go.AddComponent(attackType ?? typeof(AttackScript));
 		attack.minTypeAttack = 1;
 		attack.maxTypeAttack = 3;
 		attack.currentTypeAttack = 1;
@@ -127,7 +128,7 @@ public static partial class Heroes
 		attack.missAnimation.AddComponent<MissAnimationScript>();
 		for (int i = 1; i <= 3; i++) anim.AddEvent("Attack" + i, 0.1f, "Attack");
 
-		go.AddComponent<MoveScript>().distanceMove = 2f;
+		((MoveScript)go.AddComponent(moveType ?? typeof(MoveScript))).distanceMove = 2f;
 
 		var thrower = go.AddComponent<ThrowScript>();
 		thrower.nameState = "Throw";

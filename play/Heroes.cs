@@ -130,9 +130,9 @@ public static partial class Heroes
 
 	// ---- the parts every hero has ----
 	/// <summary>The hero's body and the scripts every character shares; the character adds its Health
-	/// subclass and skills. The hero faces right (rotation 0) at the start. attackType replaces
-	/// AttackScript with a subclass (RockLeeAttackControl, MinatoAttack).</summary>
-	public static Hero Body(string name, float x, float y, System.Type attackType = null)
+	/// subclass and skills. The hero faces right (rotation 0) at the start. attack / move: an
+	/// AttackScript / MoveScript subclass instead (e.g. MinatoAttack, MinatoMove).</summary>
+	public static Hero Body(string name, float x, float y, System.Type attackType = null, System.Type moveType = null)
 	{
 		var go = Kit.Obj(name, null, x, y);
 		go.tag = "Player";
@@ -157,7 +157,7 @@ public static partial class Heroes
 		attack.missAnimation.AddComponent<MissAnimationScript>();
 		for (int i = 1; i <= 3; i++) anim.AddEvent("Attack" + i, 0.1f, "Attack");
 
-		go.AddComponent<MoveScript>().distanceMove = 2f;
+		((MoveScript)go.AddComponent(moveType ?? typeof(MoveScript))).distanceMove = 2f;
 
 		var thrower = go.AddComponent<ThrowScript>();
 		thrower.nameState = "Throw";

@@ -281,10 +281,9 @@ public static partial class Heroes
 			Clip(anim, "WaterExplosion", 0f, "MakeWaterExplosionSound", 0.5f, "ZabuzaAppear");
 			Clip(anim, "WaterAppear", 0.3f, "SetCanAttackWhenAppear", 0.3f, "RealAppear");
 
-			// Skill1: time slows for the throw of the sword, which flies ahead. GenDragon resumes the
-			// Skill2 buttons, so the clip resumes the Skill1 buttons itself.
+			// Skill1: time slows for the throw of the sword, which flies ahead; GenDragon resumes the buttons.
 			var sword = Skill<SwordSkill>(hero, "Skill1", 0f, "StartWaterDragon", 0.1f, "PauseTime", 0.2f, "ResumeTime",
-				0.25f, "MakeSwordThrowSound", 0.3f, "GenDragon", 0.3f, "ActiveSkillButton1");
+				0.25f, "MakeSwordThrowSound", 0.3f, "GenDragon");
 			sword.waterDragon = Flyer<OrochimaruSwordObject>("Kubikiribocho", 10f, 1.5f, 0.5f);
 			sword.waterDragonPoint = Point(go, "SwordPoint", 1f);
 

@@ -79,11 +79,15 @@ public static class LevelScene
 		var controls = Kit.Panel("ControlPanel", c, true);
 		controls.AddComponent<ControlPanel>();
 		world.controls = controls.transform;
-		var kunaiButton = Kit.Add<KunaiButton>("KunaiButton", controls.transform);
-		kunaiButton.coolTimeMax = 2f;
-		kunaiButton.foreGround = Kit.Image("KunaiCooldown", kunaiButton.transform);
-		Kit.Button("KunaiLeft", kunaiButton.transform, kunaiButton.ThrowLeft);
-		Kit.Button("KunaiRight", kunaiButton.transform, kunaiButton.ThrowRight);
+		// Minato's level (18) has his own kunai buttons (MinatoKunaiButton, built with his hero).
+		if (level != 18)
+		{
+			var kunaiButton = Kit.Add<KunaiButton>("KunaiButton", controls.transform);
+			kunaiButton.coolTimeMax = 2f;
+			kunaiButton.foreGround = Kit.Image("KunaiCooldown", kunaiButton.transform);
+			Kit.Button("KunaiLeft", kunaiButton.transform, kunaiButton.ThrowLeft);
+			Kit.Button("KunaiRight", kunaiButton.transform, kunaiButton.ThrowRight);
+		}
 		var healthItemButton = Kit.Button("HealthItem", controls.transform, null).gameObject.AddComponent<Btn_HealthItem>();
 		healthItemButton.GetComponent<Button>().onClick.AddListener(healthItemButton.Use);
 		Kit.Label("HealthItems", healthItemButton.transform).tag = "HealthButton";

@@ -80,8 +80,8 @@ public class SwordSkill : Skill1
 
 	public void ActiveSkillButton()
 	{
-		ButtonSkill2Left.Instance.SetCooldownAcive(true);
-		ButtonSkill2Right.Instance.SetCooldownAcive(true);
+		ButtonSkill1Left.Instance.SetCooldownAcive(true);
+		ButtonSkill1Right.Instance.SetCooldownAcive(true);
 	}	
 
 	public void MakeSwordThrowSound()

@@ -1,0 +1,372 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using GoogleMobileAds.Api;
+using UnityEngine;
+using Xunit;
+using static Harness;
+
+public class LevelTests
+{
+	static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+	static BannerView Banner() => (BannerView)Field(AdmobManager.Instance, "bannerView");
+	static object Interstitial() => Field(AdmobManager.Instance, "interstitial");
+	// The interstitial is due: the last one was shown more than 30 s ago (AdmobManager reads DateTime.UtcNow).
+	static void AdDue() => typeof(AdmobManager).GetField("lastTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(AdmobManager.Instance, DateTime.UtcNow.AddSeconds(-31));
+	static GameObject Panel(string name) => Kit.Panels.First(p => p.name == name);
+	static string State(Component c) => c.GetComponent<Animator>().CurrentState;
+	static int Alive() => Engine.FindAll<AbstractEnemy>().Count(e => !e.isDie);
+
+	/// <summary>Kills an enemy placed dx from the hero, its drop forced to coins.</summary>
+	static AbstractEnemy Killed(float dx = 6f)
+	{
+		var enemy = EnemyAt(dx);
+		var drop = enemy.GetComponent<DropItem>();
+		(drop.percentLife, drop.percentKunai, drop.percentCoin) = (0, 0, 1);
+		Do("wait 0.02");
+		enemy.Dying();
+		return enemy;
+	}
+
+	/// <summary>Taps each arrow of the boss fight the way it points (or the first one wrong).</summary>
+	static void TapArrows(bool right = true)
+	{
+		foreach (var arrow in MoveListController.instance.arrows)
+		{
+			bool toRight = arrow.currentDirection == "right";
+			Do("tap " + (toRight == right ? "right" : "left"));
+			if (!right) return;
+		}
+	}
+
+	[Fact]
+	public void AdsBannerOutsidePlayAndInterstitialAtMostEveryThirtySeconds()
+	{
+		Start(1);
+		Assert.False(Banner().IsVisible);
+		Do("key Escape");
+		Assert.True(Banner().IsVisible);
+		Do("click Resume");
+		Assert.False(Banner().IsVisible);
+
+		var game = GameManagerTest.instance;
+		var ad = Interstitial();
+		AdDue();
+		game.StartGameOver();
+		Assert.True(Banner().IsVisible);
+		Do("wait 0.02", "click RePlay");
+		Assert.Same(game, GameManagerTest.instance);
+		Do("wait 0.05");
+		Assert.NotSame(game, GameManagerTest.instance);
+		Assert.NotSame(ad, Interstitial());
+
+		// Not due again: the level reloads without an ad.
+		game = GameManagerTest.instance;
+		ad = Interstitial();
+		game.StartGameOver();
+		Do("wait 0.02", "click RePlay", "wait 0.05");
+		Assert.NotSame(game, GameManagerTest.instance);
+		Assert.Same(ad, Interstitial());
+
+		AdDue();
+		Do("key Escape", "click Quit", "wait 0.05");
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.NotSame(ad, Interstitial());
+
+		DataScript.Instance.RemoveAds();
+		Start(1, keepSave: true);
+		Assert.Null(Banner());
+		Do("key Escape", "click Quit", "wait 0.05");
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void TapStrikesAnEnemyInReachOrShowsTheMiss()
+	{
+		var hero = Level(1);
+		var enemy = EnemyAt(3f);
+		Do("tap right");
+		Assert.Equal("Idle", State(hero.transform));
+		Do("wait 0.4", "tap right", "wait 0.3");
+		Assert.True(enemy.isDie);
+		Assert.Equal("1", Text("Score"));
+
+		float x = hero.transform.position.x;
+		Do("wait 0.3", "tap left", "wait 0.45");
+		Assert.Equal(x - 2f, hero.transform.position.x, 3);
+		Assert.True(hero.transform.Find("MissEffect").gameObject.activeSelf);
+		Assert.Equal("left", hero.GetComponent<DirectionControl>().currentDirection);
+		Assert.False(AttackScript.Instance.canAttack);
+		Do("wait 0.6");
+		Assert.True(AttackScript.Instance.canAttack);
+
+		Do("key Escape", "tap right");
+		Assert.Equal("Idle", State(hero.transform));
+		Do("click Resume");
+		AttackScript.Instance.isFightingWithBoss = true;
+		Do("tap right");
+		Assert.Equal("Idle", State(hero.transform));
+	}
+
+	[Fact]
+	public void KunaiIsRefusedWithoutKunaiAndHitsTheFirstEnemy()
+	{
+		var hero = Level(1);
+		Do("click KunaiRight");
+		Assert.Equal("Idle", State(hero.transform));
+		Do("wait 2");
+		var first = EnemyAt(4f);
+		var second = EnemyAt(5f);
+		Do("click KunaiRight", "wait 0.3");
+		Assert.Equal(9, Pref("kunai"));
+		Assert.True(first.isDie);
+		Assert.False(second.isDie);
+		Assert.Equal("9", Text("Kunai"));
+
+		DataScript.Instance.SetKunai(0);
+		Do("wait 2.1", "click KunaiLeft");
+		Assert.NotEqual("Throw", State(hero.transform));
+		Assert.Equal(0, Pref("kunai"));
+	}
+
+	[Fact]
+	public void BeingHitCostsOneHealthThenSafetyThenGameOver()
+	{
+		var hero = Level(1);
+		EnemyAt(2f);
+		EnemyAt(-2f);
+		// Both strike in the same frame: the second falls in the 1.5 s safety.
+		Do("wait 1.6");
+		Assert.Equal("2/3", Text("Health"));
+		Assert.False(Health.Instance.canGetHit);
+		var look = hero.GetComponent<SpriteRenderer>();
+		bool shown = look.enabled;
+		Do("wait 0.1");
+		Assert.NotEqual(shown, look.enabled);
+		Do("wait 2.4");
+		Assert.Equal("1/3", Text("Health"));
+		Do("wait 2.45");
+		Assert.True(Health.Instance.isDie);
+		Assert.False(Shown("GameOverPanel"));
+		Do("wait 1");
+		Assert.True(Shown("GameOverPanel"));
+	}
+
+	[Fact]
+	public void DropsAreCreditedAtOnce()
+	{
+		Level(1);
+		float[][] rolls = { new[] { 1f, 1, 1, 1 }, new[] { 0f, 1, 1, 1 }, new[] { 0f, 0, 1, 1 }, new[] { 0f, 0, 0, 1 } };
+		foreach (var roll in rolls)
+		{
+			var enemy = EnemyAt(6f);
+			var drop = enemy.GetComponent<DropItem>();
+			(drop.percentLife, drop.percentKunai, drop.percentCoin, drop.percentMana) = (roll[0], roll[1], roll[2], roll[3]);
+			Do("wait 0.02");
+			enemy.Dying();
+		}
+		Assert.Equal(2, Pref("itemHealth"));
+		Assert.Equal(12, Pref("kunai"));
+		Assert.Equal(2, Pref("itemMana"));
+		Assert.Equal("+10", Text("CoinDrop"));
+		Do("wait 0.02");
+		Assert.Equal("10", Text("Coin"));
+
+		DataScript.Instance.BuyDoubleCoin();
+		Killed();
+		Do("wait 0.02");
+		Assert.Equal("30", Text("Coin"));
+	}
+
+	[Fact]
+	public void HealthItemHealsWhenHurtAndManaItemReadiesTheSkills()
+	{
+		Level(1);
+		Do("click HealthItem");
+		Assert.Equal(1, Pref("itemHealth"));
+		Health.Instance.Dying("right");
+		Do("click HealthItem", "wait 0.02");
+		Assert.Equal("3/3", Text("Health"));
+		Assert.Equal(0, Pref("itemHealth"));
+		Assert.Equal("0", Text("HealthItems"));
+		for (int i = 0; i < 6; i++) Health.Instance.CollectHealthItem();
+		Assert.Equal(5, Pref("itemHealth"));
+
+		Assert.False(Find<ButtonSkill1Left>().CanUseSkill());
+		Do("click ManaItem");
+		Assert.Equal(0, Pref("itemMana"));
+		Assert.True(Find<ButtonSkill1Left>().CanUseSkill());
+		Assert.True(Find<ButtonSkill2Right>().CanUseSkill());
+		Assert.True(Find<ButtonSkill2Side>().CanUseSkill());
+		Do("wait 0.1", "click ManaItem");
+		Assert.Equal("0", Text("ManaItems"));
+	}
+
+	[Fact]
+	public void SkillButtonCoolsDownThenRunsOneSkillAtATime()
+	{
+		var hero = Level(1);
+		var button = Find<ButtonSkill1Right>();
+		Do("wait 5");
+		Assert.InRange(button.foreGround.fillAmount, 0.45f, 0.55f);
+		Do("click Skill1Right");
+		Assert.Equal("Idle", State(hero.transform));
+		Do("wait 5.1", "click Skill1Right");
+		Assert.Equal("Skill1", State(hero.transform));
+		Assert.Equal(1f, button.foreGround.fillAmount);
+		Do("click ManaItem", "click Skill2Left", "click KunaiLeft", "tap left");
+		Assert.Equal("Skill1", State(hero.transform));
+		Assert.Equal(10, Pref("kunai"));
+		Do("wait 1");
+		Assert.True(AttackScript.Instance.canAttack);
+		Assert.True(ThrowScript.Instance.canThrow);
+		Do("wait 0.3");
+		Assert.Equal("Idle", State(hero.transform));
+		Assert.True(button.isActive);
+	}
+
+	[Fact]
+	public void BossDiesToTheFinishingSkillWhenEveryArrowIsRight()
+	{
+		var hero = Level(1);
+		var boss = EnemyAt(6f, 10);
+		Do("wait 2");
+		Assert.True(Shown("MoveList"));
+		Assert.True(Shown("BossCounter"));
+		Assert.False(Shown("ControlPanel"));
+		Assert.Contains(Text("Arrow1"), new[] { "left", "right" });
+		float x = hero.transform.position.x;
+		TapArrows();
+		Assert.Equal(x, hero.transform.position.x);
+		Assert.Equal("correct", Text("Arrow4"));
+		Assert.Equal("Skill2", State(hero.transform));
+		Do("wait 1");
+		Assert.True(boss.isDie);
+		Assert.Equal("1", Text("Score"));
+		Assert.Equal(2, Spawner.instance.currentLevel);
+		Assert.False(Shown("MoveList"));
+		Assert.True(Shown("ControlPanel"));
+		Assert.False(AttackScript.Instance.isFightingWithBoss);
+	}
+
+	[Fact]
+	public void WrongArrowOrTimeOutLetsTheBossStrike()
+	{
+		foreach (bool timeOut in new[] { false, true })
+		{
+			Level(1);
+			var boss = EnemyAt(6f, 10);
+			Do("wait 2");
+			if (timeOut) Do("wait 3.5"); else TapArrows(false);
+			Assert.False(Shown("BossCounter"));
+			Assert.Equal("Skill", State(boss));
+			Do("wait 1");
+			Assert.Equal("2/3", Text("Health"));
+			Do("wait 1");
+			Assert.False(boss.isDie);
+			Assert.False(Shown("MoveList"));
+			Assert.True(Shown("ControlPanel"));
+			Assert.Equal(2, Spawner.instance.currentLevel);
+		}
+	}
+
+	[Fact]
+	public void EscapePausesAndResumeContinues()
+	{
+		Level(1);
+		Do("key Escape");
+		Assert.True(Shown("PausePanel"));
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(GameState.Paused, GameManager.Instance().gameState);
+		Do("click Resume");
+		Assert.False(Shown("PausePanel"));
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(GameState.Game, GameManager.Instance().gameState);
+	}
+
+	[Fact]
+	public void GameOverShowsScoresStopsTheFightAndQuitSavesTheDoubledCoins()
+	{
+		Start(1);
+		PlayerPrefs.SetInt("highScore", 5);
+		Killed();
+		Killed();
+		var enemy = EnemyAt(8f);
+		GameManagerTest.instance.StartGameOver();
+		Do("wait 0.05");
+		Assert.True(Shown("GameOverPanel"));
+		Assert.False(Shown("ControlPanel"));
+		Assert.Equal("2", Text("GameOverScore"));
+		Assert.Equal("5", Text("GameOverHighScore"));
+		Assert.False(enemy.enabled);
+		Assert.False(Spawner.instance.enabled);
+		Do("click RewardVideo");
+		Assert.True(Shown("RewardPanel"));
+		Do("click Yes", "wait 0.05");
+		Assert.Equal(40, GameManagerTest.instance.currentCoin);
+		Do("click Quit", "wait 0.05");
+		Assert.Equal(5040, Pref("coin"));
+		Assert.Equal(0, Application.loadedLevel);
+
+		Start(1);
+		for (int i = 0; i < 3; i++) Killed();
+		GameManagerTest.instance.StartGameOver();
+		Assert.Equal("3", Text("GameOverHighScore"));
+		Assert.Equal(3, Pref("highScore"));
+		var game = GameManagerTest.instance;
+		Do("click RePlay", "wait 0.05");
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.NotSame(game, GameManagerTest.instance);
+		Assert.Equal("0", Text("Score"));
+	}
+
+	[Fact]
+	public void ContinueSpendsALifeOrShowsGameOver()
+	{
+		Level(1);
+		DataScript.Instance.SetLife(2);
+		Panel("ContinuePanel").SetActive(true);
+		Assert.Equal("You have 2", Text("ContinueMessage"));
+		var game = GameManagerTest.instance;
+		Do("click Yes", "wait 0.05");
+		Assert.Equal(1, Pref("life"));
+		Assert.NotSame(game, GameManagerTest.instance);
+
+		DataScript.Instance.SetCurrentScore(7);
+		Panel("ContinuePanel").SetActive(true);
+		Do("click No");
+		Assert.True(Shown("GameOverPanel"));
+		Assert.False(Shown("ContinuePanel"));
+		Assert.Equal(7, Pref("highScore"));
+		Assert.Equal(GameState.GameOver, GameManager.Instance().gameState);
+		Assert.Equal(1, Pref("life"));
+	}
+
+	[Fact]
+	public void BackgroundFollowsTheHeroAndTheCameraKeepsHeightAndRotation()
+	{
+		var hero = Level(1);
+		var tiles = Find<GeneratorBackgroundScript>().currentBackgrounds;
+		hero.transform.position = new Vector3(3f, 0, 0);
+		Do("wait 0.05");
+		Assert.Equal(2, tiles.Count);
+		Assert.Equal(LevelScene.BackgroundWidth, tiles.Max(t => t.transform.position.x), 3);
+		hero.transform.position = new Vector3(-13f, 0.8f, 0);
+		Do("wait 0.1");
+		Assert.True(tiles.All(t => Math.Abs(t.transform.position.x + 13f) <= LevelScene.BackgroundWidth * 1.01f));
+		Assert.Contains(tiles, t => t.transform.position.x < -13f);
+
+		var camera = Camera.main.transform;
+		Do("wait 0.5", "tap left", "wait 0.1");
+		Assert.Equal(180, (int)hero.transform.rotation.eulerAngles.y);
+		Assert.Equal(Quaternion.identity, camera.rotation);
+		Assert.Equal(1f, camera.position.y, 3);
+		Assert.Equal(hero.transform.position.x, camera.position.x, 3);
+
+		var fixedChild = Kit.Obj("Fixed", hero.transform).AddComponent<FixRotation>();
+		Do("wait 0.02");
+		fixedChild.transform.Rotate(0, 0, 30);
+		Do("wait 0.02");
+		Assert.Equal(Quaternion.identity, fixedChild.transform.localRotation);
+	}
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using GoogleMobileAds.Api;
@@ -6,8 +7,11 @@ using UnityEngine;
 using Xunit;
 using static Harness;
 
-public class LevelTests
+public class LevelTests : IDisposable
 {
+	// No script may throw on the way.
+	public void Dispose() => Assert.Empty(Engine.Exceptions);
+
 	static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 	static BannerView Banner() => (BannerView)Field(AdmobManager.Instance, "bannerView");
 	static object Interstitial() => Field(AdmobManager.Instance, "interstitial");
@@ -368,5 +372,204 @@ public class LevelTests
 		fixedChild.transform.Rotate(0, 0, 30);
 		Do("wait 0.02");
 		Assert.Equal(Quaternion.identity, fixedChild.transform.localRotation);
+	}
+
+	static int Count(string name) => Engine.FindAll<Transform>().Count(t => t.name == name);
+
+	/// <summary>An object of parts that starts when all are added (inactive while they are).</summary>
+	static GameObject Thing(string name, float x, float y = 0, string state = "Idle", float w = 1f, float h = 2f, bool trigger = false)
+	{
+		var go = Kit.Obj(name, null, x, y, false);
+		go.tag = "Enemy";
+		Kit.Renderer(go, w, h);
+		Kit.Box(go, w, h, trigger);
+		go.AddComponent<Rigidbody2D>();
+		Kit.Animator(go, state);
+		return go;
+	}
+
+	[Fact]
+	public void WavesComeFromBothSidesAndAClearedWaveStartsTheNext()
+	{
+		Start(1);
+		var hero = GameObject.FindGameObjectWithTag("Player").transform;
+		var seen = new HashSet<AbstractEnemy>();
+		var sizes = new int[3];
+		int left = 0;
+		for (int i = 0; i < 40 && Spawner.instance.currentLevel < 3; i++)
+		{
+			Do("wait 0.5");
+			foreach (var e in Engine.FindAll<AbstractEnemy>().Where(e => !e.isDie && seen.Add(e)))
+			{
+				Assert.Equal("Ninja(Clone)", e.name);
+				sizes[Spawner.instance.currentLevel]++;
+				bool onLeft = e.transform.position.x < hero.position.x;
+				if (onLeft) left++;
+				Assert.Equal(onLeft ? "right" : "left", e.GetDirection());
+				e.Dying();
+			}
+		}
+		Assert.Equal(new[] { 0, 4, 5 }, sizes);
+		Assert.InRange(left, 1, 8);
+		Assert.Equal("9", Text("Score"));
+	}
+
+	[Fact]
+	public void WaveSizesAndKindsFollowTheLevelAndTheMode()
+	{
+		Start(1);
+		int[] Sizes(int level) => Enumerable.Range(0, 60).Select(_ => new WaveInfo(level).GetNumEnemyInWave()).Distinct().OrderBy(n => n).ToArray();
+		int[] Kinds(int level, int n = 60)
+		{
+			var wave = new WaveInfo(level);
+			return Enumerable.Range(0, n).Select(_ => wave.GetRandomTypeEnemyInLevel()).ToArray();
+		}
+		var sizes = new Dictionary<int, int[]>
+		{
+			[1] = new[] { 4 }, [5] = new[] { 0 }, [16] = new[] { 1 }, [21] = new[] { 7 }, [13] = new[] { 6, 7 }, [24] = new[] { 1 },
+			[30] = new[] { 1 }, [45] = new[] { 8, 9 }, [25] = new[] { 9, 10, 11 }, [31] = new[] { 12, 13 },
+		};
+		foreach (var s in sizes) Assert.Equal(s.Value, Sizes(s.Key));
+		var kinds = new Dictionary<int, int[]>
+		{
+			[3] = new[] { 1 }, [4] = new[] { 2 }, [6] = new[] { 1, 2, 5 }, [9] = new[] { 3 }, [10] = new[] { 8 }, [14] = new[] { 4 },
+			[15] = new[] { 6 }, [16] = new[] { 10 }, [17] = new[] { 5 }, [18] = new[] { 9 }, [22] = new[] { 10 }, [23] = new[] { 1, 2 },
+			[28] = new[] { 9 }, [70] = new[] { 8 },
+		};
+		foreach (var k in kinds) Assert.Equal(k.Value, Kinds(k.Key).Distinct().OrderBy(n => n).ToArray());
+		// Quotas: level 11 one kind 3 in six, level 12 two, level 21 three in seven.
+		Assert.Equal(1, Kinds(11, 6).Count(k => k == 3));
+		Assert.Equal(2, Kinds(12, 6).Count(k => k == 3));
+		Assert.Equal(3, Kinds(21, 7).Count(k => k == 3));
+		var wave = new WaveInfo(11);
+		wave.GetRandomTypeEnemyInLevel();
+		wave.NextLevel();
+		Assert.Equal(2, Kinds(12, 6).Count(k => k == 3));
+
+		DataScript.Instance.TurnOnRandomMode();
+		sizes = new Dictionary<int, int[]>
+		{
+			[1] = new[] { 5, 6, 7 }, [8] = new[] { 1 }, [16] = new[] { 1 }, [12] = new[] { 7, 8, 9 }, [21] = new[] { 9, 10, 11 }, [30] = new[] { 12, 13 },
+		};
+		foreach (var s in sizes) Assert.Equal(s.Value, Sizes(s.Key));
+	}
+
+	[Fact]
+	public void OlderSpawnScriptRunsItsTwoLevels()
+	{
+		var hero = Level(1);
+		var spawn = Kit.Obj("SpawnScript", null, 0, 0, false).AddComponent<SpawnScript>();
+		spawn.player = hero.transform;
+		spawn.deltaX = 10f;
+		spawn.spawnPoints = new[] { Kit.Obj("PointRight").transform, Kit.Obj("PointLeft").transform };
+		spawn.enemies = new[] { Kit.Prefab("Old1"), Kit.Prefab("Old2") };
+		spawn.gameObject.SetActive(true);
+		Do("wait 4.3");
+		Assert.Equal(5, Count("Old1(Clone)"));
+		Do("wait 4");
+		Assert.Equal(10, Count("Old1(Clone)"));
+		Assert.All(Engine.FindAll<Transform>().Where(t => t.name == "Old1(Clone)"), t => Assert.Equal(10f, Math.Abs(t.position.x), 3));
+		for (int i = 0; i < 10; i++) spawn.KillEnemy();
+		Do("wait 25");
+		Assert.Equal(2, spawn.currentLevel);
+		Assert.Equal(12, Count("Old1(Clone)"));
+		Assert.Equal(3, Count("Old2(Clone)"));
+	}
+
+	[Fact]
+	public void EnemiesApproachStopAttackArePulledBackAndWrap()
+	{
+		var hero = Level(1).transform;
+		var walker = EnemyAt(5f);
+		var strong = (Enemy)EnemyAt(-2.2f, 8);
+		var runaway = EnemyAt(-11.3f);
+		runaway.transform.rotation = Quaternion.identity;
+		Do("wait 0.5");
+		Assert.True(runaway.transform.position.x > 10f);
+		Do("tap left", "wait 0.3");
+		Assert.Equal(2, strong.health);
+		Assert.False(strong.isDie);
+		Assert.True(strong.transform.position.x < hero.position.x - 2.5f);
+		Do("wait 1.2");
+		Assert.InRange(walker.transform.position.x - hero.position.x, 1.4f, 1.55f);
+		Do("wait 0.4");
+		Assert.Equal("2/3", Text("Health"));
+		Assert.Equal("0", Text("Score"));
+	}
+
+	[Fact]
+	public void EveryEnemyKindReachesAndHurtsTheHero()
+	{
+		foreach (int kind in new[] { 2, 3, 4, 5, 6, 9 })
+		{
+			Level(1);
+			EnemyAt(6f, kind);
+			Do("wait 5");
+			Assert.True(HealthBarScript.instance.current_Health < 3, "kind " + kind);
+		}
+	}
+
+	[Fact]
+	public void OlderEnemyFamilyWalksStrikesAndDies()
+	{
+		var hero = Level(1).transform;
+		var go = Thing("OldNinja", 5f, 0, "Running");
+		go.GetComponent<Animator>().AddEvent("Attack", 0.3f, "AttackEffect");
+		go.AddComponent<DirectionControl>().currentDirection = "right";
+		var move = go.AddComponent<EnemyMove>();
+		(move.moveSpeed, move.nameState) = (2f, "Running");
+		var detector = go.AddComponent<EnemyDetectorCollision>();
+		(detector.rayOrigionTransform, detector.rayDirection, detector.attackLength) = (go.transform, Vector2.left, 1f);
+		var attack = go.AddComponent<EnemyAttack>();
+		(attack.attackLength, attack.nameState, attack.miss_delayTime) = (1f, "Attack", 0.5f);
+		var health = go.AddComponent<EnemyHealth>();
+		(health.health, health.nameState) = (2, "Dying");
+		LevelScene.Drop(go);
+		// AbstractAction.IsDie reads an AbstractEnemy, which the older family lacks (src/AbstractAction.cs:34).
+		go.AddComponent<AbstractEnemy>();
+		go.SetActive(true);
+		Do("wait 2");
+		Assert.Equal(2f, go.transform.position.x, 1);
+		Assert.Equal("2/3", Text("Health"));
+		health.Dying("right");
+		Do("wait 0.3");
+		Assert.Equal(4f, go.transform.position.x, 1);
+		Assert.False(health.isDie);
+		health.Dying("right");
+		Assert.True(health.isDie);
+		Assert.Equal("1", Text("Score"));
+		Do("wait 2.1");
+		Assert.False(go);
+
+		// KabutoHealth teleports to the hero's other side instead of dying the first time.
+		var kabuto = Thing("Kabuto", 3f);
+		kabuto.AddComponent<DirectionControl>().currentDirection = "right";
+		kabuto.AddComponent<EnemyMove>();
+		kabuto.AddComponent<EnemyDetectorCollision>().rayOrigionTransform = kabuto.transform;
+		kabuto.AddComponent<EnemyAttack>();
+		var teleport = kabuto.AddComponent<KabutoHealth>();
+		(teleport.teleportDistance, teleport.nameState) = (2f, "Dying");
+		kabuto.AddComponent<AbstractEnemy>();
+		kabuto.SetActive(true);
+		Do("wait 0.02");
+		teleport.Dying("right");
+		Assert.Equal("Teleport", State(kabuto.transform));
+		teleport.Dissapear();
+		teleport.Teleport();
+		Assert.Equal(hero.position.x - 2f, kabuto.transform.position.x, 3);
+		teleport.Dying("right");
+		Assert.True(teleport.isDie);
+
+		// A bomb bird flies at the hero and explodes on him.
+		Do("wait 1.6");
+		var bird = Thing("OldBird", 4f, 0, "Fly", 1f, 1f);
+		bird.AddComponent<BomBird>().moveSpeed = 5f;
+		bird.AddComponent<BomBirdDetectorCollision>().pointStartRay = bird.transform;
+		bird.AddComponent<BomBirdHealth>().nameState = "Dying";
+		bird.SetActive(true);
+		bird.GetComponent<BomBird>().SetSide("right");
+		Do("wait 1");
+		Assert.Equal("Explosion", State(bird.transform));
+		Assert.Equal("1/3", Text("Health"));
 	}
 }

@@ -572,4 +572,95 @@ public class LevelTests : IDisposable
 		Assert.Equal("Explosion", State(bird.transform));
 		Assert.Equal("1/3", Text("Health"));
 	}
+
+	[Fact]
+	public void OtherBossesAndTheirSkillObjects()
+	{
+		// Deidara walks only once he has appeared, then the same fight.
+		var hero = Level(1).transform;
+		var deidara = EnemyAt(6f, 7);
+		Do("wait 0.3");
+		Assert.Equal(6f, deidara.transform.position.x, 3);
+		Do("wait 2");
+		Assert.True(Shown("MoveList"));
+		TapArrows();
+		Do("wait 1");
+		Assert.True(deidara.isDie);
+		Assert.Equal(2, Spawner.instance.currentLevel);
+
+		// Kidomaru jumps and stops in the air; his arrow flies down at the hero.
+		var kidomaru = Thing("Kidomaru", -3f).AddComponent<KidomaruBoss>();
+		kidomaru.upForce = 500f;
+		kidomaru.gameObject.SetActive(true);
+		kidomaru.Jump();
+		Assert.True(kidomaru.GetComponent<Rigidbody2D>().velocity.y > 0);
+		kidomaru.StopInAir();
+		Assert.True(kidomaru.GetComponent<Rigidbody2D>().isKinematic);
+		Assert.Equal("RealAttack", State(kidomaru));
+		var arrow = Thing("KidomaruArrow", hero.position.x + 1.5f, 1.5f, "Fly", 0.5f, 0.2f, true).AddComponent<KidomaruArrow>();
+		arrow.moveSpeed = 5f;
+		arrow.gameObject.SetActive(true);
+		Do("wait 0.5");
+		Assert.Equal("2/3", Text("Health"));
+
+		// Sakon calls his two halves beside the hero; the left one drops the gate, which strikes on landing.
+		var gatePrefab = Kit.Prefab("Gate");
+		Kit.Box(gatePrefab, 2f, 1f);
+		gatePrefab.AddComponent<Rigidbody2D>();
+		Kit.Animator(gatePrefab, "Gate");
+		gatePrefab.AddComponent<Gate>().effect = Kit.Obj("GateEffect", gatePrefab.transform, 0, 0, false);
+		var left = Kit.Prefab("SakonLeft");
+		left.AddComponent<SakonLeft>().gate = gatePrefab;
+		var right = Kit.Prefab("SakonRight");
+		right.AddComponent<SakonRight>();
+		var sakon = Kit.Add<SakonBoss>("Sakon");
+		(sakon.leftSakon, sakon.rightSakon) = (left, right);
+		sakon.GenSakon();
+		Assert.Equal(hero.position.x - 2.4f, SakonLeft.instance.transform.position.x, 3);
+		Assert.Equal(hero.position.x + 2.4f, SakonRight.instance.transform.position.x, 3);
+		SakonLeft.instance.ShowGate();
+		Assert.Equal(hero.position.y + 10f, Gate.instance.transform.position.y, 3);
+		Do("wait 1.6");
+		Gate.instance.transform.position = new Vector3(hero.position.x, -1f, 0); // no rigid-body dynamics: the test drops it
+		Do("wait 0.05");
+		Assert.True(Gate.instance.effect.activeSelf);
+		Assert.Equal("1/3", Text("Health"));
+		sakon.DissappearGate();
+		Do("wait 0.02");
+		Assert.Equal("GateDissappear", State(Gate.instance));
+		Assert.Equal(0, Count("SakonLeft(Clone)") + Count("SakonRight(Clone)"));
+	}
+
+	[Fact]
+	public void OlderBossControllerStopsByTheHeroStrikesAndDies()
+	{
+		var hero = Level(1).transform;
+		var go = Thing("OldBoss", -6f, 0, "Running", 1.5f, 2.5f);
+		go.AddComponent<BossDetectorCollision>();
+		var boss = go.AddComponent<BossController>();
+		(boss.rayOrigion, boss.attackLength, boss.moveSpeed, boss.skillName, boss.delayBeforeDissappear) = (go.transform, 3f, 2f, "Skill", 1f);
+		(boss.skillObject, boss.skillPosition) = (LevelScene.SharkPrefab(), go.transform);
+		var health = go.AddComponent<BossHealth>();
+		health.nameState = "Dying";
+		LevelScene.Drop(go);
+		go.GetComponent<Animator>().AddEvent("Skill", 0.3f, "GenSkillObject");
+		go.SetActive(true);
+		boss.SetSide("left");
+		Do("wait 2");
+		Assert.True(boss.hasStop);
+		Assert.True(Shown("MoveList"));
+		Assert.Equal("left", hero.GetComponent<DirectionControl>().currentDirection);
+		Assert.InRange(hero.position.x - go.transform.position.x, 2f, 3.8f);
+		boss.SKillAttack();
+		Do("wait 0.4");
+		Assert.Equal(1, Count("Shark(Clone)"));
+		Do("wait 0.7");
+		Assert.Equal("Dissappear", State(boss));
+		boss.ProcessWhenBossDissappear();
+		Assert.False(Shown("MoveList"));
+		Assert.Equal(2, Spawner.instance.currentLevel);
+		health.Dying("right");
+		Assert.True(health.isDie && boss.isDie);
+		Assert.Equal("1", Text("Score"));
+	}
 }

@@ -33,7 +33,7 @@ public class LevelTests : IDisposable
 	}
 
 	/// <summary>Taps each arrow of the boss fight the way it points (or the first one wrong).</summary>
-	static void TapArrows(bool right = true)
+	internal static void TapArrows(bool right = true)
 	{
 		foreach (var arrow in MoveListController.instance.arrows)
 		{

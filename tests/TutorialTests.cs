@@ -7,16 +7,6 @@ public class TutorialTests : IDisposable
 {
 	public void Dispose() => Assert.Empty(Engine.Exceptions);
 
-	static void TapArrows(bool right)
-	{
-		foreach (var arrow in MoveListController.instance.arrows)
-		{
-			bool toRight = arrow.currentDirection == "right";
-			Do("tap " + (toRight == right ? "right" : "left"));
-			if (!right) return;
-		}
-	}
-
 	[Fact]
 	public void TutorialLeadsFromTheEnemyToTheBossAndBackToTheMenu()
 	{
@@ -31,7 +21,7 @@ public class TutorialTests : IDisposable
 		Assert.Equal("Tap left or right as the arrows show before the time runs out!", Text("TutorialText"));
 		Do("wait 3");
 		Assert.True(Shown("MoveList"));
-		TapArrows(true);
+		LevelTests.TapArrows();
 		Do("wait 0.6");
 		Assert.Equal("Awesome!", Text("TutorialText"));
 		Do("wait 1");
@@ -45,7 +35,7 @@ public class TutorialTests : IDisposable
 	{
 		Start(MenuScene.TutorialLevel);
 		Do("wait 4", "tap right", "wait 3.1");
-		TapArrows(false);
+		LevelTests.TapArrows(false);
 		Assert.Equal("Oops!", Text("TutorialText"));
 		Do("wait 2.5");
 		Assert.Equal("Well done! You are ready to fight.", Text("TutorialText"));

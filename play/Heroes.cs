@@ -96,7 +96,7 @@ public static partial class Heroes
 		Kit.Box(p, 1.5f, 1.5f, true);
 		p.AddComponent<Rigidbody2D>().isKinematic = true;
 		var smoke = p.AddComponent<Smoke>();
-		smoke.moveSpeed = 3f;
+		smoke.moveSpeed = 8f;
 		var anim = Kit.Animator(p, "Smoke");
 		anim.AddEvent("Smoke", 0.3f, "InitClone");
 		anim.AddEvent("Smoke", 8f, "Destroy");

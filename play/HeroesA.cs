@@ -46,7 +46,7 @@ public static partial class Heroes
 		ChidoriA(go, anim);
 
 		// SkillTwoSide: the Sharingan slows the world (the Mediator) until its counter runs out.
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		var sharingan = SharinganA(go, anim, controls, out GameObject counter);
 		var mediator = go.AddComponent<Mediator>();
 		mediator.attackScript = go.GetComponent<AttackScript>();
@@ -105,7 +105,7 @@ public static partial class Heroes
 		EventsA(anim, "64End", (0f, "FinishSkill1"), (0.3f, "FinishSkillAttack2Side"));
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -158,7 +158,7 @@ public static partial class Heroes
 		EventsA(anim, "Skill2Side", (0.2f, "BuffSpeed"), (0.5f, "FinishOpenGate"));
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -190,7 +190,7 @@ public static partial class Heroes
 		EventsA(anim, "Skill2Side", (0f, "MakeLightingSound"), (0.3f, "GenSharingan"), (0.3f, "MakeKakashiSharinganSound"));
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -230,7 +230,7 @@ public static partial class Heroes
 		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 0);
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -267,7 +267,7 @@ public static partial class Heroes
 		EventsA(anim, "Skill2Side", (0.2f, "EnableRayCast"), (0.8f, "DisableRayCast"), (0.9f, "FinishSkillAttack2Side"));
 
 		DefendA(go, anim, "Defend");
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -307,7 +307,7 @@ public static partial class Heroes
 		var health = go.AddComponent<NarutoHealth>();
 		health.nameState = "Die";
 		health.narutoDefend = defend;
-		health.kyubiDefendButton = ButtonsA(hero, controls);
+		health.kyubiDefendButton = Buttons(controls, hero).side;
 		return hero;
 	}
 
@@ -335,7 +335,7 @@ public static partial class Heroes
 		EventsA(anim, FinishingSkill, (0f, "MakeKatumSound"), (0.3f, "InitFireBall"), (0.8f, "FinishSkillAttack2"));
 
 		// SkillTwoSide: the Sharingan (ItachiMediator).
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		var sharingan = SharinganA(go, anim, controls, out GameObject counter);
 		var mediator = go.AddComponent<ItachiMediator>();
 		mediator.attackScript = go.GetComponent<AttackScript>();
@@ -444,7 +444,7 @@ public static partial class Heroes
 		});
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -488,7 +488,7 @@ public static partial class Heroes
 		EventsA(anim, "Skill2Side", (0f, "MakeHandSealSound"), (0.3f, "Sumon"));
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -526,32 +526,11 @@ public static partial class Heroes
 		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 2);
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsA(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
 	// ---- parts several of these heroes share ----
-	/// <summary>The five skill buttons (Skill1Left/Right, Skill2Left/Right, Skill2Side); returns the last.</summary>
-	static ButtonSkill2Side ButtonsA(Hero hero, Transform controls)
-	{
-		var s1Left = SkillButton<ButtonSkill1Left>("Skill1Left", controls, 10f, hero);
-		s1Left.foreGround = Cooldown(s1Left);
-		s1Left.GetComponent<Button>().onClick.AddListener(s1Left.UseSkill);
-		var s1Right = SkillButton<ButtonSkill1Right>("Skill1Right", controls, 10f, hero);
-		s1Right.foreGround = Cooldown(s1Right);
-		s1Right.GetComponent<Button>().onClick.AddListener(s1Right.UseSkill);
-		var s2Left = SkillButton<ButtonSkill2Left>("Skill2Left", controls, 12f, hero);
-		s2Left.foreGround = Cooldown(s2Left);
-		s2Left.GetComponent<Button>().onClick.AddListener(s2Left.UseSkill);
-		var s2Right = SkillButton<ButtonSkill2Right>("Skill2Right", controls, 12f, hero);
-		s2Right.foreGround = Cooldown(s2Right);
-		s2Right.GetComponent<Button>().onClick.AddListener(s2Right.UseSkill);
-		var side = SkillButton<ButtonSkill2Side>("Skill2Side", controls, 20f, hero);
-		side.foreGround = Cooldown(side);
-		side.GetComponent<Button>().onClick.AddListener(side.UseSkill);
-		return side;
-	}
-
 	/// <summary>Adds the events to a state of the animator.</summary>
 	static Animator EventsA(Animator anim, string state, params (float time, string function)[] events)
 	{

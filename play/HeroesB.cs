@@ -496,29 +496,5 @@ public static partial class Heroes
 			Kit.Animator(p, "Fly").AddEvent("Fly", 2f, "Remove");
 			return p;
 		}
-
-		/// <summary>The five skill buttons (Skill1Left/Right of kinds L and R, Skill2Left/Right, Skill2Side).</summary>
-		static (L, R, ButtonSkill2Side) Buttons<L, R>(Transform controls, Hero hero) where L : ButtonSkill1Left where R : ButtonSkill1Right
-		{
-			var s1Left = SkillButton<L>("Skill1Left", controls, 10f, hero);
-			s1Left.foreGround = Cooldown(s1Left);
-			s1Left.GetComponent<Button>().onClick.AddListener(s1Left.UseSkill);
-			var s1Right = SkillButton<R>("Skill1Right", controls, 10f, hero);
-			s1Right.foreGround = Cooldown(s1Right);
-			s1Right.GetComponent<Button>().onClick.AddListener(s1Right.UseSkill);
-			var s2Left = SkillButton<ButtonSkill2Left>("Skill2Left", controls, 12f, hero);
-			s2Left.foreGround = Cooldown(s2Left);
-			s2Left.GetComponent<Button>().onClick.AddListener(s2Left.UseSkill);
-			var s2Right = SkillButton<ButtonSkill2Right>("Skill2Right", controls, 12f, hero);
-			s2Right.foreGround = Cooldown(s2Right);
-			s2Right.GetComponent<Button>().onClick.AddListener(s2Right.UseSkill);
-			var side = SkillButton<ButtonSkill2Side>("Skill2Side", controls, 20f, hero);
-			side.foreGround = Cooldown(side);
-			side.GetComponent<Button>().onClick.AddListener(side.UseSkill);
-			return (s1Left, s1Right, side);
-		}
-
-		static (ButtonSkill1Left, ButtonSkill1Right, ButtonSkill2Side) Buttons(Transform controls, Hero hero)
-			=> Buttons<ButtonSkill1Left, ButtonSkill1Right>(controls, hero);
 	}
 }

@@ -60,7 +60,7 @@ public static partial class Heroes
 		health.nameState = "Die";
 		health.autoDefObject = autoDef;
 		health.defPoint = PointC(go, 0.8f);
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -98,7 +98,7 @@ public static partial class Heroes
 		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.1, "PauseTime", 0.2, "MakeLightingSound", 0.4, "SumonObject 0", 0.9, "ResumeTime", 1.0, "FinishSkillAttack2Side");
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -136,7 +136,7 @@ public static partial class Heroes
 		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "GenBigHand", 1.0, "HideBigHand", 1.1, "FinishSkillAttack2Side");
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -180,7 +180,7 @@ public static partial class Heroes
 		OneTimeSkill2C(hero, FlyerC("MaskBlast", 2f, 1.5f, 6f));
 		CenterRayC(hero);
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -226,7 +226,7 @@ public static partial class Heroes
 		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 1", 0.3, "SumonObject 2");
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -261,7 +261,7 @@ public static partial class Heroes
 			anim.AddEvent("Skill2Side", 0.1f, sound1);
 		}
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -287,7 +287,7 @@ public static partial class Heroes
 		OneTimeSkill2C(hero, FlyerC("PoisonCloud", 2f, 2f, 3f));
 		CenterRayC(hero);
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -359,7 +359,7 @@ public static partial class Heroes
 
 		CenterRayC(hero);
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -399,7 +399,7 @@ public static partial class Heroes
 		EventsC(anim, "Skill2Side", 0, "MakeLightingSound", 0.1, "MakeShisuiSound", 0.2, "GenSharingan", 0.3, "SetUsingSkill");
 
 		go.AddComponent<Health>().nameState = "Die";
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -447,7 +447,7 @@ public static partial class Heroes
 		health.nameState = "Die";
 		health.percentAutoDef = 0.3f;
 		anim.AddEvent("Defend", 0.6f, "FinishDefend");
-		ButtonsC(hero, controls);
+		Buttons(controls, hero);
 		return hero;
 	}
 
@@ -546,25 +546,5 @@ public static partial class Heroes
 			var f = ((string)pairs[i + 1]).Split(' ');
 			anim.AddEvent(state, System.Convert.ToSingle(pairs[i]), f[0], f.Length > 1 ? (object)int.Parse(f[1]) : null);
 		}
-	}
-
-	/// <summary>The five skill buttons (Skill1Left/Right, Skill2Left/Right, Skill2Side).</summary>
-	static void ButtonsC(Hero hero, Transform controls)
-	{
-		var s1Left = SkillButton<ButtonSkill1Left>("Skill1Left", controls, 10f, hero);
-		s1Left.foreGround = Cooldown(s1Left);
-		s1Left.GetComponent<Button>().onClick.AddListener(s1Left.UseSkill);
-		var s1Right = SkillButton<ButtonSkill1Right>("Skill1Right", controls, 10f, hero);
-		s1Right.foreGround = Cooldown(s1Right);
-		s1Right.GetComponent<Button>().onClick.AddListener(s1Right.UseSkill);
-		var s2Left = SkillButton<ButtonSkill2Left>("Skill2Left", controls, 12f, hero);
-		s2Left.foreGround = Cooldown(s2Left);
-		s2Left.GetComponent<Button>().onClick.AddListener(s2Left.UseSkill);
-		var s2Right = SkillButton<ButtonSkill2Right>("Skill2Right", controls, 12f, hero);
-		s2Right.foreGround = Cooldown(s2Right);
-		s2Right.GetComponent<Button>().onClick.AddListener(s2Right.UseSkill);
-		var side = SkillButton<ButtonSkill2Side>("Skill2Side", controls, 20f, hero);
-		side.foreGround = Cooldown(side);
-		side.GetComponent<Button>().onClick.AddListener(side.UseSkill);
 	}
 }

@@ -27,8 +27,6 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.AddInvoke(this, methodName, time, repeatRate);
 		public void CancelInvoke() => Engine.CancelInvokes(this, null);
 		public void CancelInvoke(string methodName) => Engine.CancelInvokes(this, methodName);
-
-		public static void print(object message) => Debug.Log(message);
 	}
 
 	public class YieldInstruction { }

@@ -136,8 +136,6 @@ namespace UnityEngine
 		}
 
 		public static GameObject FindGameObjectWithTag(string tag) => Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-
-		public bool CompareTag(string t) => tag == t;
 	}
 
 	public class Component : Object
@@ -153,7 +151,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
 		public void SendMessage(string methodName) => go.SendMessage(methodName);
 		public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
-		public bool CompareTag(string t) => go.tag == t;
 	}
 
 	public class Behaviour : Component
@@ -169,7 +166,6 @@ namespace UnityEngine
 				Engine.EnabledChanged(this);
 			}
 		}
-		public bool isActiveAndEnabled => enabledValue && go.activeInHierarchy;
 	}
 
 	public class Transform : Component, IEnumerable<Transform>
@@ -191,8 +187,6 @@ namespace UnityEngine
 
 		public Transform parent { get => parentValue; set => SetParent(value, true); }
 		public Transform root { get { var t = this; while (t.parentValue != null) t = t.parentValue; return t; } }
-		public int childCount => children.Count;
-		public Transform GetChild(int i) => children[i];
 		public IEnumerator<Transform> GetEnumerator() => children.ToList().GetEnumerator();
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
@@ -232,7 +226,6 @@ namespace UnityEngine
 		public void Translate(float x, float y, float z = 0) => Translate(new Vector3(x, y, z));
 		public void Translate(Vector3 t) => position += rotation * t;
 		public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
-		public void Rotate(Vector3 e) => Rotate(e.x, e.y, e.z);
 
 		public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
 

@@ -574,6 +574,52 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
+	public void NormalHealthKeepsItsSafeWindowAndDiesAtZero()
+	{
+		var hero = Level(1);
+		Kit.Box(hero).enabled = false;
+		var health = hero.AddComponent<NormalHealth>();
+		(health.healthbar, health.healthBarGroup, health.nameState) = (HealthBarScript.instance, new GameObject("Bar"), "Die");
+		Do("wait 0.1");
+		health.Dying("right");
+		health.Dying("right");
+		Assert.Equal(2, HealthBarScript.instance.current_Health);
+		Do("wait 1.6");
+		health.Dying("right", 200, 100);
+		Do("wait 1.6");
+		health.Dying("left");
+		Assert.True(health.isDie);
+		Assert.Equal("Die", State(hero.transform));
+		Assert.True(hero.GetComponents<BoxCollider2D>()[1].enabled);
+	}
+
+	[Fact]
+	public void DeidaraThrowsABombBirdThatExplodesOnTheHero()
+	{
+		Level(1);
+		var bird = Kit.Prefab("DeidaraBird");
+		Kit.Renderer(bird, 1f, 1f);
+		Kit.Box(bird, 1f, 1f, true);
+		bird.AddComponent<Rigidbody2D>().isKinematic = true;
+		bird.AddComponent<BombirdDeidaraThrow>();
+		bird.AddComponent<BomBirdFromDeidaraDetector>().pointStartRay = bird.transform;
+		bird.AddComponent<BombBirdOfDeidara>().nameState = "Dying";
+		Kit.Animator(bird, "Fly");
+		var deidara = Thing("Deidara", 5f);
+		deidara.AddComponent<DirectionControl>().currentDirection = "right";
+		var appear = deidara.AddComponent<DeidaraAppear>();
+		(appear.bombBird, appear.bombBirdPosition) = (bird, deidara.transform);
+		deidara.AddComponent<AbstractEnemy>();
+		deidara.GetComponent<Animator>().AddEvent("SkillAttack", 0.2f, "InitBombBird");
+		deidara.SetActive(true);
+		Do("wait 0.02");
+		appear.Appear();
+		Do("wait 1.5");
+		Assert.Equal("Explosion", State(Find<BombirdDeidaraThrow>()));
+		Assert.Equal("2/3", Text("Health"));
+	}
+
+	[Fact]
 	public void OtherBossesAndTheirSkillObjects()
 	{
 		// Deidara walks only once he has appeared, then the same fight.

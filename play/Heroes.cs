@@ -101,14 +101,17 @@ public static partial class Heroes
 	}
 
 	/// <summary>The water dragon NarutoClone.GenDragon throws: it strikes every enemy it passes.</summary>
-	static GameObject WaterDragon()
+	static GameObject WaterDragon() => Projectile<WaterDragon>("WaterDragon", 2f, 1.5f, 8f);
+
+	/// <summary>A projectile prefab a skill Instantiates with a direction; its clip removes it.</summary>
+	public static GameObject Projectile<T>(string name, float w, float h, float speed, string tag = "Untagged") where T : ItemScript
 	{
-		var p = Kit.Prefab("WaterDragon");
-		Kit.Renderer(p, 2f, 1.5f);
-		Kit.Box(p, 2f, 1.5f, true);
+		var p = Kit.Prefab(name);
+		p.tag = tag;
+		Kit.Renderer(p, w, h);
+		Kit.Box(p, w, h, true);
 		p.AddComponent<Rigidbody2D>().isKinematic = true;
-		var dragon = p.AddComponent<WaterDragon>();
-		dragon.moveSpeed = 8f;
+		p.AddComponent<T>().moveSpeed = speed;
 		Kit.Animator(p, "Fly").AddEvent("Fly", 2f, "Remove");
 		return p;
 	}

@@ -216,7 +216,7 @@ public static partial class Heroes
 		var rasengan = go.AddComponent<JiraiyaRasegan>();
 		rasengan.nameState = FinishingSkill;
 		rasengan.delayToReturnIdle = 0.2f;
-		rasengan.waterDragon = ProjectileA<WaterDragon>("Rasengan", 1f, 1f, 8f);
+		rasengan.waterDragon = Projectile<WaterDragon>("Rasengan", 1f, 1f, 8f);
 		rasengan.waterDragonPoint = Kit.Obj("RasenganPoint", go.transform, 1f, 0).transform;
 		EventsA(anim, FinishingSkill, (0f, "StartWaterDragon"), (0.3f, "GenDragon"), (0.5f, "FinishWaterDragon"), (0.6f, "FinishSkillAttack2"));
 
@@ -248,7 +248,7 @@ public static partial class Heroes
 		barrage.delayToReturnIdle = 0.2f;
 		barrage.skillTime = 1.5f;
 		barrage.throwPoint = Kit.Obj("FireBallPoint", go.transform, 1f, 0).transform;
-		barrage.item = ProjectileA<WaterDragon>("FireBall", 1f, 1f, 10f);
+		barrage.item = Projectile<WaterDragon>("FireBall", 1f, 1f, 10f);
 		var cs2 = go.AddComponent<CS2Skill1>();
 		cs2.nameState = "Skill1";
 		cs2.delayToReturnIdle = 0.2f;
@@ -459,7 +459,7 @@ public static partial class Heroes
 		var sword = go.AddComponent<OrochimaruSwordSkill>();
 		sword.nameState = "Skill1";
 		sword.delayToReturnIdle = 0.2f;
-		sword.waterDragon = ProjectileA<OrochimaruSwordObject>("Kusanagi", 1.5f, 0.5f, 10f);
+		sword.waterDragon = Projectile<OrochimaruSwordObject>("Kusanagi", 1.5f, 0.5f, 10f);
 		sword.waterDragonPoint = Kit.Obj("SwordPoint", go.transform, 1f, 0).transform;
 		EventsA(anim, "Skill1", (0f, "StartWaterDragon"), (0.2f, "MakeSwordThrowSound"), (0.3f, "GenDragon"), (0.6f, "FinishSkillAttack1"));
 
@@ -550,17 +550,6 @@ public static partial class Heroes
 		return obj.AddComponent<T>();
 	}
 
-	/// <summary>A projectile prefab a skill Instantiates with a direction; its clip removes it.</summary>
-	static GameObject ProjectileA<T>(string name, float w, float h, float speed) where T : ItemScript
-	{
-		var p = Kit.Prefab(name);
-		Kit.Renderer(p, w, h);
-		Kit.Box(p, w, h, true);
-		p.AddComponent<Rigidbody2D>().isKinematic = true;
-		p.AddComponent<T>().moveSpeed = speed;
-		Kit.Animator(p, "Fly").AddEvent("Fly", 2f, "Remove");
-		return p;
-	}
 
 	/// <summary>The SkillHelper: pairs of (object, point) for SumonObject(i).</summary>
 	static SkillHelper HelperA(GameObject hero, params Object[] pairs)

@@ -56,7 +56,7 @@ public static partial class Heroes
 
 			// Skill2: a shuriken thrown ahead (ThrowOtherItem).
 			var thrower = go.AddComponent<ThrowOtherItem>();
-			thrower.item = Flyer<WaterDragon>("Shuriken", 12f, 0.6f, 0.6f);
+			thrower.item = Projectile<WaterDragon>("Shuriken", 0.6f, 0.6f, 12f, "Skill");
 			thrower.throwPoint = Point(go, "ShurikenPoint", 0.8f);
 			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.3f, "ThrowFireBall", 0.6f, "FinishSkillAttack2");
 
@@ -125,7 +125,7 @@ public static partial class Heroes
 
 			// Skill1: the black water dragon flies along the point's right axis (it gets no direction).
 			var skill1 = Skill<BlackWaterDragonSkill>(hero, "Skill1", 0f, "MakeJustsuSound", 0.3f, "InitBlackDragon", 0.6f, "FinishSkillAttack1");
-			skill1.blackDragon = Flyer<WaterDragon>("BlackDragon", 8f, 2f, 1.5f);
+			skill1.blackDragon = Projectile<WaterDragon>("BlackDragon", 2f, 1.5f, 8f, "Skill");
 			skill1.blackDragonPoint = Point(go, "BlackDragonPoint", 1f);
 
 			// Skill2: a water wave rolls ahead; SkillTwoSide: a water wall rises on both sides and ends the skill.
@@ -188,7 +188,7 @@ public static partial class Heroes
 
 			// Skill2: the Rasengan flies ahead (unhittable meanwhile).
 			var rasengan = Skill<JiraiyaRasegan>(hero, FinishingSkill, 0f, "StartWaterDragon", 0.3f, "GenDragon", 0.5f, "FinishWaterDragon", 0.6f, "FinishSkillAttack2");
-			rasengan.waterDragon = Flyer<WaterDragon>("Rasengan", 8f, 1f, 1f);
+			rasengan.waterDragon = Projectile<WaterDragon>("Rasengan", 1f, 1f, 8f, "Skill");
 			rasengan.waterDragonPoint = Point(go, "RasenganPoint", 1f);
 
 			Skill<RaseganDef>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.1f, "PauseTime", 0.2f, "MakeLightingSound", 0.2f, "SumonObject:1",
@@ -255,7 +255,7 @@ public static partial class Heroes
 			// Skill2: the Sharingan slows time (0.5 for delayToReturnIdle seconds) and a kunai flies ahead.
 			var kunai = Skill<ObitoKidKunai>(hero, FinishingSkill, 0f, "StartWaterDragon", 0.2f, "GenDragon", 0.4f, "FinishSkillAttack2");
 			kunai.delayToReturnIdle = 1f;
-			kunai.waterDragon = Flyer<WaterDragon>("SharinganKunai", 12f, 0.6f, 0.3f);
+			kunai.waterDragon = Projectile<WaterDragon>("SharinganKunai", 0.6f, 0.3f, 12f, "Skill");
 			kunai.waterDragonPoint = Point(go, "KunaiPoint", 0.8f);
 			kunai.smallSharingan = Kit.Obj("SmallSharingan", go.transform, 0, 1.2f, false);
 			Kit.Renderer(kunai.smallSharingan, 0.4f, 0.4f);
@@ -284,13 +284,13 @@ public static partial class Heroes
 			// Skill1: time slows for the throw of the sword, which flies ahead; GenDragon resumes the buttons.
 			var sword = Skill<SwordSkill>(hero, "Skill1", 0f, "StartWaterDragon", 0.1f, "PauseTime", 0.2f, "ResumeTime",
 				0.25f, "MakeSwordThrowSound", 0.3f, "GenDragon");
-			sword.waterDragon = Flyer<OrochimaruSwordObject>("Kubikiribocho", 10f, 1.5f, 0.5f);
+			sword.waterDragon = Projectile<OrochimaruSwordObject>("Kubikiribocho", 1.5f, 0.5f, 10f, "Skill");
 			sword.waterDragonPoint = Point(go, "SwordPoint", 1f);
 
 			// Skill2: the water dragon flies ahead (unhittable meanwhile).
 			var sumon = Skill<ZabuzaSumon>(hero, FinishingSkill, 0f, "StartSumon", 0.05f, "MakeHandSealSound1", 0.1f, "DisableCanGetHit",
 				0.2f, "MakeWaterAppearSound", 0.3f, "GenSumonObject", 0.4f, "MakeWaterExplosionSound", 0.5f, "EnableCanGetHit", 0.6f, "FinishSkillAttack2");
-			sumon.waterDragon = Flyer<WaterDragon>("ZabuzaWaterDragon", 8f, 2f, 1.5f);
+			sumon.waterDragon = Projectile<WaterDragon>("ZabuzaWaterDragon", 2f, 1.5f, 8f, "Skill");
 			sumon.waterDragonPoint = Point(go, "WaterDragonPoint", 1f);
 
 			// SkillTwoSide (MidSkill): hidden in the mist, he cuts down every enemy on his ray for 4 s
@@ -484,17 +484,5 @@ public static partial class Heroes
 			return go;
 		}
 
-		/// <summary>A projectile prefab: ItemScript kind T flying at speed, removed after 2 s.</summary>
-		static GameObject Flyer<T>(string name, float speed, float w, float h) where T : ItemScript
-		{
-			var p = Kit.Prefab(name);
-			p.tag = "Skill";
-			Kit.Renderer(p, w, h);
-			Kit.Box(p, w, h, true);
-			p.AddComponent<Rigidbody2D>().isKinematic = true;
-			p.AddComponent<T>().moveSpeed = speed;
-			Kit.Animator(p, "Fly").AddEvent("Fly", 2f, "Remove");
-			return p;
-		}
 	}
 }

@@ -103,6 +103,30 @@ public static partial class Heroes
 	/// <summary>The water dragon NarutoClone.GenDragon throws: it strikes every enemy it passes.</summary>
 	static GameObject WaterDragon() => Projectile<WaterDragon>("WaterDragon", 2f, 1.5f, 8f);
 
+	/// <summary>A state's events: pairs of time and function ("Function n" passes the int n).</summary>
+	public static void Events(Animator anim, string state, params object[] pairs)
+	{
+		for (int i = 0; i < pairs.Length; i += 2)
+		{
+			var f = ((string)pairs[i + 1]).Split(' ');
+			anim.AddEvent(state, System.Convert.ToSingle(pairs[i]), f[0], f.Length > 1 ? (object)int.Parse(f[1]) : null);
+		}
+	}
+
+	/// <summary>The hero's SkillHelper: pairs of (object, point) for SumonObject(i).</summary>
+	public static SkillHelper Helper(GameObject hero, params Object[] pairs)
+	{
+		var helper = hero.AddComponent<SkillHelper>();
+		helper.objects = new GameObject[pairs.Length / 2];
+		helper.transforms = new Transform[pairs.Length / 2];
+		for (int i = 0; i < helper.objects.Length; i++)
+		{
+			helper.objects[i] = (GameObject)pairs[2 * i];
+			helper.transforms[i] = (Transform)pairs[2 * i + 1];
+		}
+		return helper;
+	}
+
 	/// <summary>A projectile prefab a skill Instantiates with a direction; its clip removes it.</summary>
 	public static GameObject Projectile<T>(string name, float w, float h, float speed, string tag = "Untagged") where T : ItemScript
 	{

@@ -86,7 +86,7 @@ public static partial class Heroes
 		chakra.fireBallPoint = Kit.Obj("PushPoint", go.transform, 1f, 0).transform;
 		chakra.moveSpeed = 8f;
 		chakra.deltaX = 0.5f;
-		HelperA(go, chakra.gameObject, chakra.fireBallPoint);
+		Helper(go, chakra.gameObject, chakra.fireBallPoint);
 		anim.AddEvent(FinishingSkill, 0f, "MakeHandSealSound");
 		anim.AddEvent(FinishingSkill, 0.3f, "SumonObject", 0);
 		anim.AddEvent(FinishingSkill, 0.8f, "FinishSkillAttack2");
@@ -225,7 +225,7 @@ public static partial class Heroes
 		summon.nameState = "Skill2Side";
 		summon.delayToReturnIdle = 0.2f;
 		var toad = SkillObjA<SumonObjectScript>("Toad", null, 0, 3f, 2f, "Appear", (0f, "MakeSealSound"), (1f, "FinishSkill"), (1f, "Hide"));
-		HelperA(go, toad.gameObject, Kit.Obj("ToadPoint", go.transform, 2f, 0).transform);
+		Helper(go, toad.gameObject, Kit.Obj("ToadPoint", go.transform, 2f, 0).transform);
 		anim.AddEvent("Skill2Side", 0f, "MakeHandSealSound");
 		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 0);
 
@@ -426,7 +426,7 @@ public static partial class Heroes
 			summons.Add(rain.firesPoint[i] = Kit.Obj("FirePoint" + i, go.transform, 2f * i - 3f, 4f).transform);
 			anim.AddEvent("Skill3", 0.3f, "SumonObject", 3 + i);
 		}
-		HelperA(go, summons.ToArray());
+		Helper(go, summons.ToArray());
 		EventsA(anim, "Skill3", (0f, "StartSumonSkill"), (0.8f, "FinishSumonSkill"), (0.8f, "ActiveSumonSkillButton"));
 		var button = Kit.Button("Skill3", controls, null);
 		var cooldown = button.gameObject.AddComponent<SkillButton>();
@@ -469,7 +469,7 @@ public static partial class Heroes
 		s2.delayToReturnIdle = 0.2f;
 		var snake = SkillObjA<SumonObject>("SnakeStrike", null, 0, 2f, 1f, "Fly", (1.5f, "Hide"));
 		snake.moveSpeedX = 8f;
-		HelperA(go, snake.gameObject, Kit.Obj("SnakePoint", go.transform, 1f, 0).transform);
+		Helper(go, snake.gameObject, Kit.Obj("SnakePoint", go.transform, 1f, 0).transform);
 		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.7f, "FinishSkillAttack2"));
 		anim.AddEvent(FinishingSkill, 0.3f, "SumonObject", 0);
 
@@ -515,7 +515,7 @@ public static partial class Heroes
 		var wave = SkillObjA<SumonObject>("SandWave", null, 0, 1.5f, 2f, "Fly", (1.5f, "Hide"));
 		wave.moveSpeedX = 8f;
 		var shield = SkillObjA<SumonObjectScript>("SandShield", null, 0, 6f, 2f, "Show", (0f, "MakeSkillSound"), (1f, "FinishSkill"), (1f, "Hide"));
-		HelperA(go, coffin.gameObject, Kit.Obj("CoffinPoint", go.transform, 2f, 0).transform,
+		Helper(go, coffin.gameObject, Kit.Obj("CoffinPoint", go.transform, 2f, 0).transform,
 			wave.gameObject, Kit.Obj("WavePoint", go.transform, 1f, 0).transform,
 			shield.gameObject, Kit.Obj("ShieldPoint", go.transform).transform);
 		EventsA(anim, "Skill1", (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack1"));
@@ -550,20 +550,6 @@ public static partial class Heroes
 		return obj.AddComponent<T>();
 	}
 
-
-	/// <summary>The SkillHelper: pairs of (object, point) for SumonObject(i).</summary>
-	static SkillHelper HelperA(GameObject hero, params Object[] pairs)
-	{
-		var helper = hero.AddComponent<SkillHelper>();
-		helper.objects = new GameObject[pairs.Length / 2];
-		helper.transforms = new Transform[pairs.Length / 2];
-		for (int i = 0; i < pairs.Length / 2; i++)
-		{
-			helper.objects[i] = (GameObject)pairs[2 * i];
-			helper.transforms[i] = (Transform)pairs[2 * i + 1];
-		}
-		return helper;
-	}
 
 	/// <summary>The fire ball child (FireBallScript): its ray burns the enemies ahead while it shows.</summary>
 	static GameObject FireBallA(GameObject hero)

@@ -43,8 +43,8 @@ public static partial class Heroes
 			// side when the hero turns: CameraScript holds their holder's rotation).
 			var kamui = Thing("Kamui", null, 2f, 2f, "KamuiStart", 0f, "SetNotHiding", 0.3f, "ChangeFromStartToLoop");
 			var kamuiAnim = kamui.GetComponent<Animator>();
-			Clip(kamuiAnim, "KamuiEnd", 0f, "SetIsHiding", 0.3f, "Hide");
-			Clip(kamuiAnim, "KamuiEndWithoutHide", 0f, "SetIsHiding", 0.3f, "SwitchPosition");
+			Events(kamuiAnim, "KamuiEnd", 0f, "SetIsHiding", 0.3f, "Hide");
+			Events(kamuiAnim, "KamuiEndWithoutHide", 0f, "SetIsHiding", 0.3f, "SwitchPosition");
 			var k = kamui.AddComponent<Kamui>();
 			var points = Kit.Obj("KamuiPoints", go.transform);
 			points.AddComponent<CameraScript>();
@@ -76,7 +76,7 @@ public static partial class Heroes
 			// then it rests DELAY seconds.
 			var guard = Kit.Add<MadaraAutoDefObject>("AutoDefence", go.transform, 0.8f, 0);
 			Kit.Renderer(guard.gameObject, 0.5f, 2f);
-			Clip(Kit.Animator(guard.gameObject, "Hide"), "MadaraDef", 0.5f, "Hide");
+			Events(Kit.Animator(guard.gameObject, "Hide"), "MadaraDef", 0.5f, "Hide");
 			guard.DELAY = 5f;
 			guard.canDef = true;
 			var health = Life<MadaraHealth>(hero);
@@ -133,9 +133,9 @@ public static partial class Heroes
 			wave.AddComponent<SumonObject>().moveSpeedX = 7f;
 			var wall = Thing("WaterWall", null, 8f, 2f, "Rise", 0f, "MakeWaterSound", 1f, "FinishSkill", 1f, "Hide");
 			wall.AddComponent<SumonObjectScript>();
-			Helper(hero, wave, Point(go, "WavePoint", 1f), wall, go.transform);
-			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.3f, "SumonObject:0", 0.7f, "FinishSkillAttack2");
-			Skill<SkillTwoSide>(hero, "Skill2Side", 0.2f, "SumonObject:1");
+			Helper(hero.gameObject, wave, Point(go, "WavePoint", 1f), wall, go.transform);
+			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.3f, "SumonObject 0", 0.7f, "FinishSkillAttack2");
+			Skill<SkillTwoSide>(hero, "Skill2Side", 0.2f, "SumonObject 1");
 			Buttons(controls, hero);
 			return hero;
 		}
@@ -150,8 +150,8 @@ public static partial class Heroes
 			// Skill1: a punch breaks the ground in front; its right button begins ready (isSakura).
 			var punch = Thing("GroundPunch", null, 2f, 2f, "Smash", 0.5f, "Hide");
 			punch.AddComponent<SumonObject2>();
-			Helper(hero, punch, Point(go, "PunchPoint", 1.5f));
-			Skill<Skill1>(hero, "Skill1", 0f, "MakeHandSealSound", 0.3f, "SumonObject:0", 0.7f, "FinishSkillAttack1");
+			Helper(hero.gameObject, punch, Point(go, "PunchPoint", 1.5f));
+			Skill<Skill1>(hero, "Skill1", 0f, "MakeHandSealSound", 0.3f, "SumonObject 0", 0.7f, "FinishSkillAttack1");
 
 			// Skill2 (SakuraHealth): unhittable while she heals herself 2 points.
 			var heal = Effect("HealEffect", go.transform, "Show", 0.6f, "Hide");
@@ -183,15 +183,15 @@ public static partial class Heroes
 			strike.AddComponent<SumonObject2>();
 			var sphere = Thing("RasenganSphere", null, 7f, 2f, "Burst", 0.5f, "Hide");
 			sphere.AddComponent<SumonObjectScript>();
-			Helper(hero, strike, Point(go, "StrikePoint", 1.5f), sphere, go.transform);
-			Skill<Skill1>(hero, "Skill1", 0f, "MakeHandSealSound", 0.1f, "MakeSealSound", 0.3f, "SumonObject:0", 0.7f, "FinishSkillAttack1");
+			Helper(hero.gameObject, strike, Point(go, "StrikePoint", 1.5f), sphere, go.transform);
+			Skill<Skill1>(hero, "Skill1", 0f, "MakeHandSealSound", 0.1f, "MakeSealSound", 0.3f, "SumonObject 0", 0.7f, "FinishSkillAttack1");
 
 			// Skill2: the Rasengan flies ahead (unhittable meanwhile).
 			var rasengan = Skill<JiraiyaRasegan>(hero, FinishingSkill, 0f, "StartWaterDragon", 0.3f, "GenDragon", 0.5f, "FinishWaterDragon", 0.6f, "FinishSkillAttack2");
 			rasengan.waterDragon = Projectile<WaterDragon>("Rasengan", 1f, 1f, 8f, "Skill");
 			rasengan.waterDragonPoint = Point(go, "RasenganPoint", 1f);
 
-			Skill<RaseganDef>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.1f, "PauseTime", 0.2f, "MakeLightingSound", 0.2f, "SumonObject:1",
+			Skill<RaseganDef>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.1f, "PauseTime", 0.2f, "MakeLightingSound", 0.2f, "SumonObject 1",
 				0.8f, "ResumeTime", 0.9f, "FinishSkillAttack2Side");
 			Buttons(controls, hero);
 
@@ -216,8 +216,8 @@ public static partial class Heroes
 			// SkillTwoSide: Yasaka magatama burn both sides; the object ends the skill.
 			var magatama = Thing("Magatama", null, 8f, 2f, "Burn", 0f, "MakeFireSound", 1f, "FinishSkill", 1f, "Hide");
 			magatama.AddComponent<SumonObjectScript>();
-			Helper(hero, magatama, go.transform);
-			Skill<SkillTwoSide>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.2f, "SumonObject:0");
+			Helper(hero.gameObject, magatama, go.transform);
+			Skill<SkillTwoSide>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.2f, "SumonObject 0");
 			Buttons(controls, hero);
 			return hero;
 		}
@@ -235,9 +235,9 @@ public static partial class Heroes
 			blade.AddComponent<SumonObject>().moveSpeedX = 10f;
 			var whirl = Thing("Whirlwind", null, 2f, 3f, "Fly", 3f, "Hide");
 			whirl.AddComponent<SumonObject>().moveSpeedX = 5f;
-			Helper(hero, blade, Point(go, "BladePoint", 1f), whirl, Point(go, "WhirlPoint", 1.5f));
-			Skill<Skill1>(hero, "Skill1", 0f, "MakeWindSound", 0.3f, "SumonObject:0", 0.6f, "FinishSkillAttack1");
-			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.3f, "MakeWindSound", 0.4f, "SumonObject:1", 0.8f, "FinishSkillAttack2");
+			Helper(hero.gameObject, blade, Point(go, "BladePoint", 1f), whirl, Point(go, "WhirlPoint", 1.5f));
+			Skill<Skill1>(hero, "Skill1", 0f, "MakeWindSound", 0.3f, "SumonObject 0", 0.6f, "FinishSkillAttack1");
+			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.3f, "MakeWindSound", 0.4f, "SumonObject 1", 0.8f, "FinishSkillAttack2");
 
 			RaySide(hero);
 			Buttons(controls, hero);
@@ -263,8 +263,8 @@ public static partial class Heroes
 			// SkillTwoSide: a ring of fire on both sides; the object ends the skill.
 			var ring = Thing("FireRing", null, 7f, 2f, "Burn", 0f, "MakeFireSound", 1f, "FinishSkill", 1f, "Hide");
 			ring.AddComponent<SumonObjectScript>();
-			Helper(hero, ring, go.transform);
-			Skill<SkillTwoSide>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.2f, "SumonObject:0");
+			Helper(hero.gameObject, ring, go.transform);
+			Skill<SkillTwoSide>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.2f, "SumonObject 0");
 			Buttons(controls, hero);
 			return hero;
 		}
@@ -278,8 +278,8 @@ public static partial class Heroes
 
 			// ZabuzaHealth: some hits become a water escape (WaterExplosion, then WaterAppear).
 			Life<ZabuzaHealth>(hero).percentAutoDef = 0.3f;
-			Clip(anim, "WaterExplosion", 0f, "MakeWaterExplosionSound", 0.5f, "ZabuzaAppear");
-			Clip(anim, "WaterAppear", 0.3f, "SetCanAttackWhenAppear", 0.3f, "RealAppear");
+			Events(anim, "WaterExplosion", 0f, "MakeWaterExplosionSound", 0.5f, "ZabuzaAppear");
+			Events(anim, "WaterAppear", 0.3f, "SetCanAttackWhenAppear", 0.3f, "RealAppear");
 
 			// Skill1: time slows for the throw of the sword, which flies ahead; GenDragon resumes the buttons.
 			var sword = Skill<SwordSkill>(hero, "Skill1", 0f, "StartWaterDragon", 0.1f, "PauseTime", 0.2f, "ResumeTime",
@@ -299,7 +299,7 @@ public static partial class Heroes
 			Kit.Renderer(mist.gameObject, 12f, 6f);
 			Kit.Animator(mist.gameObject, "Clear");
 			var mid = Skill<MidSkill>(hero, "Skill2Side", 0f, "SetIsUsingSkill", 0.1f, "MakeSwordSound", 0.2f, "MakeLightingSound", 0.3f, "ChangeToLoop");
-			Clip(anim, "Appear", 0f, "SetNonUsingSkill", 0.3f, "FinishMidSkill");
+			Events(anim, "Appear", 0f, "SetNonUsingSkill", 0.3f, "FinishMidSkill");
 			mid.midObject = mist;
 			mid.rayOrigion = go.transform;
 			mid.skillLength = 6f;
@@ -313,17 +313,17 @@ public static partial class Heroes
 			var hero = Body("SusanooSasuke", x, y);
 			GameObject go = hero.gameObject;
 			Life<SasukeHealth>(hero).percentAutoDef = 0.3f;
-			Clip(hero.animator, "Defend", 0.5f, "FinishDefend");
+			Events(hero.animator, "Defend", 0.5f, "FinishDefend");
 			Susanoo(hero);
 			SusanooStrike(hero);
 			go.AddComponent<SkillSoundEffectHelper>();
-			Clip(hero.animator, FinishingSkill, 0.2f, "MakeSusanooAttackSound");
+			Events(hero.animator, FinishingSkill, 0.2f, "MakeSusanooAttackSound");
 
 			// SkillTwoSide (ChidoriDefend): a Chidori stream strikes both sides; the object ends the skill.
 			var stream = Thing("ChidoriStream", null, 7f, 2f, "Strike", 0f, "MakeLightningSound", 1f, "FinishSkill", 1f, "Hide");
 			stream.AddComponent<SumonObjectScript>();
-			Helper(hero, stream, go.transform);
-			Skill<ChidoriDefend>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.1f, "MakeLightingSound", 0.2f, "SumonObject:0");
+			Helper(hero.gameObject, stream, go.transform);
+			Skill<ChidoriDefend>(hero, "Skill2Side", 0f, "MakeHandSealSound", 0.1f, "MakeLightingSound", 0.2f, "SumonObject 0");
 			Buttons(controls, hero);
 			return hero;
 		}
@@ -349,9 +349,9 @@ public static partial class Heroes
 			scythe.AddComponent<OneTimeEffect>();
 			var ritual = Thing("JashinRitual", null, 8f, 2f, "Curse", 0.8f, "Hide");
 			ritual.AddComponent<SumonObjectScript>();
-			Helper(hero, scythe, Point(go, "ScythePoint", 1.2f), ritual, go.transform);
-			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.2f, "SumonObject:0", 0.7f, "FinishSkillAttack2");
-			Skill<HidanSkillCenter>(hero, "Skill2Side", 0f, "MakeLightingSound", 0.2f, "SumonObject:1", 1f, "FinishSumonSkill");
+			Helper(hero.gameObject, scythe, Point(go, "ScythePoint", 1.2f), ritual, go.transform);
+			Skill<Skill2>(hero, FinishingSkill, 0f, "MakeHandSealSound", 0.2f, "SumonObject 0", 0.7f, "FinishSkillAttack2");
+			Skill<HidanSkillCenter>(hero, "Skill2Side", 0f, "MakeLightingSound", 0.2f, "SumonObject 1", 1f, "FinishSumonSkill");
 			Buttons(controls, hero);
 			return hero;
 		}
@@ -364,7 +364,7 @@ public static partial class Heroes
 			var ball = Kit.Obj("FireBall", go.transform, 0, 0, false);
 			Kit.Renderer(ball, 3f, 1.5f);
 			Kit.Box(ball, 3f, 1.5f, true);
-			Clip(Kit.Animator(ball, "Burn"), "Burn", 0.1f, "MakeSound", 1f, "Hide");
+			Events(Kit.Animator(ball, "Burn"), "Burn", 0.1f, "MakeSound", 1f, "Hide");
 			var script = ball.AddComponent<FireBallScript>();
 			script.directionControl = go.GetComponent<DirectionControl>();
 			script.fireBallPoint = Point(go, "FireBallPoint", 2f);
@@ -389,7 +389,7 @@ public static partial class Heroes
 			susano.tag = "Skill";
 			Kit.Renderer(susano, 4f, 3f);
 			Kit.Box(susano, 4f, 3f, true);
-			Clip(Kit.Animator(susano, "Attack"), "Attack", 0.3f, "MakeSound", 1.2f, "Hide");
+			Events(Kit.Animator(susano, "Attack"), "Attack", 0.3f, "MakeSound", 1.2f, "Hide");
 			susano.AddComponent<SusanoScript>();
 			Skill<SusanoSkill>(hero, "Skill1", 0f, "MakeSealSound", 0.2f, "EnableSusano").susano = susano;
 		}
@@ -422,8 +422,8 @@ public static partial class Heroes
 			clone.xForce = -150f;
 			clone.yForce = 100f;
 			clone.speedMove = 5f;
-			Clip(hero.animator, "Defend", 0f, "StartDefend", 0.2f, "StartFly", 0.8f, "FinishFly");
-			Clip(hero.animator, "Appear", 0.3f, "FinishDefend");
+			Events(hero.animator, "Defend", 0f, "StartDefend", 0.2f, "StartFly", 0.8f, "FinishFly");
+			Events(hero.animator, "Appear", 0.3f, "FinishDefend");
 		}
 
 		// ---- helpers ----
@@ -435,18 +435,8 @@ public static partial class Heroes
 			if (skill is Skill1 s1) s1.delayToReturnIdle = 0.2f;
 			if (skill is Skill2 s2) s2.delayToReturnIdle = 0.2f;
 			if (skill is SkillTwoSide side) side.delayToReturnIdle = 0.2f;
-			Clip(hero.animator, state, events);
+			Events(hero.animator, state, events);
 			return skill;
-		}
-
-		/// <summary>Adds a state's events, given as pairs of time and function; "Function:n" passes the int n.</summary>
-		static void Clip(Animator anim, string state, params object[] events)
-		{
-			for (int i = 0; i < events.Length; i += 2)
-			{
-				var f = ((string)events[i + 1]).Split(':');
-				anim.AddEvent(state, System.Convert.ToSingle(events[i]), f[0], f.Length > 1 ? (object)int.Parse(f[1]) : null);
-			}
 		}
 
 		static T Life<T>(Hero hero) where T : Health
@@ -454,19 +444,6 @@ public static partial class Heroes
 			var health = hero.gameObject.AddComponent<T>();
 			health.nameState = "Die";
 			return health;
-		}
-
-		/// <summary>SkillHelper with its objects and points, given as pairs.</summary>
-		static void Helper(Hero hero, params Object[] pairs)
-		{
-			var helper = hero.gameObject.AddComponent<SkillHelper>();
-			helper.objects = new GameObject[pairs.Length / 2];
-			helper.transforms = new Transform[pairs.Length / 2];
-			for (int i = 0; i < helper.objects.Length; i++)
-			{
-				helper.objects[i] = (GameObject)pairs[2 * i];
-				helper.transforms[i] = (Transform)pairs[2 * i + 1];
-			}
 		}
 
 		static Transform Point(GameObject hero, string name, float x) => Kit.Obj(name, hero.transform, x, 0).transform;
@@ -480,7 +457,7 @@ public static partial class Heroes
 			Kit.Renderer(go, w, h);
 			Kit.Box(go, w, h, true);
 			if (parent == null) go.AddComponent<Rigidbody2D>().isKinematic = true;
-			Clip(Kit.Animator(go, state), state, events);
+			Events(Kit.Animator(go, state), state, events);
 			return go;
 		}
 

@@ -47,7 +47,7 @@ public static partial class Heroes
 			helper.objects[i] = meteor.gameObject;
 			helper.transforms[i] = PointC(go, (i % 2 == 0 ? 1 : -1) * (1.5f + 1.5f * (i / 2)), 5.5f);
 		}
-		EventsC(hero.animator, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 0", 0.2, "SumonObject 1", 0.4, "SumonObject 2", 0.4, "SumonObject 3", 1.0, "FinishSkillAttack2Side");
+		Events(hero.animator, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 0", 0.2, "SumonObject 1", 0.4, "SumonObject 2", 0.4, "SumonObject 3", 1.0, "FinishSkillAttack2Side");
 
 		// The auto-defence object blocks a hit in front of him, then rests for DELAY seconds.
 		var def = Kit.Obj("MadaraAutoDef", go.transform, 0.8f, 0);
@@ -77,7 +77,7 @@ public static partial class Heroes
 		kyubi.nameState = "Skill1";
 		kyubi.skillLength = 6f;
 		kyubi.delayToReturnIdle = 0.2f;
-		EventsC(anim, "Skill1", 0, "MakeSound", 0.1, "MakeShadowCloneSound", 0.5, "KyubiAttackEffect", 1.0, "FinishSkillAttack1");
+		Events(anim, "Skill1", 0, "MakeSound", 0.1, "MakeShadowCloneSound", 0.5, "KyubiAttackEffect", 1.0, "FinishSkillAttack1");
 
 		// Skill2: the Rasengan's ray from the hand kills while Skill1End plays.
 		var rasengan = go.AddComponent<KyubiRasegan>();
@@ -86,8 +86,8 @@ public static partial class Heroes
 		rasengan.skillLength = 3f;
 		rasengan.skillLengthWhenMove = 1.5f;
 		rasengan.skillRayStart = PointC(go, 0.5f);
-		EventsC(anim, FinishingSkill, 0, "StartUseRasegan", 0.1, "SetDetectorWhenSkillMove", 0.4, "ChangeToSkillAttack");
-		EventsC(anim, "Skill1End", 0, "SetDetectorWhenSkillAttack", 0.1, "MakeSkillSound", 0.5, "SetNormal", 0.6, "FinishSkillAttack2");
+		Events(anim, FinishingSkill, 0, "StartUseRasegan", 0.1, "SetDetectorWhenSkillMove", 0.4, "ChangeToSkillAttack");
+		Events(anim, "Skill1End", 0, "SetDetectorWhenSkillAttack", 0.1, "MakeSkillSound", 0.5, "SetNormal", 0.6, "FinishSkillAttack2");
 
 		// SkillTwoSide: time slows while a Rasengan wave around him kills on both sides.
 		var def = go.AddComponent<RaseganDef>();
@@ -95,7 +95,7 @@ public static partial class Heroes
 		def.delayToReturnIdle = 0.2f;
 		var wave = PartC<SumonObject2>("RasenganWave", null, 0, 6f, 2f, 0.4f, "Hide");
 		HelperC(go, (wave.gameObject, PointC(go, 0)));
-		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.1, "PauseTime", 0.2, "MakeLightingSound", 0.4, "SumonObject 0", 0.9, "ResumeTime", 1.0, "FinishSkillAttack2Side");
+		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.1, "PauseTime", 0.2, "MakeLightingSound", 0.4, "SumonObject 0", 0.9, "ResumeTime", 1.0, "FinishSkillAttack2Side");
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -116,7 +116,7 @@ public static partial class Heroes
 		roll.skillLength = 1.5f;
 		roll.deltaXMoveSkill = 4f;
 		roll.speedMoveSkill = 10f;
-		EventsC(anim, "Skill1", 0, "MakeHandSealSkillSound", 0.1, "StartChidori", 0.3, "ChangeToSkillMove", 0.5, "MakeKunaiSound", 0.8, "SetNormal", 0.9, "FinishSkillAttack1");
+		Events(anim, "Skill1", 0, "MakeHandSealSkillSound", 0.1, "StartChidori", 0.3, "ChangeToSkillMove", 0.5, "MakeKunaiSound", 0.8, "SetNormal", 0.9, "FinishSkillAttack1");
 
 		// Skill2: the grown body presses what stands in front.
 		var press = go.AddComponent<Skill2>();
@@ -124,7 +124,7 @@ public static partial class Heroes
 		press.delayToReturnIdle = 0.2f;
 		var body = PartC<SumonObject2>("BigBody", null, 0, 3f, 2f, 0.6f, "Hide");
 		HelperC(go, (body.gameObject, PointC(go, 1.5f)));
-		EventsC(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 0", 1.0, "FinishSkillAttack2");
+		Events(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 0", 1.0, "FinishSkillAttack2");
 
 		// SkillTwoSide: two giant hands smash the ground on both sides.
 		var hands = go.AddComponent<SkillTwoSide>();
@@ -133,7 +133,7 @@ public static partial class Heroes
 		var effect = go.AddComponent<ChojiEffectHelper>();
 		effect.handLeft = BigHandC("HandLeft", go, -2.5f);
 		effect.handRight = BigHandC("HandRight", go, 2.5f);
-		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "GenBigHand", 1.0, "HideBigHand", 1.1, "FinishSkillAttack2Side");
+		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "GenBigHand", 1.0, "HideBigHand", 1.1, "FinishSkillAttack2Side");
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -175,9 +175,9 @@ public static partial class Heroes
 		var thrower = go.AddComponent<ThrowOtherItem>();
 		thrower.item = WaterDragon();
 		thrower.throwPoint = PointC(go, 0.8f);
-		EventsC(hero.animator, "Skill1", 0, "MakeHandSealSound", 0.3, "ThrowFireBall", 0.6, "FinishSkillAttack1");
+		Events(hero.animator, "Skill1", 0, "MakeHandSealSound", 0.3, "ThrowFireBall", 0.6, "FinishSkillAttack1");
 
-		OneTimeSkill2C(hero, FlyerC("MaskBlast", 2f, 1.5f, 6f));
+		OneTimeSkill2C(hero, Projectile<WaterDragon>("MaskBlast", 2f, 1.5f, 6f, "Skill"));
 		CenterRayC(hero);
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -196,7 +196,7 @@ public static partial class Heroes
 		heel.nameState = FinishingSkill;
 		heel.delayToReturnIdle = 0.2f;
 		var drop = PartC<SumonObject2>("HeelDrop", null, 0, 3f, 2f, 0.4f, "Hide");
-		EventsC(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 0", 0.8, "FinishSkillAttack1");
+		Events(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 0", 0.8, "FinishSkillAttack1");
 
 		// Skill2 (SakuraHealth): the heal, two health points, untouchable while it runs.
 		var heal = go.AddComponent<SakuraHealth>();
@@ -205,7 +205,7 @@ public static partial class Heroes
 		heal.woodJustsu = Effect("HealEffect", go.transform, "Show", 0.5f, "Hide");
 		heal.woodJustsu.AddComponent<OneTimeEffect>();
 		heal.pointRight = PointC(go, 0);
-		EventsC(anim, "Heal", 0, "MakeSumonSmokeSound", 0.1, "SetBatTu", 0.3, "InitWoodTwo", 0.5, "BuffHealth", 0.8, "SetBinhThuong", 0.9, "FinishSkillAttack2");
+		Events(anim, "Heal", 0, "MakeSumonSmokeSound", 0.1, "SetBatTu", 0.3, "InitWoodTwo", 0.5, "BuffHealth", 0.8, "SetBinhThuong", 0.9, "FinishSkillAttack2");
 
 		// SkillTwoSide: Katsuyu's summoning smoke (OcSenScript) shows her acid, which kills on both
 		// sides and ends the skill.
@@ -217,13 +217,13 @@ public static partial class Heroes
 		var katsuyu = Kit.Obj("Katsuyu", null, 0, 0, false);
 		Kit.Renderer(katsuyu, 3f, 2f);
 		var acid = PartC<SumonObjectScript>("Acid", katsuyu.transform, 0, 8f, 2f, 0.6f, "Hide");
-		EventsC(acid.GetComponent<Animator>(), "Show", 0, "MakeWaterSound", 0.5, "FinishSkill");
+		Events(acid.GetComponent<Animator>(), "Show", 0, "MakeWaterSound", 0.5, "FinishSkill");
 		var ocSen = smoke.AddComponent<OcSenScript>();
 		ocSen.skillEffect = acid.gameObject;
 		ocSen.ocSen = katsuyu;
-		EventsC(Kit.Animator(smoke, "Show"), "Show", 0.4, "ShowSkillEffect", 1.2, "HideOcSen");
+		Events(Kit.Animator(smoke, "Show"), "Show", 0.4, "ShowSkillEffect", 1.2, "HideOcSen");
 		HelperC(go, (drop.gameObject, PointC(go, 1.5f)), (smoke, PointC(go, 0)), (katsuyu, PointC(go, 0)));
-		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 1", 0.3, "SumonObject 2");
+		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 1", 0.3, "SumonObject 2");
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -244,14 +244,14 @@ public static partial class Heroes
 		pillar.nameState = FinishingSkill;
 		pillar.delayToReturnIdle = 0.2f;
 		var standing = PartC<SumonObject2>(name + "Pillar", null, 0, 3f, 2f, 0.5f, "Hide");
-		EventsC(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 1", 0.8, "FinishSkillAttack2");
+		Events(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 1", 0.8, "FinishSkillAttack2");
 
 		var around = go.AddComponent<SkillTwoSide>();
 		around.nameState = "Skill2Side";
 		around.delayToReturnIdle = 0.2f;
 		var dome = PartC<SumonObjectScript>(name + "Dome", null, 0, 7f, 2f, 0.7f, "Hide");
-		EventsC(dome.GetComponent<Animator>(), "Show", 0, "MakeSnakeSound", 0.6, "FinishSkill");
-		EventsC(anim, "Skill2Side", 0, "MakeHandSealSound", 0.3, "SumonObject 2");
+		Events(dome.GetComponent<Animator>(), "Show", 0, "MakeSnakeSound", 0.6, "FinishSkill");
+		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.3, "SumonObject 2");
 		HelperC(go, (fly, PointC(go, 0.8f)), (standing.gameObject, PointC(go, 1.5f)), (dome.gameObject, PointC(go, 0)));
 		if (sound1 != null)
 		{
@@ -273,7 +273,7 @@ public static partial class Heroes
 		skill.delayToReturnIdle = 0.2f;
 		var fly = PartC<SumonObject>(hero.gameObject.name + "Summon", null, 0, 1.5f, 1.5f, 1.5f, "Hide");
 		fly.moveSpeedX = 6f;
-		EventsC(hero.animator, "Skill1", 0, "MakeHandSealSound", 0.3, "SumonObject 0", 0.6, "FinishSkillAttack1");
+		Events(hero.animator, "Skill1", 0, "MakeHandSealSound", 0.3, "SumonObject 0", 0.6, "FinishSkillAttack1");
 		return fly.gameObject;
 	}
 
@@ -284,7 +284,7 @@ public static partial class Heroes
 		GameObject go = hero.gameObject;
 		var puppet = FlyingSkill1C(hero);
 		HelperC(go, (puppet, PointC(go, 0.8f)));
-		OneTimeSkill2C(hero, FlyerC("PoisonCloud", 2f, 2f, 3f));
+		OneTimeSkill2C(hero, Projectile<WaterDragon>("PoisonCloud", 2f, 2f, 3f, "Skill"));
 		CenterRayC(hero);
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -329,7 +329,7 @@ public static partial class Heroes
 			longShadow.shadowAttacks[i] = strike;
 			longShadow.shadowPositions[i] = PointC(go, 2f + 2f * i);
 		}
-		EventsC(anim, "Skill1", 0, "MakeHandSealSound", 0.2, "SumonObject 0");
+		Events(anim, "Skill1", 0, "MakeHandSealSound", 0.2, "SumonObject 0");
 
 		// Skill2: he jumps and throws the shadow kunai, which kills in flight, holds enemies once it
 		// lies on the ground, and explodes later (or at once when thrown again); its Hide resumes the buttons.
@@ -354,7 +354,7 @@ public static partial class Heroes
 		shadowKunai.length = shadowKunai.origionLength = 1f;
 		shadowKunai.explosionLength = 3f; // the Explosion clip's length key
 		shadowKunai.delayTime = 1.5f;
-		EventsC(anim, FinishingSkill, 0, "Jump", 0.2, "StandInAir", 0.3, "SumonShadowKunai 1", 0.6, "FallDown", 0.8, "FinishFlySkill");
+		Events(anim, FinishingSkill, 0, "Jump", 0.2, "StandInAir", 0.3, "SumonShadowKunai 1", 0.6, "FallDown", 0.8, "FinishFlySkill");
 		HelperC(go, (shadow, shadowPoint), (kunai, PointC(go, 0.8f, 0.5f)));
 
 		CenterRayC(hero);
@@ -378,11 +378,11 @@ public static partial class Heroes
 		fire.fireBall = Kit.Obj("FireBall", go.transform, 0, 0, false);
 		Kit.Renderer(fire.fireBall, 3f, 1.5f);
 		Kit.Box(fire.fireBall, 3f, 1.5f, true);
-		EventsC(Kit.Animator(fire.fireBall, "Burn"), "Burn", 0, "MakeSound", 0.6, "Hide");
+		Events(Kit.Animator(fire.fireBall, "Burn"), "Burn", 0, "MakeSound", 0.6, "Hide");
 		var ball = fire.fireBall.AddComponent<FireBallScript>();
 		ball.directionControl = go.GetComponent<DirectionControl>();
 		ball.fireBallPoint = PointC(go, 2f);
-		EventsC(anim, "Skill1", 0, "MakeKatumSound", 0.3, "InitFireBall", 0.8, "FinishSkillAttack1");
+		Events(anim, "Skill1", 0, "MakeKatumSound", 0.3, "InitFireBall", 0.8, "FinishSkillAttack1");
 
 		SusanooStrikeC(hero);
 
@@ -394,9 +394,9 @@ public static partial class Heroes
 		eye.length = 6f;
 		eye.sharinganEffect = Kit.Obj("ShisuiSharingan", go.transform, 2f, 0.5f, false);
 		Kit.Renderer(eye.sharinganEffect, 2f, 2f);
-		EventsC(Kit.Animator(eye.sharinganEffect, "Show"), "Show", 0.6, "Explosion", 0.8, "FinishSkill", 0.9, "Hide");
+		Events(Kit.Animator(eye.sharinganEffect, "Show"), "Show", 0.6, "Explosion", 0.8, "FinishSkill", 0.9, "Hide");
 		eye.sharinganEffect.AddComponent<ShisuiSharinganObject>().script = eye;
-		EventsC(anim, "Skill2Side", 0, "MakeLightingSound", 0.1, "MakeShisuiSound", 0.2, "GenSharingan", 0.3, "SetUsingSkill");
+		Events(anim, "Skill2Side", 0, "MakeLightingSound", 0.1, "MakeShisuiSound", 0.2, "GenSharingan", 0.3, "SetUsingSkill");
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -440,7 +440,7 @@ public static partial class Heroes
 		counter.rinneganEye = Kit.Obj("RinneganEye", go.transform, 0, 0.8f, false);
 		Kit.Renderer(counter.rinneganEye, 0.3f, 0.3f);
 		rinnegan.counter = counter.gameObject;
-		EventsC(anim, "Skill2Side", 0.2, "BuffSpeed", 0.5, "FinishRinnegan");
+		Events(anim, "Skill2Side", 0.2, "BuffSpeed", 0.5, "FinishRinnegan");
 
 		// SasukeHealth may turn a hit into a defence; Defend ends with FinishDefend.
 		var health = go.AddComponent<SasukeHealth>();
@@ -461,7 +461,7 @@ public static partial class Heroes
 		var susano = PartC<SusanoScript>("Susano", hero.gameObject.transform, 1.5f, 3f, 2.5f, 1.0f, "Hide");
 		susano.GetComponent<Animator>().AddEvent("Show", 0.2f, "MakeSound");
 		skill.susano = susano.gameObject;
-		EventsC(hero.animator, "Skill1", 0, "MakeSealSound", 0.3, "EnableSusano");
+		Events(hero.animator, "Skill1", 0, "MakeSealSound", 0.3, "EnableSusano");
 	}
 
 	/// <summary>Skill2 (SusanooHit, the finishing skill): the Susanoo's strike box kills in front.</summary>
@@ -473,7 +473,7 @@ public static partial class Heroes
 		skill.sunanooHitBoxCollider = Kit.Obj("SusanooBox", hero.gameObject.transform, 1.5f, 0, false);
 		Kit.Box(skill.sunanooHitBoxCollider, 3f, 2f, true);
 		skill.sunanooHitBoxCollider.AddComponent<SusanooBox>();
-		EventsC(hero.animator, FinishingSkill, 0, "MakeSealSound", 0.3, "ShowSusanooBox", 0.7, "HideSusanooBox", 0.8, "DKM");
+		Events(hero.animator, FinishingSkill, 0, "MakeSealSound", 0.3, "ShowSusanooBox", 0.7, "HideSusanooBox", 0.8, "DKM");
 	}
 
 	/// <summary>Skill2 (base) + GenObjectOneTime: the state makes one prefab at a point in front.</summary>
@@ -485,7 +485,7 @@ public static partial class Heroes
 		var gen = hero.gameObject.AddComponent<GenObjectOneTime>();
 		gen.gameobjects = new[] { prefab };
 		gen.gameobjectTransforms = new[] { PointC(hero.gameObject, 0.8f) };
-		EventsC(hero.animator, FinishingSkill, 0, "MakeHandSealSound", 0.3, "GenObject 0", 0.7, "FinishSkillAttack2");
+		Events(hero.animator, FinishingSkill, 0, "MakeHandSealSound", 0.3, "GenObject 0", 0.7, "FinishSkillAttack2");
 	}
 
 	/// <summary>SkillTwoSide (SkillCenterRayCast): a kill ray from the hero on his facing side.</summary>
@@ -496,7 +496,7 @@ public static partial class Heroes
 		skill.delayToReturnIdle = 0.2f;
 		skill.rayOrigion = PointC(hero.gameObject, 0);
 		skill.skillLength = 6f;
-		EventsC(hero.animator, "Skill2Side", 0.2, "EnableRayCast", 0.7, "DisableRayCast", 0.8, "FinishSkillAttack2Side");
+		Events(hero.animator, "Skill2Side", 0.2, "EnableRayCast", 0.7, "DisableRayCast", 0.8, "FinishSkillAttack2Side");
 	}
 
 	// ---- building helpers ----
@@ -516,19 +516,6 @@ public static partial class Heroes
 		return go.AddComponent<T>();
 	}
 
-	/// <summary>A flying prefab (WaterDragon) that kills what it passes and is removed after 2 s.</summary>
-	static GameObject FlyerC(string name, float w, float h, float speed)
-	{
-		var p = Kit.Prefab(name);
-		p.tag = "Skill";
-		Kit.Renderer(p, w, h);
-		Kit.Box(p, w, h, true);
-		p.AddComponent<Rigidbody2D>().isKinematic = true;
-		p.AddComponent<WaterDragon>().moveSpeed = speed;
-		Kit.Animator(p, "Fly").AddEvent("Fly", 2f, "Remove");
-		return p;
-	}
-
 	/// <summary>The hero's SkillHelper: object i appears at point i.</summary>
 	static void HelperC(GameObject hero, params (GameObject obj, Transform at)[] parts)
 	{
@@ -536,15 +523,5 @@ public static partial class Heroes
 		helper.objects = new GameObject[parts.Length];
 		helper.transforms = new Transform[parts.Length];
 		for (int i = 0; i < parts.Length; i++) (helper.objects[i], helper.transforms[i]) = parts[i];
-	}
-
-	/// <summary>A state's events: pairs of time and function ("Function n" passes the int n).</summary>
-	static void EventsC(Animator anim, string state, params object[] pairs)
-	{
-		for (int i = 0; i < pairs.Length; i += 2)
-		{
-			var f = ((string)pairs[i + 1]).Split(' ');
-			anim.AddEvent(state, System.Convert.ToSingle(pairs[i]), f[0], f.Length > 1 ? (object)int.Parse(f[1]) : null);
-		}
 	}
 }

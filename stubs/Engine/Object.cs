@@ -57,8 +57,6 @@ namespace UnityEngine
 			Engine.Register(this);
 		}
 
-		public GameObject() : this("New Game Object") { }
-
 		public Transform transform => (Transform)components[0];
 		public GameObject gameObject => this;
 		public bool activeSelf => activeSelfValue;
@@ -168,7 +166,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component, IEnumerable<Transform>
+	public class Transform : Component
 	{
 		Transform parentValue;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -187,8 +185,6 @@ namespace UnityEngine
 
 		public Transform parent { get => parentValue; set => SetParent(value, true); }
 		public Transform root { get { var t = this; while (t.parentValue != null) t = t.parentValue; return t; } }
-		public IEnumerator<Transform> GetEnumerator() => children.ToList().GetEnumerator();
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
 		public void SetParent(Transform p, bool worldPositionStays = true)
 		{

@@ -63,15 +63,12 @@ namespace UnityEngine
 	{
 		public Collider2D collider { get; internal set; }
 		public GameObject gameObject => collider.gameObject;
-		public Transform transform => collider.transform;
 	}
 
 	public struct RaycastHit2D
 	{
 		public Collider2D collider { get; internal set; }
-		public Vector2 point { get; internal set; }
 		public float distance { get; internal set; }
-		public Transform transform => collider?.transform;
 		public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
 	}
 
@@ -91,7 +88,7 @@ namespace UnityEngine
 				if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				Bounds b = c.bounds;
 				if (Enter(origin, d, b, out float t) && t <= distance)
-					hits.Add(new RaycastHit2D { collider = c, distance = t, point = origin + d * t });
+					hits.Add(new RaycastHit2D { collider = c, distance = t });
 			}
 			return hits.OrderBy(h => h.distance).ToArray();
 		}

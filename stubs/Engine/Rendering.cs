@@ -154,8 +154,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		[NonSerialized] public int playCount;
-		/// <summary>Plays nothing; counts the plays so the start can show that a sound was asked for.</summary>
-		public void Play() { if (enabled) playCount++; }
+		/// <summary>Plays nothing: the clips are blank.</summary>
+		public void Play() { }
 	}
 }

@@ -1,5 +1,5 @@
 // Scenes 1..35, a level: the hero of the current character (Heroes), the HUD and its controls, the
-// game manager with its pause / game over / continue panels, the boss fight's arrow list and
+// game manager with its pause and game over panels, the boss fight's arrow list and
 // counter, the spawner with one enemy prefab per kind WaveInfo asks for, the effects helper, the
 // ground, the background generator, and the main camera (a child of the hero, so it follows him;
 // CameraScript keeps its height and rotation) carrying the BoxPoint markers where passing enemies
@@ -136,7 +136,7 @@ public static class LevelScene
 		firstTile.AddComponent<BackgroundScript>().sprites = backgroundSprites;
 		generator.currentBackgrounds = new System.Collections.Generic.List<GameObject> { firstTile };
 
-		// Panels: pause, game over (with the reward video), continue.
+		// Panels: pause, game over (with the reward video).
 		var game = Kit.Add<GameManagerTest>("GameManager");
 		game.tag = "GameController";
 		world.game = game;
@@ -175,13 +175,6 @@ public static class LevelScene
 		overPanel.rewardPanel = rewardPanel;
 		Kit.Button("Yes", rewardPanel.transform, overPanel.ClickYes);
 		Kit.Button("No", rewardPanel.transform, overPanel.ClickNo);
-
-		var continuePanel = Kit.Panel("ContinuePanel", c);
-		var cont = continuePanel.AddComponent<ContinuePanel>();
-		cont.message1 = Kit.Label("ContinueMessage", continuePanel.transform);
-		cont.gameOverGroup = gameOver;
-		Kit.Button("Yes", continuePanel.transform, cont.Yes);
-		Kit.Button("No", continuePanel.transform, cont.No);
 
 		BossFight(c);
 

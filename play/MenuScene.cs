@@ -17,10 +17,6 @@ public static class MenuScene
 		sound.AddComponent<AudioSource>();
 		Kit.Placeholders(sound.AddComponent<SoundManager>());
 		Kit.Add<AdmobManager>("AdmobManager");
-		Kit.Add<GameService>("GameService");
-
-		var overlay = Kit.Add<LoadingScreen>("LoadingScreen");
-		overlay.loadingImage = Kit.Panel("LoadingOverlay", overlay.transform, true);
 
 		var canvas = Kit.Obj("MenuCanvas");
 		var canvasAnimator = Kit.Animator(canvas, "Menu");

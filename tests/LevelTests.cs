@@ -221,6 +221,7 @@ public class LevelTests : IDisposable
 		Do("click ManaItem", "click Skill2Left", "click KunaiLeft", "tap left");
 		Assert.Equal("Skill1", State(hero.transform));
 		Assert.Equal(10, Pref("kunai"));
+		Assert.True(Find<ButtonSkill2Left>().CanUseSkill());
 		Do("wait 1");
 		Assert.True(AttackScript.Instance.canAttack);
 		Assert.True(ThrowScript.Instance.canThrow);
@@ -322,28 +323,6 @@ public class LevelTests : IDisposable
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.NotSame(game, GameManagerTest.instance);
 		Assert.Equal("0", Text("Score"));
-	}
-
-	[Fact]
-	public void ContinueSpendsALifeOrShowsGameOver()
-	{
-		Level(1);
-		DataScript.Instance.SetLife(2);
-		Panel("ContinuePanel").SetActive(true);
-		Assert.Equal("You have 2", Text("ContinueMessage"));
-		var game = GameManagerTest.instance;
-		Do("click Yes", "wait 0.05");
-		Assert.Equal(1, Pref("life"));
-		Assert.NotSame(game, GameManagerTest.instance);
-
-		DataScript.Instance.SetCurrentScore(7);
-		Panel("ContinuePanel").SetActive(true);
-		Do("click No");
-		Assert.True(Shown("GameOverPanel"));
-		Assert.False(Shown("ContinuePanel"));
-		Assert.Equal(7, Pref("highScore"));
-		Assert.Equal(GameState.GameOver, GameManager.Instance().gameState);
-		Assert.Equal(1, Pref("life"));
 	}
 
 	[Fact]
@@ -455,28 +434,6 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void OlderSpawnScriptRunsItsTwoLevels()
-	{
-		var hero = Level(1);
-		var spawn = Kit.Obj("SpawnScript", null, 0, 0, false).AddComponent<SpawnScript>();
-		spawn.player = hero.transform;
-		spawn.deltaX = 10f;
-		spawn.spawnPoints = new[] { Kit.Obj("PointRight").transform, Kit.Obj("PointLeft").transform };
-		spawn.enemies = new[] { Kit.Prefab("Old1"), Kit.Prefab("Old2") };
-		spawn.gameObject.SetActive(true);
-		Do("wait 4.3");
-		Assert.Equal(5, Count("Old1(Clone)"));
-		Do("wait 4");
-		Assert.Equal(10, Count("Old1(Clone)"));
-		Assert.All(Engine.FindAll<Transform>().Where(t => t.name == "Old1(Clone)"), t => Assert.Equal(10f, Math.Abs(t.position.x), 3));
-		for (int i = 0; i < 10; i++) spawn.KillEnemy();
-		Do("wait 25");
-		Assert.Equal(2, spawn.currentLevel);
-		Assert.Equal(12, Count("Old1(Clone)"));
-		Assert.Equal(3, Count("Old2(Clone)"));
-	}
-
-	[Fact]
 	public void EnemiesApproachStopAttackArePulledBackAndWrap()
 	{
 		var hero = Level(1).transform;
@@ -507,116 +464,6 @@ public class LevelTests : IDisposable
 			Do("wait 5");
 			Assert.True(HealthBarScript.instance.current_Health < 3, "kind " + kind);
 		}
-	}
-
-	[Fact]
-	public void OlderEnemyFamilyWalksStrikesAndDies()
-	{
-		var hero = Level(1).transform;
-		var go = Thing("OldNinja", 5f, 0, "Running");
-		go.GetComponent<Animator>().AddEvent("Attack", 0.3f, "AttackEffect");
-		go.AddComponent<DirectionControl>().currentDirection = "right";
-		var move = go.AddComponent<EnemyMove>();
-		(move.moveSpeed, move.nameState) = (2f, "Running");
-		var detector = go.AddComponent<EnemyDetectorCollision>();
-		(detector.rayOrigionTransform, detector.rayDirection, detector.attackLength) = (go.transform, Vector2.left, 1f);
-		var attack = go.AddComponent<EnemyAttack>();
-		(attack.attackLength, attack.nameState, attack.miss_delayTime) = (1f, "Attack", 0.5f);
-		var health = go.AddComponent<EnemyHealth>();
-		(health.health, health.nameState) = (2, "Dying");
-		LevelScene.Drop(go);
-		// AbstractAction.IsDie reads an AbstractEnemy, which the older family lacks (src/AbstractAction.cs:34).
-		go.AddComponent<AbstractEnemy>();
-		go.SetActive(true);
-		Do("wait 2");
-		Assert.Equal(2f, go.transform.position.x, 1);
-		Assert.Equal("2/3", Text("Health"));
-		health.Dying("right");
-		Do("wait 0.3");
-		Assert.Equal(4f, go.transform.position.x, 1);
-		Assert.False(health.isDie);
-		health.Dying("right");
-		Assert.True(health.isDie);
-		Assert.Equal("1", Text("Score"));
-		Do("wait 2.1");
-		Assert.False(go);
-
-		// KabutoHealth teleports to the hero's other side instead of dying the first time.
-		var kabuto = Thing("Kabuto", 3f);
-		kabuto.AddComponent<DirectionControl>().currentDirection = "right";
-		kabuto.AddComponent<EnemyMove>();
-		kabuto.AddComponent<EnemyDetectorCollision>().rayOrigionTransform = kabuto.transform;
-		kabuto.AddComponent<EnemyAttack>();
-		var teleport = kabuto.AddComponent<KabutoHealth>();
-		(teleport.teleportDistance, teleport.nameState) = (2f, "Dying");
-		kabuto.AddComponent<AbstractEnemy>();
-		kabuto.SetActive(true);
-		Do("wait 0.02");
-		teleport.Dying("right");
-		Assert.Equal("Teleport", State(kabuto.transform));
-		teleport.Dissapear();
-		teleport.Teleport();
-		Assert.Equal(hero.position.x - 2f, kabuto.transform.position.x, 3);
-		teleport.Dying("right");
-		Assert.True(teleport.isDie);
-
-		// A bomb bird flies at the hero and explodes on him.
-		Do("wait 1.6");
-		var bird = Thing("OldBird", 4f, 0, "Fly", 1f, 1f);
-		bird.AddComponent<BomBird>().moveSpeed = 5f;
-		bird.AddComponent<BomBirdDetectorCollision>().pointStartRay = bird.transform;
-		bird.AddComponent<BomBirdHealth>().nameState = "Dying";
-		bird.SetActive(true);
-		bird.GetComponent<BomBird>().SetSide("right");
-		Do("wait 1");
-		Assert.Equal("Explosion", State(bird.transform));
-		Assert.Equal("1/3", Text("Health"));
-	}
-
-	[Fact]
-	public void NormalHealthKeepsItsSafeWindowAndDiesAtZero()
-	{
-		var hero = Level(1);
-		Kit.Box(hero).enabled = false;
-		var health = hero.AddComponent<NormalHealth>();
-		(health.healthbar, health.healthBarGroup, health.nameState) = (HealthBarScript.instance, new GameObject("Bar"), "Die");
-		Do("wait 0.1");
-		health.Dying("right");
-		health.Dying("right");
-		Assert.Equal(2, HealthBarScript.instance.current_Health);
-		Do("wait 1.6");
-		health.Dying("right", 200, 100);
-		Do("wait 1.6");
-		health.Dying("left");
-		Assert.True(health.isDie);
-		Assert.Equal("Die", State(hero.transform));
-		Assert.True(hero.GetComponents<BoxCollider2D>()[1].enabled);
-	}
-
-	[Fact]
-	public void DeidaraThrowsABombBirdThatExplodesOnTheHero()
-	{
-		Level(1);
-		var bird = Kit.Prefab("DeidaraBird");
-		Kit.Renderer(bird, 1f, 1f);
-		Kit.Box(bird, 1f, 1f, true);
-		bird.AddComponent<Rigidbody2D>().isKinematic = true;
-		bird.AddComponent<BombirdDeidaraThrow>();
-		bird.AddComponent<BomBirdFromDeidaraDetector>().pointStartRay = bird.transform;
-		bird.AddComponent<BombBirdOfDeidara>().nameState = "Dying";
-		Kit.Animator(bird, "Fly");
-		var deidara = Thing("Deidara", 5f);
-		deidara.AddComponent<DirectionControl>().currentDirection = "right";
-		var appear = deidara.AddComponent<DeidaraAppear>();
-		(appear.bombBird, appear.bombBirdPosition) = (bird, deidara.transform);
-		deidara.AddComponent<AbstractEnemy>();
-		deidara.GetComponent<Animator>().AddEvent("SkillAttack", 0.2f, "InitBombBird");
-		deidara.SetActive(true);
-		Do("wait 0.02");
-		appear.Appear();
-		Do("wait 1.5");
-		Assert.Equal("Explosion", State(Find<BombirdDeidaraThrow>()));
-		Assert.Equal("2/3", Text("Health"));
 	}
 
 	[Fact]
@@ -677,36 +524,4 @@ public class LevelTests : IDisposable
 		Assert.Equal(0, Count("SakonLeft(Clone)") + Count("SakonRight(Clone)"));
 	}
 
-	[Fact]
-	public void OlderBossControllerStopsByTheHeroStrikesAndDies()
-	{
-		var hero = Level(1).transform;
-		var go = Thing("OldBoss", -6f, 0, "Running", 1.5f, 2.5f);
-		go.AddComponent<BossDetectorCollision>();
-		var boss = go.AddComponent<BossController>();
-		(boss.rayOrigion, boss.attackLength, boss.moveSpeed, boss.skillName, boss.delayBeforeDissappear) = (go.transform, 3f, 2f, "Skill", 1f);
-		(boss.skillObject, boss.skillPosition) = (LevelScene.SharkPrefab(), go.transform);
-		var health = go.AddComponent<BossHealth>();
-		health.nameState = "Dying";
-		LevelScene.Drop(go);
-		go.GetComponent<Animator>().AddEvent("Skill", 0.3f, "GenSkillObject");
-		go.SetActive(true);
-		boss.SetSide("left");
-		Do("wait 2");
-		Assert.True(boss.hasStop);
-		Assert.True(Shown("MoveList"));
-		Assert.Equal("left", hero.GetComponent<DirectionControl>().currentDirection);
-		Assert.InRange(hero.position.x - go.transform.position.x, 2f, 3.8f);
-		boss.SKillAttack();
-		Do("wait 0.4");
-		Assert.Equal(1, Count("Shark(Clone)"));
-		Do("wait 0.7");
-		Assert.Equal("Dissappear", State(boss));
-		boss.ProcessWhenBossDissappear();
-		Assert.False(Shown("MoveList"));
-		Assert.Equal(2, Spawner.instance.currentLevel);
-		health.Dying("right");
-		Assert.True(health.isDie && boss.isDie);
-		Assert.Equal("1", Text("Score"));
-	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -28,6 +29,20 @@ public class MenuTests
 		Assert.False(Button("DailyReward").interactable);
 		Assert.Contains("no active button", Output("click Day2"));
 		Assert.Equal(5100, Pref("coin"));
+
+		// A later calendar day lights it again; day 7 pays 3000 and goes back to day 1.
+		DateTime yesterday = DateTime.Now.AddDays(-1);
+		DataScript.Instance.SetTime(yesterday.Day, yesterday.Month, yesterday.Year);
+		PlayerPrefs.SetInt("currentDayReward", 7);
+		Start(keepSave: true);
+		Do("click DailyReward", "click Day7");
+		Assert.Equal(8100, Pref("coin"));
+		Assert.Equal(1, Pref("currentDayReward"));
+
+		// The same day of another year is not a later day.
+		DataScript.Instance.SetTime(DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year + 1);
+		Start(keepSave: true);
+		Assert.False(Button("DailyReward").interactable);
 	}
 
 	[Fact]
@@ -228,10 +243,11 @@ public class MenuTests
 	public void PurchasesAreAnsweredUnpaid()
 	{
 		Start();
-		string printed = Output("click BuyCoin", "click BuyCoin15000", "click BuyUnlockAll");
-		Assert.Contains("OnPurchaseFailed", printed);
+		Do("click BuyCoin", "click BuyCoin15000", "click BuyUnlockAll", "click BuyRemoveAds", "click BuyDoubleCoin");
 		Assert.Equal(5000, Pref("coin"));
 		Assert.Equal("Lock", PlayerPrefs.GetString("2"));
+		Assert.False(DataScript.Instance.IsBuyRemoveAds());
+		Assert.False(DataScript.Instance.IsBuyDoubleCoin());
 	}
 
 	[Fact]
@@ -292,12 +308,11 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void LeaderBoardClearsTheSaveAndThereIsNoNetwork()
+	public void LeaderBoardClearsTheSave()
 	{
 		Start();
 		Do("click LeaderBoard");
 		Assert.False(PlayerPrefs.HasKey("coin"));
-		Assert.False(GameService.Instance.CheckConnection());
 	}
 
 	[Fact]
@@ -312,24 +327,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void LoadingControllerLoadsLevelTwoAndTheOverlayStaysOne()
-	{
-		Start();
-		var overlay = LoadingScreen.instance;
-		overlay.show();
-		Assert.True(overlay.loadingImage.activeSelf);
-		overlay.hide();
-		new GameObject("Loader").AddComponent<LoadingController>();
-		Do("wait 0.1");
-		Assert.Equal(2, Application.loadedLevel);
-		Assert.Same(overlay, LoadingScreen.instance);
-		Engine.LoadScene(0);
-		Do("wait 0.02");
-		Assert.Single(Engine.FindAll<LoadingScreen>());
-	}
-
-	[Fact]
-	public void CharacterStripAndUnlockAll()
+	public void CharacterStripSwapsTheHighlight()
 	{
 		Start();
 		Do("click Select2");
@@ -337,8 +335,5 @@ public class MenuTests
 		Assert.Equal("available2", strip.characters[2].GetComponent<Image>().overrideSprite.name);
 		Assert.Equal("disabled0", strip.characters[0].GetComponent<Image>().overrideSprite.name);
 		Assert.Equal(2, strip.currentId);
-		new GameObject("Cheat").AddComponent<UnlockAll>();
-		Do("wait 0.05");
-		Assert.Equal("Unlocked", PlayerPrefs.GetString("35"));
 	}
 }

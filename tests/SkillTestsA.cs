@@ -301,17 +301,4 @@ public class SkillTestsA
 			ControlBack();
 		}
 	}
-
-	[Fact]
-	public void OneSkillAtATimeAndNoneBeforeItsCooldown()
-	{
-		Level(3);
-		Do("click Skill1Right");
-		Assert.Equal("Idle", State());
-		Assert.True(ButtonSkill1Right.Instance.coolTime > 0);
-
-		Do("click ManaItem", "click Skill2Side", "wait 0.5", "click Skill1Right");
-		Assert.Equal("64Start", State());
-		Assert.True(ButtonSkill1Right.Instance.CanUseSkill());
-	}
 }

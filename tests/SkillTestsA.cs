@@ -1,5 +1,5 @@
-// The skills of the heroes of levels 2..12 (J25) started from their buttons, and the skill
-// buttons' shared rules (J24): one skill at a time, no use before the cooldown.
+// The skills of the heroes of levels 2..12 (J25) started from their buttons (the skill buttons'
+// shared rules are in LevelTests).
 using UnityEngine;
 using Xunit;
 using static Harness;

@@ -32,8 +32,8 @@ public static class LevelScene
 	public static void Build()
 	{
 		Kit.Clear();
-		var world = BuildWorld(Application.loadedLevel);
-		world.spawner.enemies = EnemyPrefabs();
+		int level = Application.loadedLevel;
+		BuildWorld(level).spawner.enemies = EnemyPrefabs(level);
 	}
 
 	/// <summary>Everything of a level but the enemy prefabs. The spawner is built last so that all the
@@ -243,12 +243,12 @@ public static class LevelScene
 	/// <summary>The spawner's prefabs: kind k (WaveInfo) is enemies[k - 1].
 	/// 1 Enemy, 2 StopableEnemy, 3 AppearEnemy (throws bomb birds), 4 FastAttackEnemy, 5 TeleportEnemy,
 	/// 6 BombirdEnemy, 7 DeidaraBoss (WaveInfo never asks for kind 7), 8 Enemy with 3 health,
-	/// 9 StopableEnemy with 2 health, 10 Boss (the one-enemy wave of level 16).</summary>
-	public static GameObject[] EnemyPrefabs()
+	/// 9 StopableEnemy with 2 health, 10 the level's boss (LevelBoss; WaveInfo asks for it in waves 16 and 22).</summary>
+	public static GameObject[] EnemyPrefabs(int level)
 	{
-		var shark = SharkPrefab();
 		var smallBird = BirdPrefab("DeidaraBird", 1, true, 4f);
 		var bigBird = BirdPrefab("BigBird", 2, false, 3f);
+		var deidara = BossPrefab<DeidaraBoss>("DeidaraBoss", smallBird);
 		return new[]
 		{
 			Walker<Enemy>("Ninja", 1, 2f),
@@ -257,11 +257,70 @@ public static class LevelScene
 			FastAttacker(),
 			Teleporter(),
 			BirdPrefab("BombBird", 3, false, 2.5f),
-			BossPrefab<DeidaraBoss>("DeidaraBoss", smallBird),
+			deidara,
 			Walker<Enemy>("StrongNinja", 3, 2.5f),
 			Stopper("StrongStopNinja", 2, 2.5f),
-			BossPrefab<Boss>("Boss", shark),
+			LevelBoss(level, deidara),
 		};
+	}
+
+	/// <summary>The level's boss, by build index in turn: 1 the shark Boss, 2 DeidaraBoss, 3 Kidomaru,
+	/// 4 Sakon, 5 the shark Boss again, and so on to 35.</summary>
+	static GameObject LevelBoss(int level, GameObject deidara)
+	{
+		switch ((level - 1) % 4)
+		{
+			case 0: return BossPrefab<Boss>("Boss", SharkPrefab());
+			case 1: return deidara;
+			case 2: return Kidomaru();
+			default: return Sakon();
+		}
+	}
+
+	/// <summary>Kidomaru: his skill jumps and stops in the air (RealAttack), where he shoots his arrow
+	/// down at the hero. The stand-in moves no body by force, so the arrow leaves from the jump's height,
+	/// whence its slant course meets the hero.</summary>
+	static GameObject Kidomaru()
+	{
+		var arrow = Kit.Prefab("KidomaruArrow");
+		Kit.Renderer(arrow, 0.5f, 0.2f);
+		Kit.Box(arrow, 0.5f, 0.2f, true);
+		arrow.AddComponent<KidomaruArrow>().moveSpeed = 5f;
+		var b = BossPrefab<Boss>("Kidomaru", arrow, "Jump");
+		b.AddComponent<KidomaruBoss>().upForce = 500f;
+		b.GetComponent<Boss>().skillPoint.localPosition = new Vector3(-0.8f, 2f, 0);
+		var anim = b.GetComponent<Animator>();
+		anim.AddEvent("Skill", 0.6f, "StopInAir");
+		anim.AddEvent("RealAttack", 0.2f, "GenSkillObject");
+		return b;
+	}
+
+	/// <summary>Sakon: his skill calls his two halves beside the hero (GenSakon), the left one brings
+	/// the gate down on him; leaving, Sakon takes gate and halves away (DissappearGate).</summary>
+	static GameObject Sakon()
+	{
+		var gate = Kit.Prefab("Gate");
+		// Its pivot at its top (ShowGate puts it 10 above the hero), the gate reaches the ground at once:
+		// the stand-in has no gravity to drop it.
+		Kit.Box(gate, 3f, 12f).offset = new Vector2(0, -6f);
+		gate.AddComponent<Rigidbody2D>();
+		Kit.Animator(gate, "Gate").AddEvent("GateDissappear", 0.3f, "Remove");
+		gate.AddComponent<Gate>().effect = Kit.Obj("GateEffect", gate.transform, 0, 0, false);
+		var b = BossPrefab<Boss>("Sakon", null, "GenSakon");
+		b.GetComponent<Animator>().AddEvent("Dissappear", 0.2f, "DissappearGate");
+		var sakon = b.AddComponent<SakonBoss>();
+		sakon.leftSakon = SakonHalf<SakonLeft>("SakonLeft");
+		sakon.leftSakon.GetComponent<SakonLeft>().gate = gate;
+		sakon.rightSakon = SakonHalf<SakonRight>("SakonRight");
+		return b;
+	}
+
+	static GameObject SakonHalf<T>(string name) where T : Component
+	{
+		var p = Kit.Prefab(name);
+		p.AddComponent<T>();
+		Kit.Animator(p, "Appear").AddEvent("Appear", 0.3f, "ShowGate");
+		return p;
 	}
 
 	/// <summary>The body every enemy has: tag Enemy, sprite, box, rigidbody, animator, its script,
@@ -392,15 +451,15 @@ public static class LevelScene
 
 	/// <summary>A boss: walks in, stops by the hero (the arrow list shows), strikes with its skill
 	/// object when the arrows fail, or dies to the hero's finishing skill.</summary>
-	static GameObject BossPrefab<T>(string name, GameObject skillObject) where T : Boss
+	static GameObject BossPrefab<T>(string name, GameObject skillObject, string skillEvent = "GenSkillObject") where T : Boss
 	{
 		var b = Body<T>(name, "Appear", 1.5f, 2.5f);
-		ConfigureBoss(b, skillObject);
+		ConfigureBoss(b, skillObject, skillEvent);
 		return b.gameObject;
 	}
 
-	/// <summary>A boss's values and events (also the tutorial's boss).</summary>
-	public static void ConfigureBoss(Boss b, GameObject skillObject)
+	/// <summary>A boss's values and events (also the tutorial's boss); its skill state starts with skillEvent.</summary>
+	public static void ConfigureBoss(Boss b, GameObject skillObject, string skillEvent = "GenSkillObject")
 	{
 		b.stopRange = 3f;
 		b.moveSpeed = 2f;
@@ -411,7 +470,7 @@ public static class LevelScene
 		var anim = b.GetComponent<Animator>();
 		anim.AddEvent("Appear", 0.5f, "Appear");
 		anim.AddEvent("Idle", 0f, "ProcessWhenMeetBoss");
-		anim.AddEvent("Skill", 0.3f, "GenSkillObject");
+		anim.AddEvent("Skill", 0.3f, skillEvent);
 		anim.AddEvent("Dissappear", 0.3f, "ProcessWhenFinishFaceBoss");
 		anim.AddEvent("Dissappear", 0.3f, "SetPlayerCanAttack");
 		anim.AddEvent("Dissappear", 0.4f, "RemoveAfterTime", 0.1f);

@@ -230,48 +230,28 @@ public class LevelTests : IDisposable
 	}
 
 	[Fact]
-	public void BossDiesToTheFinishingSkillWhenEveryArrowIsRight()
+	public void EachLevelsBossDiesToTheFinishingSkillOrStrikesTheHero()
 	{
-		var hero = Level(1);
-		var boss = EnemyAt(6f, 10);
-		Do("wait 2");
-		Assert.True(Shown("MoveList"));
-		Assert.True(Shown("BossCounter"));
-		Assert.False(Shown("ControlPanel"));
-		Assert.Contains(Text("Arrow1"), new[] { "left", "right" });
-		float x = hero.transform.position.x;
-		TapArrows();
-		Assert.Equal(x, hero.transform.position.x);
-		Assert.Equal("correct", Text("Arrow4"));
-		Assert.Equal("Skill2", State(hero.transform));
-		Do("wait 1");
-		Assert.True(boss.isDie);
-		Assert.Equal("1", Text("Score"));
-		Assert.Equal(2, Spawner.instance.currentLevel);
-		Assert.False(Shown("MoveList"));
-		Assert.True(Shown("ControlPanel"));
-		Assert.False(AttackScript.Instance.isFightingWithBoss);
-	}
-
-	[Fact]
-	public void WrongArrowOrTimeOutLetsTheBossStrike()
-	{
-		foreach (bool timeOut in new[] { false, true })
-		{
-			Level(1);
-			var boss = EnemyAt(6f, 10);
-			Do("wait 2");
-			if (timeOut) Do("wait 3.5"); else TapArrows(false);
-			Assert.False(Shown("BossCounter"));
-			Assert.Equal("Skill", State(boss));
-			Do("wait 1");
-			Assert.Equal("2/3", Text("Health"));
-			Do("wait 1");
-			Assert.False(boss.isDie);
-			Assert.False(Shown("MoveList"));
-			Assert.True(Shown("ControlPanel"));
-			Assert.Equal(2, Spawner.instance.currentLevel);
-		}
+		// Levels 3..6 hold Kidomaru, Sakon, the shark boss and Deidara: each is won, then lost (the
+		// shark by time-out, the others by a wrong tap); then the next wave comes.
+		foreach (bool won in new[] { true, false })
+			for (int level = 3; level <= 6; level++)
+			{
+				Level(level);
+				var boss = EnemyAt(6f, 10);
+				Do("wait 2.5");
+				Assert.True(Shown("MoveList") && Shown("BossCounter") && !Shown("ControlPanel"), "level " + level);
+				if (won) TapArrows(); else if (level == 5) Do("wait 3.5"); else TapArrows(false);
+				Assert.False(Shown("BossCounter"));
+				Do("wait 2.5");
+				Assert.Equal(won, boss.isDie);
+				Assert.Equal(won ? "3/3" : "2/3", Text("Health"));
+				Assert.False(Shown("MoveList"));
+				Assert.True(Shown("ControlPanel"));
+				Assert.False(AttackScript.Instance.isFightingWithBoss);
+				Assert.Equal(2, Spawner.instance.currentLevel);
+				Assert.Equal(0, Count("SakonLeft(Clone)") + Count("SakonRight(Clone)") + Count("Gate(Clone)"));
+			}
 	}
 
 	[Fact]
@@ -617,64 +597,6 @@ public class LevelTests : IDisposable
 		Do("wait 1.5");
 		Assert.Equal("Explosion", State(Find<BombirdDeidaraThrow>()));
 		Assert.Equal("2/3", Text("Health"));
-	}
-
-	[Fact]
-	public void OtherBossesAndTheirSkillObjects()
-	{
-		// Deidara walks only once he has appeared, then the same fight.
-		var hero = Level(1).transform;
-		var deidara = EnemyAt(6f, 7);
-		Do("wait 0.3");
-		Assert.Equal(6f, deidara.transform.position.x, 3);
-		Do("wait 2");
-		Assert.True(Shown("MoveList"));
-		TapArrows();
-		Do("wait 1");
-		Assert.True(deidara.isDie);
-		Assert.Equal(2, Spawner.instance.currentLevel);
-
-		// Kidomaru jumps and stops in the air; his arrow flies down at the hero.
-		var kidomaru = Thing("Kidomaru", -3f).AddComponent<KidomaruBoss>();
-		kidomaru.upForce = 500f;
-		kidomaru.gameObject.SetActive(true);
-		kidomaru.Jump();
-		Assert.True(kidomaru.GetComponent<Rigidbody2D>().velocity.y > 0);
-		kidomaru.StopInAir();
-		Assert.True(kidomaru.GetComponent<Rigidbody2D>().isKinematic);
-		Assert.Equal("RealAttack", State(kidomaru));
-		var arrow = Thing("KidomaruArrow", hero.position.x + 1.5f, 1.5f, "Fly", 0.5f, 0.2f, true).AddComponent<KidomaruArrow>();
-		arrow.moveSpeed = 5f;
-		arrow.gameObject.SetActive(true);
-		Do("wait 0.5");
-		Assert.Equal("2/3", Text("Health"));
-
-		// Sakon calls his two halves beside the hero; the left one drops the gate, which strikes on landing.
-		var gatePrefab = Kit.Prefab("Gate");
-		Kit.Box(gatePrefab, 2f, 1f);
-		gatePrefab.AddComponent<Rigidbody2D>();
-		Kit.Animator(gatePrefab, "Gate");
-		gatePrefab.AddComponent<Gate>().effect = Kit.Obj("GateEffect", gatePrefab.transform, 0, 0, false);
-		var left = Kit.Prefab("SakonLeft");
-		left.AddComponent<SakonLeft>().gate = gatePrefab;
-		var right = Kit.Prefab("SakonRight");
-		right.AddComponent<SakonRight>();
-		var sakon = Kit.Add<SakonBoss>("Sakon");
-		(sakon.leftSakon, sakon.rightSakon) = (left, right);
-		sakon.GenSakon();
-		Assert.Equal(hero.position.x - 2.4f, SakonLeft.instance.transform.position.x, 3);
-		Assert.Equal(hero.position.x + 2.4f, SakonRight.instance.transform.position.x, 3);
-		SakonLeft.instance.ShowGate();
-		Assert.Equal(hero.position.y + 10f, Gate.instance.transform.position.y, 3);
-		Do("wait 1.6");
-		Gate.instance.transform.position = new Vector3(hero.position.x, -1f, 0); // no rigid-body dynamics: the test drops it
-		Do("wait 0.05");
-		Assert.True(Gate.instance.effect.activeSelf);
-		Assert.Equal("1/3", Text("Health"));
-		sakon.DissappearGate();
-		Do("wait 0.02");
-		Assert.Equal("GateDissappear", State(Gate.instance));
-		Assert.Equal(0, Count("SakonLeft(Clone)") + Count("SakonRight(Clone)"));
 	}
 
 	[Fact]

@@ -434,14 +434,7 @@ public static partial class Heroes
 		cooldown.skillScript = rain;
 		cooldown.foreGround = Cooldown(button);
 		rain.skillButton = cooldown;
-		// SkillButton has no UseSkill and UseSumonSkill plays no state: the button calls it and
-		// plays Skill3 when it took the hero (as a second onClick listener on the animator would).
-		button.onClick.AddListener(() =>
-		{
-			if (ControllerUseSkill.Instance.IsUsingOneSkill()) return;
-			rain.UseSumonSkill();
-			if (ControllerUseSkill.Instance.IsUsingOneSkill()) anim.Play("Skill3");
-		});
+		button.onClick.AddListener(rain.UseSumonSkill);
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);

@@ -152,6 +152,7 @@ public class Enemy : AbstractEnemy
         if(health > 0)
         {
             isStun = true;
+            isAttacking = false;
             StopAllCoroutines();
             animator.Play("Defend");
             StartCoroutine(PullBack());

@@ -1,5 +1,5 @@
 /*
- * Lists the game states and declares a parameterless void delegate type.
+ * Lists the game states.
  */
 using UnityEngine;
 

@@ -31,7 +31,7 @@ public class HokageSkill3 : SkillScript
 
         }
 
-        bool canUse = true;
+        bool canUse = skillButton.CanUseSkill();
         if (!canUse)
         {
             SoundManager.Instance.MakeKunaiDropSound();
@@ -42,6 +42,7 @@ public class HokageSkill3 : SkillScript
             SoundManager.Instance.MakeRockleeSkillSound();
             GetComponent<ControllerUseSkill>().SetUsingOneSkill();
             skillButton.SetCooldownAcive(false);
+            animator.Play("Skill3");
         }
     }
 

@@ -8,7 +8,7 @@ public class NarutoHealth : Health {
 	public override void Dying (string direction, float xForce, float yForce)
 	{
 		if (kyubiDefendButton.CanUseSkill ()) {
-			narutoDefend.UseSkill();		
+			kyubiDefendButton.UseSkill();		
 				}else {
 
 			base.Dying (direction, xForce, yForce);
@@ -17,7 +17,7 @@ public class NarutoHealth : Health {
 	public override void Dying (string direction)
 	{
 		if (kyubiDefendButton.CanUseSkill ()) {
-			narutoDefend.UseSkill();
+			kyubiDefendButton.UseSkill();
 				} else {
 			base.Dying (direction);
 				}

@@ -19,7 +19,7 @@ public class ObitoKamui : AmaterasuSkill {
 	}
 
 	string GetSide(){		
-		if (transform.rotation.y == 1f) {
+		if ((int)transform.rotation.eulerAngles.y == 180) {
 			return "left";
 		} else {
 			return "right";

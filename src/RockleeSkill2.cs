@@ -73,15 +73,13 @@ public class RockleeSkill2 : Skill1 {
 		if (animator.GetCurrentAnimatorStateInfo(0).IsName("FastMove")){
 			return false;
 		}	
-		base.UseSkillLeft();
-		return true;
+		return base.UseSkillLeft();
 	}
 	public override bool UseSkillRight(){
 		if (animator.GetCurrentAnimatorStateInfo(0).IsName("FastMove")){
 			return false;
 		}
-		base.UseSkillRight();
-		return true;
+		return base.UseSkillRight();
 	}
 	public void ShowDustEffect(){
 		dustEffect.SetActive(true);

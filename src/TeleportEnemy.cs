@@ -94,6 +94,7 @@ public class TeleportEnemy : Enemy
         {
             StopAllCoroutines();
             isTeleporting = true;
+            isAttacking = false;
             animator.Play("Teleport");
             gameObject.tag = "Dissapear";
         }

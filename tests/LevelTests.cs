@@ -495,6 +495,17 @@ public class LevelTests : IDisposable
 		Do("wait 0.4");
 		Assert.Equal("2/3", Text("Health"));
 		Assert.Equal("0", Text("Score"));
+
+		// One struck in its attack is pulled back (or teleports), then comes back and attacks again.
+		foreach (int kind in new[] { 8, 5 })
+		{
+			Level(1);
+			var fighter = EnemyAt(1.6f, kind);
+			Do("wait 1.2");
+			Assert.Equal("Attack", State(fighter));
+			Do("tap right", "wait 4");
+			Assert.Equal("2/3", Text("Health"));
+		}
 	}
 
 	[Fact]

@@ -78,15 +78,17 @@ public class SkillTestsA
 	public void RockleeDashGateKickAndOpenGates()
 	{
 		var hero = Ready(4);
+		// A Skill1 press while Skill2 runs is refused and leaves its button ready.
 		var first = EnemyAt(3);
-		Do("click Skill1Right", "wait 1");
+		Do("click Skill2Right", "click Skill1Right", "wait 2");
 		Assert.True(first.isDie);
-		Assert.Equal(4f, hero.transform.position.x, 2);
 		ControlBack();
 
 		var second = EnemyAt(3);
-		Do("click Skill2Right", "wait 2");
+		float x = hero.transform.position.x;
+		Do("click Skill1Right", "wait 1");
 		Assert.True(second.isDie);
+		Assert.Equal(x + 4f, hero.transform.position.x, 2);
 		ControlBack();
 
 		var lee = (RockLeeAttackControl)AttackScript.Instance;
@@ -236,6 +238,10 @@ public class SkillTestsA
 		Assert.True(left.isDie && right.isDie);
 		ControlBack();
 
+		// Skill3 is refused before its 15 s cooldown is over, and runs after it.
+		Do("click Skill3");
+		Assert.Equal("Idle", State());
+		Do("wait 12");
 		var under = EnemyAt(1);
 		Do("click Skill3", "wait 1.5");
 		Assert.True(under.isDie);

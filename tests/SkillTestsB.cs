@@ -36,6 +36,10 @@ public class SkillTestsB
 		Assert.True(ButtonSkill1Left.Instance.isActive);
 		Assert.True(Kills(-5, "click Skill2Left", "wait 1"));
 		Assert.True(Kills(-4, "click Skill2Side", "wait 1.5"));
+		// Opened facing left, Kamui moves to the right.
+		Do("wait 8");
+		Assert.True(Kills(-3, "click Skill1Left", "wait 0.8"));
+		Assert.True(Kills(3, "click Skill1Right", "wait 0.8"));
 		Back();
 	}
 

@@ -25,12 +25,16 @@ public class SkillTestsC
 	{
 		Level(1);
 		Do("click ManaItem");
-		// NarutoHealth turns a hit into the Kyubi defence while its button is ready.
+		// NarutoHealth turns a hit into the Kyubi defence while its button is ready, and restarts
+		// the button's cooldown: the next hit costs health.
 		Kills(1.6f, "wait 3");
 		Assert.Equal(HealthBarScript.instance.max_Health, Health);
+		Kills(1.6f, "wait 2", "tap right", "wait 0.5");
+		Assert.Equal(HealthBarScript.instance.max_Health - 1, Health);
 		Kills(4, "click Skill1Right", "wait 1.2");
 		Kills(-5, "click Skill2Left", "wait 1.2");
 		Assert.Single(Engine.FindAll<CloneObjectHealth>());
+		Do("wait 15");
 		var left = EnemyAt(-2);
 		Kills(2, "click Skill2Side", "wait 1.5");
 		Assert.True(left.isDie);

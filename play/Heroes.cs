@@ -72,7 +72,7 @@ public static partial class Heroes
 		return hero;
 	}
 
-	/// <summary>The smoke NarutoClone.GenDragon throws: it strikes the enemies it passes and shows
+	/// <summary>The smoke NarutoClone.GenDragon throws: it strikes the enemies it passes, then lands and shows
 	/// the clone (tagged Player, so enemies strike it), whose explosion strikes along its ray.</summary>
 	static GameObject ShadowClone()
 	{
@@ -84,6 +84,7 @@ public static partial class Heroes
 		smoke.moveSpeed = 8f;
 		var anim = Kit.Animator(p, "Smoke");
 		anim.AddEvent("Smoke", 0.3f, "InitClone");
+		anim.AddKey("Smoke", 0.3f, "moveSpeed", 0f); // the smoke comes to rest where the clone stands
 		anim.AddEvent("Smoke", 8f, "Destroy");
 		var c = Kit.Obj("Clone", p.transform, 0, 0, false);
 		c.tag = "Player";
@@ -167,6 +168,7 @@ public static partial class Heroes
 		attack.miss_delayTime = 0.5f;
 		attack.missAnimation = Effect("MissEffect", go.transform, "Miss", 0.3f, "Disable");
 		attack.missAnimation.AddComponent<MissAnimationScript>();
+		attack.missAnimation.AddComponent<FixRotation>();
 		for (int i = 1; i <= 3; i++) anim.AddEvent("Attack" + i, 0.1f, "Attack");
 
 		((MoveScript)go.AddComponent(moveType ?? typeof(MoveScript))).distanceMove = 2f;
@@ -186,6 +188,13 @@ public static partial class Heroes
 		manaItem.effect = Effect("ManaEffect", go.transform, "Show", 0.5f, "Hide");
 		manaItem.effect.AddComponent<OneTimeEffect>();
 		return hero;
+	}
+
+	/// <summary>The move distance and attack length that the fast heroes' SetNormalSpeed restores.</summary>
+	static void NormalSpeed(AttackScript attack)
+	{
+		attack.GetComponent<MoveScript>().distanceMove = 1.2f;
+		attack.attackLength = 0.2f;
 	}
 
 	/// <summary>The plain kunai ThrowScript throws along the throw point's right axis.</summary>

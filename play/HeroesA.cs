@@ -116,6 +116,7 @@ public static partial class Heroes
 		var hero = Body("Rocklee", x, y, typeof(RockLeeAttackControl));
 		GameObject go = hero.gameObject;
 		Animator anim = hero.animator;
+		NormalSpeed(go.GetComponent<AttackScript>());
 
 		// Skill1: the Leaf Hurricane dash knocks away every enemy on its way.
 		var dash = go.AddComponent<RockleeSkill2>();
@@ -448,13 +449,16 @@ public static partial class Heroes
 		GameObject go = hero.gameObject;
 		Animator anim = hero.animator;
 
-		// Skill1: Kusanagi, the thrown sword (PauseTime's timeScale 0 would stop the clip: left out).
+		// Skill1: Kusanagi, the thrown sword, stops the world while it flies out; the hero's animator
+		// runs on unscaled time so that its clip goes on and brings time back.
+		anim.updateMode = AnimatorUpdateMode.UnscaledTime;
 		var sword = go.AddComponent<OrochimaruSwordSkill>();
 		sword.nameState = "Skill1";
 		sword.delayToReturnIdle = 0.2f;
 		sword.waterDragon = Projectile<OrochimaruSwordObject>("Kusanagi", 1.5f, 0.5f, 10f);
 		sword.waterDragonPoint = Kit.Obj("SwordPoint", go.transform, 1f, 0).transform;
-		EventsA(anim, "Skill1", (0f, "StartWaterDragon"), (0.2f, "MakeSwordThrowSound"), (0.3f, "GenDragon"), (0.6f, "FinishSkillAttack1"));
+		EventsA(anim, "Skill1", (0f, "StartWaterDragon"), (0.1f, "PauseTime"), (0.2f, "MakeSwordThrowSound"), (0.3f, "GenDragon"),
+			(0.5f, "ResumeTime"), (0.6f, "FinishSkillAttack1"));
 
 		// Skill2 (base): the SkillHelper sends a snake ahead.
 		var s2 = go.AddComponent<Skill2>();

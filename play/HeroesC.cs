@@ -417,11 +417,11 @@ public static partial class Heroes
 		attack.minTypeAttack = plain.minTypeAttack;
 		attack.maxTypeAttack = plain.maxTypeAttack;
 		attack.currentTypeAttack = plain.currentTypeAttack;
-		attack.attackLength = plain.attackLength;
 		attack.hit_delayTime = plain.hit_delayTime;
 		attack.miss_delayTime = plain.miss_delayTime;
 		attack.missAnimation = plain.missAnimation;
 		Object.Destroy(plain);
+		NormalSpeed(attack);
 
 		SusanoC(hero);
 		SusanooStrikeC(hero);
@@ -430,9 +430,10 @@ public static partial class Heroes
 		var rinnegan = go.AddComponent<Rinnegan>();
 		rinnegan.nameState = "Skill2Side";
 		rinnegan.delayToReturnIdle = 0.2f;
-		var time = Kit.Label("RinneganTime", controls);
+		// The counter and its label sit on the screen, where a boss doesn't hide them.
+		var time = Kit.Label("RinneganTime", controls.parent);
 		time.gameObject.SetActive(false);
-		var counter = Kit.Obj("RinneganCounter", controls, 0, 0, false).AddComponent<RinneganCounter>();
+		var counter = Kit.Obj("RinneganCounter", controls.parent, 0, 0, false).AddComponent<RinneganCounter>();
 		counter.time = time;
 		counter.duration = 5;
 		counter.speed = 1f;

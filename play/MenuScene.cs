@@ -152,6 +152,7 @@ public static class MenuScene
 		menu.togleMode = Kit.Toggle("TogleMode", setting.transform, menu.TogleMode);
 		Kit.Button("CloseSetting", setting.transform, menu.CloseSettingWindown);
 		menu.rateButton = Kit.Button("OpenRatePage", rate.transform, menu.OpenRatePage);
+		menu.rateButton.onClick.AddListener(() => bonus.SetActive(true));
 		Kit.Button("NoRate", rate.transform, menu.NoRate);
 		Kit.Button("CloseBonusCoin", bonus.transform, menu.CloseBonusCoinPanel);
 		Kit.Button("Yes", watch.transform, shop.ClickYes);

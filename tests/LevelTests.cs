@@ -326,8 +326,10 @@ public class LevelTests : IDisposable
 		Assert.Equal(1f, camera.position.y, 3);
 		Assert.Equal(hero.transform.position.x, camera.position.x, 3);
 
-		var fixedChild = Kit.Obj("Fixed", hero.transform).AddComponent<FixRotation>();
-		Do("wait 0.02");
+		// The miss effect keeps its rotation (FixRotation).
+		var fixedChild = hero.GetComponent<AttackScript>().missAnimation;
+		Do("wait 0.35");
+		Assert.True(fixedChild.activeSelf);
 		fixedChild.transform.Rotate(0, 0, 30);
 		Do("wait 0.02");
 		Assert.Equal(Quaternion.identity, fixedChild.transform.localRotation);

@@ -184,24 +184,24 @@ public class MenuTests
 		string printed = Output("click OpenRatePage");
 		Assert.Contains("OpenURL: https://play.google.com/", printed);
 		Assert.Equal(1, Pref("hasRate"));
+		// Rating opens the bonus, which pays 2000 coins once.
+		Do("click CloseBonusCoin");
+		Assert.Equal(7000, Pref("coin"));
+		Assert.False(Shown("BonusCoinPanel"));
 		Start(keepSave: true);
 		Assert.False(Shown("RatePanel"));
 		Assert.Contains("OpenURL: https://www.facebook.com/", Output("click Like"));
 	}
 
 	[Fact]
-	public void NoRateStartsTheCountAgainAndBonusPaysOnce()
+	public void NoRateStartsTheCountAgain()
 	{
 		Start();
 		for (int i = 0; i < 6; i++) Start(keepSave: true);
 		Do("click NoRate");
 		Assert.Equal(0, Pref("numPlay"));
 		Assert.False(Shown("RatePanel"));
-		Find<MenuScreenScript>().bonusCoinPanel.SetActive(true);
-		Do("click CloseBonusCoin");
-		Assert.Equal(7000, Pref("coin"));
 		Assert.False(Shown("BonusCoinPanel"));
-		Assert.Equal(1, Pref("hasRate"));
 	}
 
 	[Fact]

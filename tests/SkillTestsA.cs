@@ -253,7 +253,10 @@ public class SkillTestsA
 	{
 		Ready(11);
 		var ahead = EnemyAt(4);
-		Do("click Skill1Right", "wait 1");
+		Do("click Skill1Right", "wait 0.2");
+		Assert.Equal(0f, Time.timeScale);
+		Do("wait 0.8");
+		Assert.Equal(1f, Time.timeScale);
 		Assert.True(ahead.isDie);
 		ControlBack();
 

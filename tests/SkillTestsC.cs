@@ -34,6 +34,9 @@ public class SkillTestsC
 		Kills(4, "click Skill1Right", "wait 1.2");
 		Kills(-5, "click Skill2Left", "wait 1.2");
 		Assert.Single(Engine.FindAll<CloneObjectHealth>());
+		// The smoke lands; the clone takes an enemy's blows and its explosion kills him.
+		Kills(-5.2f, "wait 7");
+		Assert.Equal(HealthBarScript.instance.max_Health - 1, Health);
 		Do("wait 15");
 		var left = EnemyAt(-2);
 		Kills(2, "click Skill2Side", "wait 1.5");
@@ -182,7 +185,11 @@ public class SkillTestsC
 		Do("tap right");
 		Assert.Equal("FastMove", attack.GetComponent<Animator>().CurrentState);
 		Assert.False(ButtonSkill2Side.Instance.isActive);
+		// A boss hides the controls; the counter on the screen still ends the buff.
+		Do("wait 0.5");
+		EnemyAt(6f, 10);
 		Do("wait 5");
+		Assert.True(Shown("MoveList"));
 		Assert.False(attack.isOnFastState);
 		Assert.Equal(1.2f, attack.moveScript.distanceMove);
 		Assert.True(ButtonSkill2Side.Instance.isActive);

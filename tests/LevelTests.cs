@@ -17,9 +17,7 @@ public class LevelTests : IDisposable
 	static object Interstitial() => Field(AdmobManager.Instance, "interstitial");
 	// The interstitial is due: the last one was shown more than 30 s ago (AdmobManager reads DateTime.UtcNow).
 	static void AdDue() => typeof(AdmobManager).GetField("lastTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(AdmobManager.Instance, DateTime.UtcNow.AddSeconds(-31));
-	static GameObject Panel(string name) => Kit.Panels.First(p => p.name == name);
 	static string State(Component c) => c.GetComponent<Animator>().CurrentState;
-	static int Alive() => Engine.FindAll<AbstractEnemy>().Count(e => !e.isDie);
 
 	/// <summary>Kills an enemy placed dx from the hero, its drop forced to coins.</summary>
 	static AbstractEnemy Killed(float dx = 6f)

@@ -86,6 +86,12 @@ public class StopableEnemy : Enemy
 		}
 	}
 
+	public override void Dying()
+	{
+		base.Dying();
+		moveSpeed = originalSpeed;
+	}
+
 	public IEnumerator StartMoveAgain(float time)
 	{ 
         yield return new WaitForSeconds(time);

@@ -431,6 +431,17 @@ public class LevelTests : IDisposable
 			Do("tap right", "wait 4");
 			Assert.Equal("2/3", Text("Health"));
 		}
+
+		// A strong stopping ninja struck during its stop walks on after its pull-back and strikes.
+		Level(1);
+		var stopper = (StopableEnemy)EnemyAt(3.5f, 9);
+		stopper.isStopable = true;
+		stopper.attackLength = 2.5f;
+		for (int i = 0; i < 20 && stopper.moveSpeed > 0; i++) Do("wait 0.05");
+		Assert.Equal(0f, stopper.moveSpeed);
+		Do("tap right", "wait 5");
+		Assert.Equal(1, stopper.health);
+		Assert.Equal("2/3", Text("Health"));
 	}
 
 	[Fact]

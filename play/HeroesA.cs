@@ -202,8 +202,7 @@ public static partial class Heroes
 		GameObject go = hero.gameObject;
 		Animator anim = hero.animator;
 
-		// Skill1: time stalls for the seal (briefly: a boss arriving meanwhile cancels the skill
-		// without ResumeTime), then every enemy on his ray dies until skillTime ends.
+		// Skill1: time stalls briefly for the seal, then every enemy on his ray dies until skillTime ends.
 		var toadFire = go.AddComponent<JiraiyaSkill>();
 		toadFire.nameState = "Skill1";
 		toadFire.delayToReturnIdle = 0.2f;
@@ -319,11 +318,16 @@ public static partial class Heroes
 		GameObject go = hero.gameObject;
 		Animator anim = hero.animator;
 
-		// Skill1: Amaterasu, a fire in front that burns for 4 s; its end frees the Skill1 buttons.
+		// Skill1: Amaterasu, a fire on the side of the button that burns for 4 s; its end frees the
+		// Skill1 buttons. Its points hang on a holder that CameraScript keeps unturned, so left stays left.
 		var amaterasu = go.AddComponent<AmaterasuSkill>();
 		amaterasu.nameState = "Skill1";
 		amaterasu.delayToReturnIdle = 0.2f;
-		amaterasu.amaterasuPointRight = Kit.Obj("AmaterasuPoint", go.transform, 2f, 0).transform;
+		var amaterasuPoints = Kit.Obj("AmaterasuPoints", go.transform);
+		amaterasuPoints.AddComponent<CameraScript>();
+		amaterasu.amaterasuPointRight = Kit.Obj("AmaterasuPointRight", amaterasuPoints.transform, 2f, 0).transform;
+		amaterasu.amaterasuPointLeft = Kit.Obj("AmaterasuPointLeft", amaterasuPoints.transform, -2f, 0).transform;
+		amaterasu.amaterasuPointLeft.localRotation = Quaternion.Euler(0, 180, 0);
 		amaterasu.amaterasuFire = SkillObjA<AmaterasuFire>("AmaterasuFire", null, 0, 2f, 2f, "Burn").gameObject;
 		EventsA(amaterasu.amaterasuFire.GetComponent<Animator>(), "AmaterasuEnd", (0.3f, "Hide"));
 		EventsA(anim, "Skill1", (0f, "StarAmaterasuSkill"), (0.3f, "InitAmaterasu"), (0.6f, "FinishSkillAttack1"));

@@ -310,7 +310,7 @@ public static partial class Heroes
 		var longShadow = shadow.AddComponent<LongShadow>();
 		longShadow.origionPosition = shadowPoint;
 		longShadow.startRayPosition = PointC(go, 0.5f);
-		longShadow.speed = 0.1f;
+		longShadow.speed = 6f;
 		longShadow.maxSize = 6f;
 		longShadow.numOfShadowAttack = 2;
 		longShadow.delay = 0.3f;

@@ -85,6 +85,7 @@ public class AdmobManager : MonoBehaviour
         if (!isRequestingBanner &&!hasLoadBanner)
         {
             isRequestingBanner = true;
+            DestroyBanner();
             bannerView = new BannerView(bannerId, AdSize.Banner, AdPosition.Bottom);
             // Register for ad events.
             bannerView.OnAdLoaded += HandleOnBannerLoaded;
@@ -155,6 +156,7 @@ public class AdmobManager : MonoBehaviour
             Application.LoadLevel(0);
         }
         Time.timeScale = 1;
+        interstitial.Destroy();
         RequestInterstitial();
     }
 

@@ -9,8 +9,9 @@ public class AmaterasuSkill : Skill1
     public void InitAmaterasu()
     {
         SoundManager.Instance.MakeFireSound();
-        amaterasuFire.transform.position = amaterasuPointRight.position;
-        amaterasuFire.transform.rotation = amaterasuPointRight.rotation;
+        Transform amaterasuPoint = side == "left" ? amaterasuPointLeft : amaterasuPointRight;
+        amaterasuFire.transform.position = amaterasuPoint.position;
+        amaterasuFire.transform.rotation = amaterasuPoint.rotation;
 
         amaterasuFire.SetActive(true);
     }

@@ -26,8 +26,8 @@ public class BossCounter : MonoBehaviour {
 		progress = 1f;
 		counter++;
 
-		if (counter >= speeds.Length) {
-			counter = speeds.Length - 1;
+		if (counter >= newSpeeds.Length) {
+			counter = newSpeeds.Length - 1;
 		}
 
 		speed = newSpeeds [counter];

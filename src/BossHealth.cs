@@ -26,9 +26,9 @@ public class BossHealth : EnemyHealth {
 			GameManagerTest.instance.IncreaseScore();
 			Spawner.instance.KillEnemy ();
 			if (GetComponent<BossController> ().currentDirection == "right") {
-				rig2D.AddForce(new Vector2(xForce, yForce));			
-			} else {
 				rig2D.AddForce(new Vector2(-xForce, yForce));			
+			} else {
+				rig2D.AddForce(new Vector2(xForce, yForce));			
 
 			}
 			ChangeToAction ();

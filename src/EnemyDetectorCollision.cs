@@ -50,9 +50,9 @@ public class EnemyDetectorCollision : MonoBehaviour {
 
     void Start() {
         animator = GetComponent<Animator>();
+        attackLength = attackScript.attackLength;
         rayLength = widthBound + attackLength;
         rayOrigion = rayOrigionTransform.position;
-        attackLength = attackScript.attackLength;
     }
 
 	void OnEnable () {

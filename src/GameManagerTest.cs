@@ -38,6 +38,10 @@ public class GameManagerTest : MonoBehaviour {
         uiAnimator.updateMode = AnimatorUpdateMode.UnscaledTime;
     }
 
+    void OnDestroy() {
+        GM.OnStateChange -= HandleOnStateChange;
+    }
+
     void Start() {
 
         score = DataScript.Instance.GetCurrentScore();

@@ -58,7 +58,7 @@ public class GameService : MonoBehaviour
         }
         else if (!htmlText.Contains("schema.org/WebPage"))
         {
-            return true;
+            return false;
         }
         else
         {

@@ -88,7 +88,7 @@ public class HindanSkill1 : Skill1
 
     public void MakeHandSealSkillSound()
     {
-        SoundManager.Instance.MakeMissSound();
+        SoundManager.Instance.MakeHandSealSound();
     }
 
     public void MakeKunaiSound()

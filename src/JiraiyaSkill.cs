@@ -172,8 +172,10 @@ public class JiraiyaSkill : Skill1
 	public override void FinishSkillAttackWhenMissBoss1 ()
 	{
 
-		// Stops FinishSkill so Skill1End will not play after this early exit.
+		// Stops FinishSkill so Skill1End will not play after this early exit, and gives back the
+		// time that PauseTime may have slowed.
 		StopAllCoroutines ();
+		ResumeTime ();
 		        
         
 		AttackScript.Instance.canAttack = true;

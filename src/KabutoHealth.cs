@@ -33,6 +33,7 @@ public class KabutoHealth : EnemyHealth
 			// animation plays.
 			rig2D.drag = 10;
 		} else {
+			rig2D.drag = 0;
 			base.Dying (direction, xForce, yForce);
 		}
 		

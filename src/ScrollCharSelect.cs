@@ -17,10 +17,12 @@ public class ScrollCharSelect : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+#if UNITY_EDITOR
         if (Input.GetKeyDown(KeyCode.A))
         {
             PlayerPrefs.DeleteAll();
         }
+#endif
     }
 
     public void SelectCharacter(int id)

@@ -335,5 +335,7 @@ public class MenuTests
 		Assert.Equal("available2", strip.characters[2].GetComponent<Image>().overrideSprite.name);
 		Assert.Equal("disabled0", strip.characters[0].GetComponent<Image>().overrideSprite.name);
 		Assert.Equal(2, strip.currentId);
+		Do("key A");
+		Assert.Equal(5000, Pref("coin"));
 	}
 }

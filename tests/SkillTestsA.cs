@@ -141,6 +141,13 @@ public class SkillTestsA
 		Do("click Skill2Side", "wait 1.5");
 		Assert.True(toad.isDie);
 		ControlBack();
+
+		// A boss met while the seal has slowed time ends the skill and gives the time back.
+		Ready(6);
+		Do("click Skill1Right", "wait 0.21");
+		Assert.Equal(0.1f, Time.timeScale, 3);
+		((Boss)EnemyAt(6f, 10)).ProcessWhenMeetBoss();
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -214,6 +221,12 @@ public class SkillTestsA
 		Do("wait 1.5");
 		Assert.Equal(3, HealthBarScript.instance.current_Health);
 		ControlBack();
+
+		// Pressed on the left, Amaterasu burns on the left.
+		Ready(9);
+		var left = EnemyAt(-3);
+		Do("click Skill1Left", "wait 1");
+		Assert.True(left.isDie);
 	}
 
 	[Fact]

@@ -144,6 +144,7 @@ public class SkillTestsC
 		Do("click ManaItem");
 		var held = EnemyAt(4);
 		Do("click Skill1Right", "wait 0.6");
+		float size = Find<LongShadow>().currentSize;
 		float x = held.transform.position.x;
 		Do("wait 0.3");
 		Assert.Equal(x, held.transform.position.x);
@@ -155,6 +156,12 @@ public class SkillTestsC
 		Assert.False(ButtonSkill2Right.Instance.isActive);
 		Do("wait 2.5");
 		Assert.True(ButtonSkill2Right.Instance.isActive);
+
+		// At 30 frames a second the shadow is as long after the same time.
+		Level(33);
+		Do("click ManaItem", "click Skill1Right");
+		for (int i = 0; i < 18; i++) Engine.Step(1f / 30);
+		Assert.Equal(size, Find<LongShadow>().currentSize, 0.25f);
 	}
 
 	[Fact]

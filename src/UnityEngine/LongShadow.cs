@@ -31,7 +31,7 @@ namespace UnityEngine
 		{
 			if (!hasTouchEnemy)
 			{
-				currentSize += speed*Time.timeScale;
+				currentSize += speed*Time.deltaTime;
 				if (currentSize >= maxSize)
 				{
 					hasTouchEnemy = true;

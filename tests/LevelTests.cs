@@ -252,13 +252,12 @@ public class LevelTests : IDisposable
 				Assert.Equal(0, Count("SakonLeft(Clone)") + Count("SakonRight(Clone)") + Count("Gate(Clone)"));
 			}
 
-		// A counter whose speeds list is left empty still counts the fight down.
+		// A counter whose speeds list is left empty still counts the fight down (Dispose: nothing throws).
 		Level(1);
 		MoveListHolder.instance.controller.GetComponent<MoveListController>().bossCounter.GetComponent<BossCounter>().speeds = new float[0];
 		EnemyAt(6f, 10);
 		Do("wait 2.5");
 		Assert.True(Shown("BossCounter"));
-		Assert.Empty(Engine.Exceptions);
 	}
 
 	[Fact]

@@ -2,7 +2,7 @@
 // Player) with its attack, move, throw, health, items and skills, the objects they use, the
 // animator's event table, and the character's skill buttons on the controls panel it is given.
 // Level N is character N's (DataScript.getCharacterName); level 35 is character 23's Rinnegan set.
-// The characters are built in HeroesA/B/C.cs (partial class), each reusing Body and SkillButton.
+// The characters are built in HeroesLevels2To12/13To24/25To35.cs (partial class), each reusing Body and SkillButton.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -23,8 +23,8 @@ public static partial class Heroes
 	/// <summary>Builds the hero of that level's character at (x, y), its skill buttons under controls.</summary>
 	public static Hero Build(int level, Transform controls, float x = 0, float y = 0)
 	{
-		return BuildA(level, controls, x, y) ?? BuildB(level, controls, x, y) ?? BuildC(level, controls, x, y)
-			?? Naruto(controls, x, y);
+		return BuildLevels2To12(level, controls, x, y) ?? BuildLevels13To24(level, controls, x, y)
+			?? BuildLevels25To35(level, controls, x, y) ?? Naruto(controls, x, y);
 	}
 
 	// ---- character 1: Naruto ----

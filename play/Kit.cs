@@ -25,11 +25,7 @@ public static class Kit
 		=> Obj(name, parent, x, y).AddComponent<T>();
 
 	/// <summary>An object that stands for a prefab asset: it is cloned by Instantiate and never runs.</summary>
-	public static GameObject Prefab(string name)
-	{
-		var go = new GameObject(name) { isPrefab = true };
-		return go;
-	}
+	public static GameObject Prefab(string name) => new GameObject(name) { isPrefab = true };
 
 	public static GameObject Panel(string name, Transform parent = null, bool active = false)
 	{

@@ -1,11 +1,11 @@
-// The skills of the heroes of levels 1 and 25..35, used from their buttons (J25): the mana item
+// The skills of the heroes of levels 1 and 25..35, used from their buttons: the mana item
 // makes every skill button ready, then each skill must strike, stun, slow time, heal, defend or
 // buff as its code says and give control back.
 using UnityEngine;
 using Xunit;
 using static Harness;
 
-public class SkillTestsC
+public class SkillTestsLevels1And25To35
 {
 	static bool Control => AttackScript.Instance.canAttack && ThrowScript.Instance.canThrow;
 	static float Health => HealthBarScript.instance.current_Health;

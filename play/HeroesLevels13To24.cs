@@ -8,28 +8,28 @@ using UnityEngine.UI;
 public static partial class Heroes
 {
 	/// <summary>The hero of a level 13..24, or null for another level.</summary>
-	static Hero BuildB(int level, Transform controls, float x, float y)
+	static Hero BuildLevels13To24(int level, Transform controls, float x, float y)
 	{
 		switch (level)
 		{
-			case 13: return LevelsB.Obito(controls, x, y);
-			case 14: return LevelsB.Madara(controls, x, y);
-			case 15: return LevelsB.Hashirama(controls, x, y);
-			case 16: return LevelsB.Tobirama(controls, x, y);
-			case 17: return LevelsB.Sakura(controls, x, y);
-			case 18: return LevelsB.Minato(controls, x, y);
-			case 19: return LevelsB.ItachiTensei(controls, x, y);
-			case 20: return LevelsB.Temari(controls, x, y);
-			case 21: return LevelsB.KidObito(controls, x, y);
-			case 22: return LevelsB.Zabuza(controls, x, y);
-			case 23: return LevelsB.SusanooSasuke(controls, x, y);
-			case 24: return LevelsB.Hidan(controls, x, y);
+			case 13: return Levels13To24.Obito(controls, x, y);
+			case 14: return Levels13To24.Madara(controls, x, y);
+			case 15: return Levels13To24.Hashirama(controls, x, y);
+			case 16: return Levels13To24.Tobirama(controls, x, y);
+			case 17: return Levels13To24.Sakura(controls, x, y);
+			case 18: return Levels13To24.Minato(controls, x, y);
+			case 19: return Levels13To24.ItachiTensei(controls, x, y);
+			case 20: return Levels13To24.Temari(controls, x, y);
+			case 21: return Levels13To24.KidObito(controls, x, y);
+			case 22: return Levels13To24.Zabuza(controls, x, y);
+			case 23: return Levels13To24.SusanooSasuke(controls, x, y);
+			case 24: return Levels13To24.Hidan(controls, x, y);
 			default: return null;
 		}
 	}
 
-	/// <summary>These heroes and the parts they share, apart from the names of HeroesA/C.</summary>
-	static class LevelsB
+	/// <summary>These heroes and the parts they share, apart from the names in the other Heroes files.</summary>
+	static class Levels13To24
 	{
 		// ---- character 13: Obito ----
 		internal static Hero Obito(Transform controls, float x, float y)

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Harness;
 
-public class SkillTestsB
+public class SkillTestsLevels13To24
 {
 	/// <summary>Puts an enemy dx from the hero, runs the commands and tells whether it died.</summary>
 	static bool Kills(float dx, params string[] commands)

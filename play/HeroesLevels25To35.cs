@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public static partial class Heroes
 {
 	/// <summary>The hero of a level 25..35, or null for another level.</summary>
-	static Hero BuildC(int level, Transform controls, float x, float y)
+	static Hero BuildLevels25To35(int level, Transform controls, float x, float y)
 	{
 		switch (level)
 		{
@@ -14,8 +14,8 @@ public static partial class Heroes
 			case 27: return Choji(controls, x, y);
 			case 28: return Kakuzu(controls, x, y);
 			case 29: return Tsunade(controls, x, y);
-			case 30: return SummonerC("Shino", null, null, controls, x, y);
-			case 31: return SummonerC("Tayuya", "MakeTayuyaSound", "MakeTayuyaSound2", controls, x, y);
+			case 30: return Summoner("Shino", null, null, controls, x, y);
+			case 31: return Summoner("Tayuya", "MakeTayuyaSound", "MakeTayuyaSound2", controls, x, y);
 			case 32: return Kankuro(controls, x, y);
 			case 33: return Shikamaru(controls, x, y);
 			case 34: return Shisui(controls, x, y);
@@ -29,8 +29,8 @@ public static partial class Heroes
 	{
 		var hero = Body("MadaraRiduko", x, y);
 		GameObject go = hero.gameObject;
-		SusanoC(hero);
-		SusanooStrikeC(hero);
+		Susanoo(hero);
+		SusanooStrike(hero);
 
 		// SkillTwoSide: meteors fall on both sides of him, one pair after another.
 		var meteors = go.AddComponent<SkillTwoSide>();
@@ -41,11 +41,11 @@ public static partial class Heroes
 		helper.transforms = new Transform[4];
 		for (int i = 0; i < 4; i++)
 		{
-			var meteor = PartC<DropFireBal>("Meteor" + i, null, 0, 1f, 1f, 2f, "Hide");
+			var meteor = Part<DropFireBal>("Meteor" + i, null, 0, 1f, 1f, 2f, "Hide");
 			meteor.Vy = 8f;
 			meteor.GetComponent<Animator>().AddEvent("Show", 0f, "MakeSnakeSound");
 			helper.objects[i] = meteor.gameObject;
-			helper.transforms[i] = PointC(go, (i % 2 == 0 ? 1 : -1) * (1.5f + 1.5f * (i / 2)), 5.5f);
+			helper.transforms[i] = Point(go, (i % 2 == 0 ? 1 : -1) * (1.5f + 1.5f * (i / 2)), 5.5f);
 		}
 		Events(hero.animator, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 0", 0.2, "SumonObject 1", 0.4, "SumonObject 2", 0.4, "SumonObject 3", 1.0, "FinishSkillAttack2Side");
 
@@ -59,7 +59,7 @@ public static partial class Heroes
 		var health = go.AddComponent<MadaraHealth>();
 		health.nameState = "Die";
 		health.autoDefObject = autoDef;
-		health.defPoint = PointC(go, 0.8f);
+		health.defPoint = Point(go, 0.8f);
 		Buttons(controls, hero);
 		return hero;
 	}
@@ -85,7 +85,7 @@ public static partial class Heroes
 		rasengan.delayToReturnIdle = 0.2f;
 		rasengan.skillLength = 3f;
 		rasengan.skillLengthWhenMove = 1.5f;
-		rasengan.skillRayStart = PointC(go, 0.5f);
+		rasengan.skillRayStart = Point(go, 0.5f);
 		Events(anim, FinishingSkill, 0, "StartUseRasegan", 0.1, "SetDetectorWhenSkillMove", 0.4, "ChangeToSkillAttack");
 		Events(anim, "Skill1End", 0, "SetDetectorWhenSkillAttack", 0.1, "MakeSkillSound", 0.5, "SetNormal", 0.6, "FinishSkillAttack2");
 
@@ -93,8 +93,8 @@ public static partial class Heroes
 		var def = go.AddComponent<RaseganDef>();
 		def.nameState = "Skill2Side";
 		def.delayToReturnIdle = 0.2f;
-		var wave = PartC<SumonObject2>("RasenganWave", null, 0, 6f, 2f, 0.4f, "Hide");
-		HelperC(go, (wave.gameObject, PointC(go, 0)));
+		var wave = Part<SumonObject2>("RasenganWave", null, 0, 6f, 2f, 0.4f, "Hide");
+		Helper(go, (wave.gameObject, Point(go, 0)));
 		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.1, "PauseTime", 0.2, "MakeLightingSound", 0.4, "SumonObject 0", 0.9, "ResumeTime", 1.0, "FinishSkillAttack2Side");
 
 		go.AddComponent<Health>().nameState = "Die";
@@ -122,8 +122,8 @@ public static partial class Heroes
 		var press = go.AddComponent<Skill2>();
 		press.nameState = FinishingSkill;
 		press.delayToReturnIdle = 0.2f;
-		var body = PartC<SumonObject2>("BigBody", null, 0, 3f, 2f, 0.6f, "Hide");
-		HelperC(go, (body.gameObject, PointC(go, 1.5f)));
+		var body = Part<SumonObject2>("BigBody", null, 0, 3f, 2f, 0.6f, "Hide");
+		Helper(go, (body.gameObject, Point(go, 1.5f)));
 		Events(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 0", 1.0, "FinishSkillAttack2");
 
 		// SkillTwoSide: two giant hands smash the ground on both sides.
@@ -131,8 +131,8 @@ public static partial class Heroes
 		hands.nameState = "Skill2Side";
 		hands.delayToReturnIdle = 0.2f;
 		var effect = go.AddComponent<ChojiEffectHelper>();
-		effect.handLeft = BigHandC("HandLeft", go, -2.5f);
-		effect.handRight = BigHandC("HandRight", go, 2.5f);
+		effect.handLeft = GiantHand("HandLeft", go, -2.5f);
+		effect.handRight = GiantHand("HandRight", go, 2.5f);
 		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "GenBigHand", 1.0, "HideBigHand", 1.1, "FinishSkillAttack2Side");
 
 		go.AddComponent<Health>().nameState = "Die";
@@ -142,7 +142,7 @@ public static partial class Heroes
 
 	/// <summary>A giant hand (BigHand) that starts at a hero point touching the ground (the stand-in
 	/// has no gravity to drop it), its killing box, and its ground explosion.</summary>
-	static GameObject BigHandC(string name, GameObject hero, float dx)
+	static GameObject GiantHand(string name, GameObject hero, float dx)
 	{
 		var hand = Kit.Obj(name, null, 0, 0, false);
 		Kit.Renderer(hand, 2f, 2f);
@@ -158,7 +158,7 @@ public static partial class Heroes
 		dust.AddComponent<ChojiGroundEffect>().bigHand = hand;
 		var script = hand.AddComponent<BigHand>();
 		script.groundExplosionEffect = ground;
-		script.origionalPosision = PointC(hero, dx, -0.2f);
+		script.origionalPosision = Point(hero, dx, -0.2f);
 		return hand;
 	}
 
@@ -174,11 +174,11 @@ public static partial class Heroes
 		throwSkill.delayToReturnIdle = 0.2f;
 		var thrower = go.AddComponent<ThrowOtherItem>();
 		thrower.item = WaterDragon();
-		thrower.throwPoint = PointC(go, 0.8f);
+		thrower.throwPoint = Point(go, 0.8f);
 		Events(hero.animator, "Skill1", 0, "MakeHandSealSound", 0.3, "ThrowFireBall", 0.6, "FinishSkillAttack1");
 
-		OneTimeSkill2C(hero, Projectile<WaterDragon>("MaskBlast", 2f, 1.5f, 6f, "Skill"));
-		CenterRayC(hero);
+		OneTimeSkill2(hero, Projectile<WaterDragon>("MaskBlast", 2f, 1.5f, 6f, "Skill"));
+		CenterRay(hero);
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
 		return hero;
@@ -195,7 +195,7 @@ public static partial class Heroes
 		var heel = go.AddComponent<Skill1>();
 		heel.nameState = FinishingSkill;
 		heel.delayToReturnIdle = 0.2f;
-		var drop = PartC<SumonObject2>("HeelDrop", null, 0, 3f, 2f, 0.4f, "Hide");
+		var drop = Part<SumonObject2>("HeelDrop", null, 0, 3f, 2f, 0.4f, "Hide");
 		Events(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 0", 0.8, "FinishSkillAttack1");
 
 		// Skill2 (SakuraHealth): the heal, two health points, untouchable while it runs.
@@ -204,7 +204,7 @@ public static partial class Heroes
 		heal.delayToReturnIdle = 0.2f;
 		heal.woodJustsu = Effect("HealEffect", go.transform, "Show", 0.5f, "Hide");
 		heal.woodJustsu.AddComponent<OneTimeEffect>();
-		heal.pointRight = PointC(go, 0);
+		heal.pointRight = Point(go, 0);
 		Events(anim, "Heal", 0, "MakeSumonSmokeSound", 0.1, "SetBatTu", 0.3, "InitWoodTwo", 0.5, "BuffHealth", 0.8, "SetBinhThuong", 0.9, "FinishSkillAttack2");
 
 		// SkillTwoSide: Katsuyu's summoning smoke (OcSenScript) shows her acid, which kills on both
@@ -216,13 +216,13 @@ public static partial class Heroes
 		Kit.Renderer(smoke, 3f, 3f);
 		var katsuyu = Kit.Obj("Katsuyu", null, 0, 0, false);
 		Kit.Renderer(katsuyu, 3f, 2f);
-		var acid = PartC<SumonObjectScript>("Acid", katsuyu.transform, 0, 8f, 2f, 0.6f, "Hide");
+		var acid = Part<SumonObjectScript>("Acid", katsuyu.transform, 0, 8f, 2f, 0.6f, "Hide");
 		Events(acid.GetComponent<Animator>(), "Show", 0, "MakeWaterSound", 0.5, "FinishSkill");
 		var ocSen = smoke.AddComponent<OcSenScript>();
 		ocSen.skillEffect = acid.gameObject;
 		ocSen.ocSen = katsuyu;
 		Events(Kit.Animator(smoke, "Show"), "Show", 0.4, "ShowSkillEffect", 1.2, "HideOcSen");
-		HelperC(go, (drop.gameObject, PointC(go, 1.5f)), (smoke, PointC(go, 0)), (katsuyu, PointC(go, 0)));
+		Helper(go, (drop.gameObject, Point(go, 1.5f)), (smoke, Point(go, 0)), (katsuyu, Point(go, 0)));
 		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.2, "SumonObject 1", 0.3, "SumonObject 2");
 
 		go.AddComponent<Health>().nameState = "Die";
@@ -234,25 +234,25 @@ public static partial class Heroes
 	/// <summary>Skill1 sends a flying summon (SumonObject), Skill2 raises one in front (SumonObject2),
 	/// SkillTwoSide spreads one around the hero (SumonObjectScript) that ends the skill. The sound
 	/// events, if given, come from SkillSoundEffectHelper.</summary>
-	static Hero SummonerC(string name, string sound1, string sound2, Transform controls, float x, float y)
+	static Hero Summoner(string name, string sound1, string sound2, Transform controls, float x, float y)
 	{
 		var hero = Body(name, x, y);
 		GameObject go = hero.gameObject;
 		Animator anim = hero.animator;
-		var fly = FlyingSkill1C(hero);
+		var fly = FlyingSkill1(hero);
 		var pillar = go.AddComponent<Skill2>();
 		pillar.nameState = FinishingSkill;
 		pillar.delayToReturnIdle = 0.2f;
-		var standing = PartC<SumonObject2>(name + "Pillar", null, 0, 3f, 2f, 0.5f, "Hide");
+		var standing = Part<SumonObject2>(name + "Pillar", null, 0, 3f, 2f, 0.5f, "Hide");
 		Events(anim, FinishingSkill, 0, "MakeHandSealSound", 0.3, "SumonObject 1", 0.8, "FinishSkillAttack2");
 
 		var around = go.AddComponent<SkillTwoSide>();
 		around.nameState = "Skill2Side";
 		around.delayToReturnIdle = 0.2f;
-		var dome = PartC<SumonObjectScript>(name + "Dome", null, 0, 7f, 2f, 0.7f, "Hide");
+		var dome = Part<SumonObjectScript>(name + "Dome", null, 0, 7f, 2f, 0.7f, "Hide");
 		Events(dome.GetComponent<Animator>(), "Show", 0, "MakeSnakeSound", 0.6, "FinishSkill");
 		Events(anim, "Skill2Side", 0, "MakeHandSealSound", 0.3, "SumonObject 2");
-		HelperC(go, (fly, PointC(go, 0.8f)), (standing.gameObject, PointC(go, 1.5f)), (dome.gameObject, PointC(go, 0)));
+		Helper(go, (fly, Point(go, 0.8f)), (standing.gameObject, Point(go, 1.5f)), (dome.gameObject, Point(go, 0)));
 		if (sound1 != null)
 		{
 			go.AddComponent<SkillSoundEffectHelper>();
@@ -266,12 +266,12 @@ public static partial class Heroes
 	}
 
 	/// <summary>Skill1 (base) that sends SkillHelper object 0, a SumonObject flying ahead (returned).</summary>
-	static GameObject FlyingSkill1C(Hero hero)
+	static GameObject FlyingSkill1(Hero hero)
 	{
 		var skill = hero.gameObject.AddComponent<Skill1>();
 		skill.nameState = "Skill1";
 		skill.delayToReturnIdle = 0.2f;
-		var fly = PartC<SumonObject>(hero.gameObject.name + "Summon", null, 0, 1.5f, 1.5f, 1.5f, "Hide");
+		var fly = Part<SumonObject>(hero.gameObject.name + "Summon", null, 0, 1.5f, 1.5f, 1.5f, "Hide");
 		fly.moveSpeedX = 6f;
 		Events(hero.animator, "Skill1", 0, "MakeHandSealSound", 0.3, "SumonObject 0", 0.6, "FinishSkillAttack1");
 		return fly.gameObject;
@@ -282,10 +282,10 @@ public static partial class Heroes
 	{
 		var hero = Body("Kankuro", x, y);
 		GameObject go = hero.gameObject;
-		var puppet = FlyingSkill1C(hero);
-		HelperC(go, (puppet, PointC(go, 0.8f)));
-		OneTimeSkill2C(hero, Projectile<WaterDragon>("PoisonCloud", 2f, 2f, 3f, "Skill"));
-		CenterRayC(hero);
+		var puppet = FlyingSkill1(hero);
+		Helper(go, (puppet, Point(go, 0.8f)));
+		OneTimeSkill2(hero, Projectile<WaterDragon>("PoisonCloud", 2f, 2f, 3f, "Skill"));
+		CenterRay(hero);
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
 		return hero;
@@ -303,13 +303,13 @@ public static partial class Heroes
 		var shadowSkill = go.AddComponent<Skill1>();
 		shadowSkill.nameState = "Skill1";
 		shadowSkill.delayToReturnIdle = 0.2f;
-		var shadowPoint = PointC(go, 1f, -0.9f);
+		var shadowPoint = Point(go, 1f, -0.9f);
 		var shadow = Kit.Obj("LongShadow", null, 0, 0, false);
 		Kit.Renderer(shadow, 1f, 0.2f);
 		Kit.Box(shadow, 1f, 0.2f, true);
 		var longShadow = shadow.AddComponent<LongShadow>();
 		longShadow.origionPosition = shadowPoint;
-		longShadow.startRayPosition = PointC(go, 0.5f);
+		longShadow.startRayPosition = Point(go, 0.5f);
 		longShadow.speed = 6f;
 		longShadow.maxSize = 6f;
 		longShadow.numOfShadowAttack = 2;
@@ -327,7 +327,7 @@ public static partial class Heroes
 			attack.origion = Kit.Obj("Origin", strike.transform, -1f, 0).transform;
 			attack.length = 2f;
 			longShadow.shadowAttacks[i] = strike;
-			longShadow.shadowPositions[i] = PointC(go, 2f + 2f * i);
+			longShadow.shadowPositions[i] = Point(go, 2f + 2f * i);
 		}
 		Events(anim, "Skill1", 0, "MakeHandSealSound", 0.2, "SumonObject 0");
 
@@ -355,9 +355,9 @@ public static partial class Heroes
 		shadowKunai.explosionLength = 3f; // the Explosion clip's length key
 		shadowKunai.delayTime = 1.5f;
 		Events(anim, FinishingSkill, 0, "Jump", 0.2, "StandInAir", 0.3, "SumonShadowKunai 1", 0.6, "FallDown", 0.8, "FinishFlySkill");
-		HelperC(go, (shadow, shadowPoint), (kunai, PointC(go, 0.8f, 0.5f)));
+		Helper(go, (shadow, shadowPoint), (kunai, Point(go, 0.8f, 0.5f)));
 
-		CenterRayC(hero);
+		CenterRay(hero);
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
 		return hero;
@@ -381,16 +381,16 @@ public static partial class Heroes
 		Events(Kit.Animator(fire.fireBall, "Burn"), "Burn", 0, "MakeSound", 0.6, "Hide");
 		var ball = fire.fireBall.AddComponent<FireBallScript>();
 		ball.directionControl = go.GetComponent<DirectionControl>();
-		ball.fireBallPoint = PointC(go, 2f);
+		ball.fireBallPoint = Point(go, 2f);
 		Events(anim, "Skill1", 0, "MakeKatumSound", 0.3, "InitFireBall", 0.8, "FinishSkillAttack1");
 
-		SusanooStrikeC(hero);
+		SusanooStrike(hero);
 
 		// SkillTwoSide: the Sharingan's ray holds the enemies in front, then its explosion kills them.
 		var eye = go.AddComponent<ShisuiSharinganScript>();
 		eye.nameState = "Skill2Side";
 		eye.delayToReturnIdle = 0.2f;
-		eye.rayOrigion = PointC(go, 0);
+		eye.rayOrigion = Point(go, 0);
 		eye.length = 6f;
 		eye.sharinganEffect = Kit.Obj("ShisuiSharingan", go.transform, 2f, 0.5f, false);
 		Kit.Renderer(eye.sharinganEffect, 2f, 2f);
@@ -423,8 +423,8 @@ public static partial class Heroes
 		Object.Destroy(plain);
 		NormalSpeed(attack);
 
-		SusanoC(hero);
-		SusanooStrikeC(hero);
+		Susanoo(hero);
+		SusanooStrike(hero);
 
 		// SkillTwoSide: the speed buff lasts while the counter runs down; the counter ends it.
 		var rinnegan = go.AddComponent<Rinnegan>();
@@ -454,19 +454,19 @@ public static partial class Heroes
 
 	// ---- skills several heroes share ----
 	/// <summary>Skill1: the Susanoo appears in front and kills what it touches; its Hide ends the skill.</summary>
-	static void SusanoC(Hero hero)
+	static void Susanoo(Hero hero)
 	{
 		var skill = hero.gameObject.AddComponent<SusanoSkill>();
 		skill.nameState = "Skill1";
 		skill.delayToReturnIdle = 0.2f;
-		var susano = PartC<SusanoScript>("Susano", hero.gameObject.transform, 1.5f, 3f, 2.5f, 1.0f, "Hide");
+		var susano = Part<SusanoScript>("Susano", hero.gameObject.transform, 1.5f, 3f, 2.5f, 1.0f, "Hide");
 		susano.GetComponent<Animator>().AddEvent("Show", 0.2f, "MakeSound");
 		skill.susano = susano.gameObject;
 		Events(hero.animator, "Skill1", 0, "MakeSealSound", 0.3, "EnableSusano");
 	}
 
 	/// <summary>Skill2 (SusanooHit, the finishing skill): the Susanoo's strike box kills in front.</summary>
-	static void SusanooStrikeC(Hero hero)
+	static void SusanooStrike(Hero hero)
 	{
 		var skill = hero.gameObject.AddComponent<SusanooHit>();
 		skill.nameState = FinishingSkill;
@@ -478,35 +478,35 @@ public static partial class Heroes
 	}
 
 	/// <summary>Skill2 (base) + GenObjectOneTime: the state makes one prefab at a point in front.</summary>
-	static void OneTimeSkill2C(Hero hero, GameObject prefab)
+	static void OneTimeSkill2(Hero hero, GameObject prefab)
 	{
 		var skill = hero.gameObject.AddComponent<Skill2>();
 		skill.nameState = FinishingSkill;
 		skill.delayToReturnIdle = 0.2f;
 		var gen = hero.gameObject.AddComponent<GenObjectOneTime>();
 		gen.gameobjects = new[] { prefab };
-		gen.gameobjectTransforms = new[] { PointC(hero.gameObject, 0.8f) };
+		gen.gameobjectTransforms = new[] { Point(hero.gameObject, 0.8f) };
 		Events(hero.animator, FinishingSkill, 0, "MakeHandSealSound", 0.3, "GenObject 0", 0.7, "FinishSkillAttack2");
 	}
 
 	/// <summary>SkillTwoSide (SkillCenterRayCast): a kill ray from the hero on his facing side.</summary>
-	static void CenterRayC(Hero hero)
+	static void CenterRay(Hero hero)
 	{
 		var skill = hero.gameObject.AddComponent<SkillCenterRayCast>();
 		skill.nameState = "Skill2Side";
 		skill.delayToReturnIdle = 0.2f;
-		skill.rayOrigion = PointC(hero.gameObject, 0);
+		skill.rayOrigion = Point(hero.gameObject, 0);
 		skill.skillLength = 6f;
 		Events(hero.animator, "Skill2Side", 0.2, "EnableRayCast", 0.7, "DisableRayCast", 0.8, "FinishSkillAttack2Side");
 	}
 
 	// ---- building helpers ----
 	/// <summary>A hero child point at (dx, dy); it turns with the hero.</summary>
-	static Transform PointC(GameObject hero, float dx, float dy = 0) => Kit.Obj("Point", hero.transform, dx, dy).transform;
+	static Transform Point(GameObject hero, float dx, float dy = 0) => Kit.Obj("Point", hero.transform, dx, dy).transform;
 
 	/// <summary>An inactive skill object (tag Skill): sprite, trigger box, kinematic body, its script, and
 	/// a state `Show` whose event `end` comes at `length`.</summary>
-	static T PartC<T>(string name, Transform parent, float x, float w, float h, float length, string end) where T : Component
+	static T Part<T>(string name, Transform parent, float x, float w, float h, float length, string end) where T : Component
 	{
 		var go = Kit.Obj(name, parent, x, 0, false);
 		go.tag = "Skill";
@@ -518,7 +518,7 @@ public static partial class Heroes
 	}
 
 	/// <summary>The hero's SkillHelper: object i appears at point i.</summary>
-	static void HelperC(GameObject hero, params (GameObject obj, Transform at)[] parts)
+	static void Helper(GameObject hero, params (GameObject obj, Transform at)[] parts)
 	{
 		var helper = hero.AddComponent<SkillHelper>();
 		helper.objects = new GameObject[parts.Length];

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public static partial class Heroes
 {
 	/// <summary>The hero of a level 2..12, or null for another level.</summary>
-	static Hero BuildA(int level, Transform controls, float x, float y)
+	static Hero BuildLevels2To12(int level, Transform controls, float x, float y)
 	{
 		switch (level)
 		{
@@ -39,15 +39,15 @@ public static partial class Heroes
 		var fire = go.AddComponent<FireSkill>();
 		fire.nameState = "Skill1";
 		fire.delayToReturnIdle = 0.2f;
-		fire.fireBall = FireBallA(go);
-		EventsA(anim, "Skill1", (0f, "MakeKatumSound"), (0.3f, "InitFireBall"), (0.8f, "FinishSkillAttack1"));
+		fire.fireBall = FireBall(go);
+		AddEvents(anim, "Skill1", (0f, "MakeKatumSound"), (0.3f, "InitFireBall"), (0.8f, "FinishSkillAttack1"));
 
 		// Skill2: Chidori dashes ahead and strikes what it passes.
-		ChidoriA(go, anim);
+		Chidori(go, anim);
 
 		// SkillTwoSide: the Sharingan slows the world (the Mediator) until its counter runs out.
 		Buttons(controls, hero);
-		var sharingan = SharinganA(go, anim, controls, out GameObject counter);
+		var sharingan = Sharingan(go, anim, controls, out GameObject counter);
 		var mediator = go.AddComponent<Mediator>();
 		mediator.attackScript = go.GetComponent<AttackScript>();
 		mediator.moveScript = go.GetComponent<MoveScript>();
@@ -59,7 +59,7 @@ public static partial class Heroes
 		mediator.miss = mediator.attackScript.missAnimation;
 		mediator.rate = 2f;
 
-		DefendA(go, anim, "Defend");
+		Defend(go, anim, "Defend");
 		return hero;
 	}
 
@@ -75,13 +75,13 @@ public static partial class Heroes
 		kaiten.nameState = "Skill1";
 		kaiten.skillLength = 5f;
 		kaiten.delayToReturnIdle = 0.2f;
-		EventsA(anim, "Skill1", (0f, "MakeSkillSound"), (0.2f, "StartHoiThien"), (1f, "FinishHoiThien"), (1f, "FinishSkillAttack1"));
+		AddEvents(anim, "Skill1", (0f, "MakeSkillSound"), (0.2f, "StartHoiThien"), (1f, "FinishHoiThien"), (1f, "FinishSkillAttack1"));
 
 		// Skill2 (base): the SkillHelper pushes a chakra blast ahead.
 		var push = go.AddComponent<Skill2>();
 		push.nameState = FinishingSkill;
 		push.delayToReturnIdle = 0.2f;
-		var chakra = SkillObjA<NejiPushCharka>("PushCharka", null, 0, 1f, 2f, "Push", (0.1f, "Jump"), (1f, "Disable"));
+		var chakra = SkillObject<NejiPushCharka>("PushCharka", null, 0, 1f, 2f, "Push", (0.1f, "Jump"), (1f, "Disable"));
 		chakra.directionControl = go.GetComponent<DirectionControl>();
 		chakra.fireBallPoint = Kit.Obj("PushPoint", go.transform, 1f, 0).transform;
 		chakra.moveSpeed = 8f;
@@ -101,8 +101,8 @@ public static partial class Heroes
 		combo.effect.AddComponent<OneTimeEffect>();
 		combo.comboEffect = Effect("64ComboEffect", go.transform, "Show", 5f, "Hide");
 		combo.comboEffect.AddComponent<OneTimeEffect>();
-		EventsA(anim, "64Start", (0f, "SetRayLength"), (0f, "EnableEffect"), (0.2f, "Start64Combo"));
-		EventsA(anim, "64End", (0f, "FinishSkill1"), (0.3f, "FinishSkillAttack2Side"));
+		AddEvents(anim, "64Start", (0f, "SetRayLength"), (0f, "EnableEffect"), (0.2f, "Start64Combo"));
+		AddEvents(anim, "64End", (0f, "FinishSkill1"), (0.3f, "FinishSkillAttack2Side"));
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -129,7 +129,7 @@ public static partial class Heroes
 		dash.dustEffect = Effect("Dust", null, "Show", 0.5f, "Hide");
 		dash.dustEffect.AddComponent<OneTimeEffect>();
 		dash.dustTransform = Kit.Obj("DustPoint", go.transform, -0.5f, -0.8f).transform;
-		EventsA(anim, "Skill1", (0f, "StartUseSkill2"), (0.1f, "ChangeToSkillMove"), (0.2f, "ShowDustEffect"),
+		AddEvents(anim, "Skill1", (0f, "StartUseSkill2"), (0.1f, "ChangeToSkillMove"), (0.2f, "ShowDustEffect"),
 			(0.6f, "StopSkillMove"), (0.7f, "FinishSkillAttack1"));
 
 		// Skill2: the third gate, a vanishing dash to the first enemy and a kick.
@@ -142,21 +142,21 @@ public static partial class Heroes
 		gate3.actionStateName = "Kick";
 		gate3.effect = Effect("Gate3Effect", go.transform, "Show", 0.5f, "Hide");
 		gate3.effect.AddComponent<OneTimeEffect>();
-		EventsA(anim, FinishingSkill, (0f, "MakeSealSound"), (0.1f, "Start3Gate"), (0.3f, "Step1"));
-		EventsA(anim, "RockleeDissappear", (0.1f, "Step2"));
-		EventsA(anim, "Kick", (0.1f, "CastKickAttack"), (0.2f, "MakeSound"), (0.4f, "FinishRockleeSkill2"));
-		EventsA(anim, "Dissappear", (0.4f, "FinishRockleeSkill2"));
+		AddEvents(anim, FinishingSkill, (0f, "MakeSealSound"), (0.1f, "Start3Gate"), (0.3f, "Step1"));
+		AddEvents(anim, "RockleeDissappear", (0.1f, "Step2"));
+		AddEvents(anim, "Kick", (0.1f, "CastKickAttack"), (0.2f, "MakeSound"), (0.4f, "FinishRockleeSkill2"));
+		AddEvents(anim, "Dissappear", (0.4f, "FinishRockleeSkill2"));
 
 		// SkillTwoSide: opening the gates makes him fast until the counter runs out.
 		var gates = go.AddComponent<RockleeSkill>();
 		gates.nameState = "Skill2Side";
 		gates.delayToReturnIdle = 0.2f;
-		var counter = CounterA("GateCounter", controls.parent, 6);
+		var counter = Counter("GateCounter", controls.parent, 6);
 		counter.rockleeSkill = gates;
 		counter.effect = Kit.Obj("GateAura", go.transform, 0, 0, false);
 		counter.effect.AddComponent<RockleeOpenGateEffect>().startSprite = Kit.Renderer(counter.effect, 1.5f, 2.5f).sprite;
 		gates.counter = counter.gameObject;
-		EventsA(anim, "Skill2Side", (0.2f, "BuffSpeed"), (0.5f, "FinishOpenGate"));
+		AddEvents(anim, "Skill2Side", (0.2f, "BuffSpeed"), (0.5f, "FinishOpenGate"));
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -176,19 +176,19 @@ public static partial class Heroes
 		dragon.delayToReturnIdle = 0.2f;
 		dragon.waterDragon = WaterDragon();
 		dragon.waterDragonPoint = Kit.Obj("WaterDragonPoint", go.transform, 1f, 0).transform;
-		EventsA(anim, "Skill1", (0f, "MakeHandSealSound"), (0.3f, "GenDragon"), (0.8f, "FinishSkillAttack1"));
+		AddEvents(anim, "Skill1", (0f, "MakeHandSealSound"), (0.3f, "GenDragon"), (0.8f, "FinishSkillAttack1"));
 
 		// Skill2: Raikiri (Chidori).
-		ChidoriA(go, anim);
+		Chidori(go, anim);
 
 		// SkillTwoSide: the Sharingan's effect strikes both sides; its clip ends the skill.
 		var sharingan = go.AddComponent<KakashiSharinganSkill>();
 		sharingan.nameState = "Skill2Side";
 		sharingan.delayToReturnIdle = 0.2f;
-		sharingan.sharinganEffect = SkillObjA<SumonObjectScript>("KakashiSharingan", go.transform, 0, 6f, 2f, "Show",
+		sharingan.sharinganEffect = SkillObject<SumonObjectScript>("KakashiSharingan", go.transform, 0, 6f, 2f, "Show",
 			(0f, "MakeLightningSound"), (1f, "FinishSkill"), (1f, "Hide")).gameObject;
 		go.AddComponent<SkillSoundEffectHelper>();
-		EventsA(anim, "Skill2Side", (0f, "MakeLightingSound"), (0.3f, "GenSharingan"), (0.3f, "MakeKakashiSharinganSound"));
+		AddEvents(anim, "Skill2Side", (0f, "MakeLightingSound"), (0.3f, "GenSharingan"), (0.3f, "MakeKakashiSharinganSound"));
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -208,9 +208,9 @@ public static partial class Heroes
 		toadFire.delayToReturnIdle = 0.2f;
 		toadFire.skillLength = 5f;
 		toadFire.skillTime = 1.5f;
-		EventsA(anim, "Skill1", (0f, "MakeSkill1HandSeal"), (0.1f, "MakeSealSound"), (0.2f, "PauseTime"), (0.22f, "ResumeTime"),
+		AddEvents(anim, "Skill1", (0f, "MakeSkill1HandSeal"), (0.1f, "MakeSealSound"), (0.2f, "PauseTime"), (0.22f, "ResumeTime"),
 			(0.3f, "SetRayLength"), (0.3f, "FinishSkill"));
-		EventsA(anim, "Skill1End", (0f, "MakeFireSound"), (0.1f, "SetNormal"), (0.3f, "FinishSumonCoc"), (0.3f, "ActiveSkillButton1"));
+		AddEvents(anim, "Skill1End", (0f, "MakeFireSound"), (0.1f, "SetNormal"), (0.3f, "FinishSumonCoc"), (0.3f, "ActiveSkillButton1"));
 
 		// Skill2: the Rasengan flies ahead.
 		var rasengan = go.AddComponent<JiraiyaRasegan>();
@@ -218,13 +218,13 @@ public static partial class Heroes
 		rasengan.delayToReturnIdle = 0.2f;
 		rasengan.waterDragon = Projectile<WaterDragon>("Rasengan", 1f, 1f, 8f);
 		rasengan.waterDragonPoint = Kit.Obj("RasenganPoint", go.transform, 1f, 0).transform;
-		EventsA(anim, FinishingSkill, (0f, "StartWaterDragon"), (0.3f, "GenDragon"), (0.5f, "FinishWaterDragon"), (0.6f, "FinishSkillAttack2"));
+		AddEvents(anim, FinishingSkill, (0f, "StartWaterDragon"), (0.3f, "GenDragon"), (0.5f, "FinishWaterDragon"), (0.6f, "FinishSkillAttack2"));
 
 		// SkillTwoSide (base): the SkillHelper summons the toad, whose clip ends the skill.
 		var summon = go.AddComponent<SkillTwoSide>();
 		summon.nameState = "Skill2Side";
 		summon.delayToReturnIdle = 0.2f;
-		var toad = SkillObjA<SumonObjectScript>("Toad", null, 0, 3f, 2f, "Appear", (0f, "MakeSealSound"), (1f, "FinishSkill"), (1f, "Hide"));
+		var toad = SkillObject<SumonObjectScript>("Toad", null, 0, 3f, 2f, "Appear", (0f, "MakeSealSound"), (1f, "FinishSkill"), (1f, "Hide"));
 		Helper(go, toad.gameObject, Kit.Obj("ToadPoint", go.transform, 2f, 0).transform);
 		anim.AddEvent("Skill2Side", 0f, "MakeHandSealSound");
 		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 0);
@@ -253,10 +253,10 @@ public static partial class Heroes
 		cs2.nameState = "Skill1";
 		cs2.delayToReturnIdle = 0.2f;
 		cs2.genFireBallscript = barrage;
-		EventsA(anim, "Skill1", (0f, "StartSkillFire"), (0.1f, "ReturnToIdle"), (0.2f, "ThrowFireBall"), (0.6f, "ThrowFireBall"), (1f, "ThrowFireBall"));
+		AddEvents(anim, "Skill1", (0f, "StartSkillFire"), (0.1f, "ReturnToIdle"), (0.2f, "ThrowFireBall"), (0.6f, "ThrowFireBall"), (1f, "ThrowFireBall"));
 
 		// Skill2: Chidori.
-		ChidoriA(go, anim);
+		Chidori(go, anim);
 
 		// SkillTwoSide: a kill ray on the facing side.
 		var ray = go.AddComponent<SkillCenterRayCast>();
@@ -264,9 +264,9 @@ public static partial class Heroes
 		ray.delayToReturnIdle = 0.2f;
 		ray.rayOrigion = Kit.Obj("RayOrigin", go.transform).transform;
 		ray.skillLength = 5f;
-		EventsA(anim, "Skill2Side", (0.2f, "EnableRayCast"), (0.8f, "DisableRayCast"), (0.9f, "FinishSkillAttack2Side"));
+		AddEvents(anim, "Skill2Side", (0.2f, "EnableRayCast"), (0.8f, "DisableRayCast"), (0.9f, "FinishSkillAttack2Side"));
 
-		DefendA(go, anim, "Defend");
+		Defend(go, anim, "Defend");
 		Buttons(controls, hero);
 		return hero;
 	}
@@ -285,7 +285,7 @@ public static partial class Heroes
 		dash.skillLength = 1.5f;
 		dash.deltaXMoveSkill = 4f;
 		dash.speedMoveSkill = 10f;
-		EventsA(anim, "Skill1", (0.1f, "StartSkill2Attack"), (0.6f, "SetNormal2"), (0.7f, "FinishSkillAttack1"));
+		AddEvents(anim, "Skill1", (0.1f, "StartSkill2Attack"), (0.6f, "SetNormal2"), (0.7f, "FinishSkillAttack1"));
 
 		// Skill2: the Rasengan strikes along a ray from his hand (state Skill1End by the script).
 		var rasengan = go.AddComponent<KyubiRasegan>();
@@ -294,15 +294,15 @@ public static partial class Heroes
 		rasengan.skillLength = 2.5f;
 		rasengan.skillLengthWhenMove = 1f;
 		rasengan.skillRayStart = Kit.Obj("RasenganPoint", go.transform, 0.5f, 0).transform;
-		EventsA(anim, FinishingSkill, (0f, "StartUseRasegan"), (0.1f, "SetDetectorWhenSkillMove"), (0.3f, "ChangeToSkillAttack"));
-		EventsA(anim, "Skill1End", (0f, "SetDetectorWhenSkillAttack"), (0.1f, "MakeSkillSound"), (0.5f, "SetNormal"), (0.6f, "FinishSkillAttack2"));
+		AddEvents(anim, FinishingSkill, (0f, "StartUseRasegan"), (0.1f, "SetDetectorWhenSkillMove"), (0.3f, "ChangeToSkillAttack"));
+		AddEvents(anim, "Skill1End", (0f, "SetDetectorWhenSkillAttack"), (0.1f, "MakeSkillSound"), (0.5f, "SetNormal"), (0.6f, "FinishSkillAttack2"));
 
 		// SkillTwoSide: the Kyubi defence, also raised by NarutoHealth when a hit comes while it is ready.
 		var defend = go.AddComponent<NarutoDefend>();
 		defend.nameState = "Skill2Side";
 		defend.skillLength = 5f;
 		defend.delayToReturnIdle = 0.2f;
-		EventsA(anim, "Skill2Side", (0f, "StartKyubyDefend"), (0.2f, "MakeSkillSound"), (1.2f, "FinishKyubyDefend"), (1.2f, "FinishSkillAttack2Side"));
+		AddEvents(anim, "Skill2Side", (0f, "StartKyubyDefend"), (0.2f, "MakeSkillSound"), (1.2f, "FinishKyubyDefend"), (1.2f, "FinishSkillAttack2Side"));
 
 		var health = go.AddComponent<NarutoHealth>();
 		health.nameState = "Die";
@@ -328,20 +328,20 @@ public static partial class Heroes
 		amaterasu.amaterasuPointRight = Kit.Obj("AmaterasuPointRight", amaterasuPoints.transform, 2f, 0).transform;
 		amaterasu.amaterasuPointLeft = Kit.Obj("AmaterasuPointLeft", amaterasuPoints.transform, -2f, 0).transform;
 		amaterasu.amaterasuPointLeft.localRotation = Quaternion.Euler(0, 180, 0);
-		amaterasu.amaterasuFire = SkillObjA<AmaterasuFire>("AmaterasuFire", null, 0, 2f, 2f, "Burn").gameObject;
-		EventsA(amaterasu.amaterasuFire.GetComponent<Animator>(), "AmaterasuEnd", (0.3f, "Hide"));
-		EventsA(anim, "Skill1", (0f, "StarAmaterasuSkill"), (0.3f, "InitAmaterasu"), (0.6f, "FinishSkillAttack1"));
+		amaterasu.amaterasuFire = SkillObject<AmaterasuFire>("AmaterasuFire", null, 0, 2f, 2f, "Burn").gameObject;
+		AddEvents(amaterasu.amaterasuFire.GetComponent<Animator>(), "AmaterasuEnd", (0.3f, "Hide"));
+		AddEvents(anim, "Skill1", (0f, "StarAmaterasuSkill"), (0.3f, "InitAmaterasu"), (0.6f, "FinishSkillAttack1"));
 
 		// Skill2: the fire ball.
 		var fire = go.AddComponent<ItachiFireBall>();
 		fire.nameState = FinishingSkill;
 		fire.delayToReturnIdle = 0.2f;
-		fire.fireBall = FireBallA(go);
-		EventsA(anim, FinishingSkill, (0f, "MakeKatumSound"), (0.3f, "InitFireBall"), (0.8f, "FinishSkillAttack2"));
+		fire.fireBall = FireBall(go);
+		AddEvents(anim, FinishingSkill, (0f, "MakeKatumSound"), (0.3f, "InitFireBall"), (0.8f, "FinishSkillAttack2"));
 
 		// SkillTwoSide: the Sharingan (ItachiMediator).
 		Buttons(controls, hero);
-		var sharingan = SharinganA(go, anim, controls, out GameObject counter);
+		var sharingan = Sharingan(go, anim, controls, out GameObject counter);
 		var mediator = go.AddComponent<ItachiMediator>();
 		mediator.attackScript = go.GetComponent<AttackScript>();
 		mediator.moveScript = go.GetComponent<MoveScript>();
@@ -363,8 +363,8 @@ public static partial class Heroes
 		crows.xForce = -200f;
 		crows.yForce = 100f;
 		crows.speedMove = 3f;
-		EventsA(anim, "Defend", (0f, "StartDefend"), (0.2f, "StartFly"), (0.8f, "FinishFly"));
-		DefendA(go, anim, "Appear");
+		AddEvents(anim, "Defend", (0f, "StartDefend"), (0.2f, "StartFly"), (0.8f, "FinishFly"));
+		Defend(go, anim, "Appear");
 		return hero;
 	}
 
@@ -385,12 +385,12 @@ public static partial class Heroes
 		var s2 = go.AddComponent<Skill2>();
 		s2.nameState = FinishingSkill;
 		s2.delayToReturnIdle = 0.2f;
-		var dragon = SkillObjA<SumonObject>("FireDragon", null, 0, 2f, 1.5f, "Fly", (1.5f, "Hide"));
+		var dragon = SkillObject<SumonObject>("FireDragon", null, 0, 2f, 1.5f, "Fly", (1.5f, "Hide"));
 		dragon.moveSpeedX = 8f;
-		var wall = SkillObjA<SumonObject2>("EarthWall", null, 0, 2f, 2f, "Show", (1f, "Hide"));
-		EventsA(anim, "Skill1", (0f, "MakeHandSealSound"), (0.6f, "FinishSkillAttack1"));
+		var wall = SkillObject<SumonObject2>("EarthWall", null, 0, 2f, 2f, "Show", (1f, "Hide"));
+		AddEvents(anim, "Skill1", (0f, "MakeHandSealSound"), (0.6f, "FinishSkillAttack1"));
 		anim.AddEvent("Skill1", 0.3f, "SumonObject", 0);
-		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack2"));
+		AddEvents(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack2"));
 		anim.AddEvent(FinishingSkill, 0.3f, "SumonObject", 1);
 
 		// SkillTwoSide: sticks rise on both sides; its finisher hides them, and HokageStick puts
@@ -412,7 +412,7 @@ public static partial class Heroes
 			sticks.stickOrigionalTransforms[i] = Kit.Obj("StickPlace" + i, woods.transform, sx, 0).transform;
 		}
 		deft.woodJustsu = woods;
-		EventsA(anim, "Skill2Side", (0f, "MakeWindSound"), (1f, "FinishSkillAttack2Side"));
+		AddEvents(anim, "Skill2Side", (0f, "MakeWindSound"), (1f, "FinishSkillAttack2Side"));
 		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 2);
 
 		// The fourth skill (HokageSkill3, its own SkillButton "Skill3"): four fire balls drop.
@@ -425,14 +425,14 @@ public static partial class Heroes
 			wall.gameObject, Kit.Obj("WallPoint", go.transform, 2.5f, 0).transform, woods, Kit.Obj("SticksPoint", go.transform).transform };
 		for (int i = 0; i < 4; i++)
 		{
-			var ball = SkillObjA<DropFireBal>("DropFire" + i, null, 0, 1f, 1f, "Fall", (0f, "MakeSnakeSound"), (2f, "Hide"));
+			var ball = SkillObject<DropFireBal>("DropFire" + i, null, 0, 1f, 1f, "Fall", (0f, "MakeSnakeSound"), (2f, "Hide"));
 			ball.Vy = 6f;
 			summons.Add(rain.fires[i] = ball.gameObject);
 			summons.Add(rain.firesPoint[i] = Kit.Obj("FirePoint" + i, go.transform, 2f * i - 3f, 4f).transform);
 			anim.AddEvent("Skill3", 0.3f, "SumonObject", 3 + i);
 		}
 		Helper(go, summons.ToArray());
-		EventsA(anim, "Skill3", (0f, "StartSumonSkill"), (0.8f, "FinishSumonSkill"), (0.8f, "ActiveSumonSkillButton"));
+		AddEvents(anim, "Skill3", (0f, "StartSumonSkill"), (0.8f, "FinishSumonSkill"), (0.8f, "ActiveSumonSkillButton"));
 		var button = Kit.Button("Skill3", controls, null);
 		var cooldown = button.gameObject.AddComponent<SkillButton>();
 		cooldown.coolTimeMax = 15f;
@@ -461,17 +461,17 @@ public static partial class Heroes
 		sword.delayToReturnIdle = 0.2f;
 		sword.waterDragon = Projectile<OrochimaruSwordObject>("Kusanagi", 1.5f, 0.5f, 10f);
 		sword.waterDragonPoint = Kit.Obj("SwordPoint", go.transform, 1f, 0).transform;
-		EventsA(anim, "Skill1", (0f, "StartWaterDragon"), (0.1f, "PauseTime"), (0.2f, "MakeSwordThrowSound"), (0.3f, "GenDragon"),
+		AddEvents(anim, "Skill1", (0f, "StartWaterDragon"), (0.1f, "PauseTime"), (0.2f, "MakeSwordThrowSound"), (0.3f, "GenDragon"),
 			(0.5f, "ResumeTime"), (0.6f, "FinishSkillAttack1"));
 
 		// Skill2 (base): the SkillHelper sends a snake ahead.
 		var s2 = go.AddComponent<Skill2>();
 		s2.nameState = FinishingSkill;
 		s2.delayToReturnIdle = 0.2f;
-		var snake = SkillObjA<SumonObject>("SnakeStrike", null, 0, 2f, 1f, "Fly", (1.5f, "Hide"));
+		var snake = SkillObject<SumonObject>("SnakeStrike", null, 0, 2f, 1f, "Fly", (1.5f, "Hide"));
 		snake.moveSpeedX = 8f;
 		Helper(go, snake.gameObject, Kit.Obj("SnakePoint", go.transform, 1f, 0).transform);
-		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.7f, "FinishSkillAttack2"));
+		AddEvents(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.7f, "FinishSkillAttack2"));
 		anim.AddEvent(FinishingSkill, 0.3f, "SumonObject", 0);
 
 		// SkillTwoSide: two snakes, one each side; the right one's clip ends the skill. Their points
@@ -483,10 +483,10 @@ public static partial class Heroes
 		holder.AddComponent<CameraScript>();
 		summon.snakePointLeft = Kit.Obj("SnakePointLeft", holder.transform, -2.5f, 0).transform;
 		summon.snakePointRight = Kit.Obj("SnakePointRight", holder.transform, 2.5f, 0).transform;
-		summon.snakeLeft = SkillObjA<SumonObjectScript>("SnakeLeft", null, 0, 3f, 2f, "Bite", (0f, "MakeSnakeSound"), (1f, "Hide")).gameObject;
-		summon.snakeRight = SkillObjA<SumonObjectScript>("SnakeRight", null, 0, 3f, 2f, "Bite",
+		summon.snakeLeft = SkillObject<SumonObjectScript>("SnakeLeft", null, 0, 3f, 2f, "Bite", (0f, "MakeSnakeSound"), (1f, "Hide")).gameObject;
+		summon.snakeRight = SkillObject<SumonObjectScript>("SnakeRight", null, 0, 3f, 2f, "Bite",
 			(0f, "MakeSnakeSound"), (1f, "FinishSkill"), (1f, "Hide")).gameObject;
-		EventsA(anim, "Skill2Side", (0f, "MakeHandSealSound"), (0.3f, "Sumon"));
+		AddEvents(anim, "Skill2Side", (0f, "MakeHandSealSound"), (0.3f, "Sumon"));
 
 		go.AddComponent<Health>().nameState = "Die";
 		Buttons(controls, hero);
@@ -512,18 +512,18 @@ public static partial class Heroes
 
 		// Skill1: the sand coffin closes in front; Skill2: a sand wave flies ahead; SkillTwoSide:
 		// the sand shield strikes both sides while he takes no hit, and its clip ends the skill.
-		var coffin = SkillObjA<SumonObject2>("SandCoffin", null, 0, 1.5f, 2f, "Show", (1f, "Hide"));
-		var wave = SkillObjA<SumonObject>("SandWave", null, 0, 1.5f, 2f, "Fly", (1.5f, "Hide"));
+		var coffin = SkillObject<SumonObject2>("SandCoffin", null, 0, 1.5f, 2f, "Show", (1f, "Hide"));
+		var wave = SkillObject<SumonObject>("SandWave", null, 0, 1.5f, 2f, "Fly", (1.5f, "Hide"));
 		wave.moveSpeedX = 8f;
-		var shield = SkillObjA<SumonObjectScript>("SandShield", null, 0, 6f, 2f, "Show", (0f, "MakeSkillSound"), (1f, "FinishSkill"), (1f, "Hide"));
+		var shield = SkillObject<SumonObjectScript>("SandShield", null, 0, 6f, 2f, "Show", (0f, "MakeSkillSound"), (1f, "FinishSkill"), (1f, "Hide"));
 		Helper(go, coffin.gameObject, Kit.Obj("CoffinPoint", go.transform, 2f, 0).transform,
 			wave.gameObject, Kit.Obj("WavePoint", go.transform, 1f, 0).transform,
 			shield.gameObject, Kit.Obj("ShieldPoint", go.transform).transform);
-		EventsA(anim, "Skill1", (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack1"));
+		AddEvents(anim, "Skill1", (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack1"));
 		anim.AddEvent("Skill1", 0.3f, "SumonObject", 0);
-		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack2"));
+		AddEvents(anim, FinishingSkill, (0f, "MakeHandSealSound"), (0.8f, "FinishSkillAttack2"));
 		anim.AddEvent(FinishingSkill, 0.3f, "SumonObject", 1);
-		EventsA(anim, "Skill2Side", (0f, "MakeHandSealSound"), (0.3f, "SetBatTu"), (1f, "SetBinhThuong"));
+		AddEvents(anim, "Skill2Side", (0f, "MakeHandSealSound"), (0.3f, "SetBatTu"), (1f, "SetBinhThuong"));
 		anim.AddEvent("Skill2Side", 0.3f, "SumonObject", 2);
 
 		go.AddComponent<Health>().nameState = "Die";
@@ -533,7 +533,7 @@ public static partial class Heroes
 
 	// ---- parts several of these heroes share ----
 	/// <summary>Adds the events to a state of the animator.</summary>
-	static Animator EventsA(Animator anim, string state, params (float time, string function)[] events)
+	static Animator AddEvents(Animator anim, string state, params (float time, string function)[] events)
 	{
 		foreach (var e in events) anim.AddEvent(state, e.time, e.function);
 		return anim;
@@ -541,19 +541,19 @@ public static partial class Heroes
 
 	/// <summary>An inactive skill object with its script: sprite, trigger box, kinematic rigidbody
 	/// and an animator whose default state fires the events.</summary>
-	static T SkillObjA<T>(string name, Transform parent, float x, float w, float h, string state, params (float, string)[] events) where T : Component
+	static T SkillObject<T>(string name, Transform parent, float x, float w, float h, string state, params (float, string)[] events) where T : Component
 	{
 		var obj = Kit.Obj(name, parent, x, 0, false);
 		Kit.Renderer(obj, w, h);
 		Kit.Box(obj, w, h, true);
 		obj.AddComponent<Rigidbody2D>().isKinematic = true;
-		EventsA(Kit.Animator(obj, state), state, events);
+		AddEvents(Kit.Animator(obj, state), state, events);
 		return obj.AddComponent<T>();
 	}
 
 
 	/// <summary>The fire ball child (FireBallScript): its ray burns the enemies ahead while it shows.</summary>
-	static GameObject FireBallA(GameObject hero)
+	static GameObject FireBall(GameObject hero)
 	{
 		var ball = Kit.Obj("FireBall", hero.transform, 0, 0, false);
 		Kit.Renderer(ball, 3f, 1.5f);
@@ -561,12 +561,12 @@ public static partial class Heroes
 		var script = ball.AddComponent<FireBallScript>();
 		script.directionControl = hero.GetComponent<DirectionControl>();
 		script.fireBallPoint = Kit.Obj("FireBallPoint", hero.transform, 2f, 0).transform;
-		EventsA(Kit.Animator(ball, "Burn"), "Burn", (0f, "MakeSound"), (1f, "Hide"));
+		AddEvents(Kit.Animator(ball, "Burn"), "Burn", (0f, "MakeSound"), (1f, "Hide"));
 		return ball;
 	}
 
 	/// <summary>Kakashi's Skill2, Chidori (also Sasuke's): StartChidori, the dash (SkillMove), EndSkill.</summary>
-	static KakashiSkill ChidoriA(GameObject hero, Animator anim)
+	static KakashiSkill Chidori(GameObject hero, Animator anim)
 	{
 		var chidori = hero.AddComponent<KakashiSkill>();
 		chidori.nameState = FinishingSkill;
@@ -574,14 +574,14 @@ public static partial class Heroes
 		chidori.skillLength = 1.5f;
 		chidori.deltaXMoveSkill = 4f;
 		chidori.speedMoveSkill = 12f;
-		EventsA(anim, FinishingSkill, (0f, "MakeHandSealSkillSound"), (0.1f, "StartChidori"), (0.3f, "ChangeToSkillMove"));
-		EventsA(anim, "EndSkill", (0f, "FinishChidori"), (0.1f, "ActiveSkillButton"), (0.2f, "FinishSkillAttack2"));
+		AddEvents(anim, FinishingSkill, (0f, "MakeHandSealSkillSound"), (0.1f, "StartChidori"), (0.3f, "ChangeToSkillMove"));
+		AddEvents(anim, "EndSkill", (0f, "FinishChidori"), (0.1f, "ActiveSkillButton"), (0.2f, "FinishSkillAttack2"));
 		return chidori;
 	}
 
 	/// <summary>The SharinganSkill of Sasuke / Itachi, its eye effect, red screen and counter (on the
 	/// screen that holds the controls; the mediator the caller adds makes the slow-down).</summary>
-	static SharinganSkill SharinganA(GameObject hero, Animator anim, Transform controls, out GameObject counterObject)
+	static SharinganSkill Sharingan(GameObject hero, Animator anim, Transform controls, out GameObject counterObject)
 	{
 		var sharingan = hero.AddComponent<SharinganSkill>();
 		sharingan.nameState = "Skill2Side";
@@ -589,17 +589,17 @@ public static partial class Heroes
 		sharingan.sharinganEffect = Kit.Obj("SharinganEye", hero.transform, 0, 0.8f, false);
 		Kit.Renderer(sharingan.sharinganEffect, 0.5f, 0.3f);
 		sharingan.redBackground = Kit.Obj("RedBackground", controls.parent, 0, 0, false);
-		var counter = CounterA("SharinganCounter", controls.parent, 6);
+		var counter = Counter("SharinganCounter", controls.parent, 6);
 		counter.sharinganSkill = sharingan;
 		counter.redBackground = sharingan.redBackground;
 		counterObject = counter.gameObject;
-		EventsA(anim, "Skill2Side", (0f, "StartUseSharingan"), (0.3f, "SharinganEffect"), (0.6f, "FinishSharingan"));
+		AddEvents(anim, "Skill2Side", (0f, "StartUseSharingan"), (0.3f, "SharinganEffect"), (0.6f, "FinishSharingan"));
 		return sharingan;
 	}
 
 	/// <summary>A countdown (CounterScript) on the screen, hidden until a skill shows it. Not on the
 	/// controls: a boss hides them, and hiding the counter would end it without its clean-up.</summary>
-	static CounterScript CounterA(string name, Transform screen, int duration)
+	static CounterScript Counter(string name, Transform screen, int duration)
 	{
 		var obj = Kit.Obj(name, screen, 0, 0, false);
 		var counter = obj.AddComponent<CounterScript>();
@@ -609,7 +609,7 @@ public static partial class Heroes
 	}
 
 	/// <summary>SasukeHealth: a blocked hit plays Defend; the state named `last` ends with FinishDefend.</summary>
-	static void DefendA(GameObject hero, Animator anim, string last)
+	static void Defend(GameObject hero, Animator anim, string last)
 	{
 		var health = hero.AddComponent<SasukeHealth>();
 		health.nameState = "Die";

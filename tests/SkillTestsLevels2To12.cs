@@ -1,10 +1,10 @@
-// The skills of the heroes of levels 2..12 (J25) started from their buttons (the skill buttons'
+// The skills of the heroes of levels 2..12 started from their buttons (the skill buttons'
 // shared rules are in LevelTests).
 using UnityEngine;
 using Xunit;
 using static Harness;
 
-public class SkillTestsA
+public class SkillTestsLevels2To12
 {
 	/// <summary>Starts the level, makes every skill button ready (the save's one mana item).</summary>
 	static GameObject Ready(int level)

@@ -141,12 +141,12 @@ public class WaveInfo
 			return 2;
 		case 6:
 		{
-			float num4 = Random.value;
-			if (num4 < 0.1f)
+			float chance = Random.value;
+			if (chance < 0.1f)
 			{
 				return 5;
 			}
-			if (num4 < 0.5f)
+			if (chance < 0.5f)
 			{
 				return 2;
 			}
@@ -194,8 +194,8 @@ public class WaveInfo
 			{
 				return 9;
 			}
-			float num3 = Random.value;
-			if (num3 < 0.3f)
+			float chance = Random.value;
+			if (chance < 0.3f)
 			{
 				return 2;
 			}
@@ -221,9 +221,9 @@ public class WaveInfo
 			type1Count++;
 			return type1;
 		}
-		float num = 0.4f;
-		float num2 = Random.value;
-		if (num2 < num)
+		float type1Chance = 0.4f;
+		float chance = Random.value;
+		if (chance < type1Chance)
 		{
 			type1Count++;
 			return type1;
@@ -235,9 +235,9 @@ public class WaveInfo
 	public int GetRandomTypeSpecial(int type1, int type2, int type3, int n, int n1, int n2)
 	{
 		int randomTwoNumber;
-		// num is the quota left for type3 after type1 and type2 take n1 and n2.
-		int num = n - n1 - n2;
-		float num2 = Random.value;
+		// n3 is the quota left for type3 after type1 and type2 take n1 and n2.
+		int n3 = n - n1 - n2;
+		float chance = Random.value;
 		if (type1Count >= n1)
 		{
 			if (type2Count >= n2)
@@ -258,7 +258,7 @@ public class WaveInfo
 		}
 		if (type2Count >= n2)
 		{
-			if (type3Count >= num)
+			if (type3Count >= n3)
 			{
 				type1Count++;
 				return type1;
@@ -274,7 +274,7 @@ public class WaveInfo
 			}
 			return randomTwoNumber;
 		}
-		if (type3Count >= num)
+		if (type3Count >= n3)
 		{
 			if (type1Count >= n1)
 			{
@@ -294,12 +294,12 @@ public class WaveInfo
 		}
 		// When no quota is full, the split is 30 percent type1, 30 percent type2 and 40 percent
 		// type3.
-		if (num2 < 0.3f)
+		if (chance < 0.3f)
 		{
 			type1Count++;
 			return type1;
 		}
-		if (num2 < 0.6f)
+		if (chance < 0.6f)
 		{
 			type2Count++;
 			return type2;

@@ -28,12 +28,12 @@ public class NarutoClone : Skill2 {
 	}
 	public void GenDragon(){
 		if (directionControl.currentDirection == "left"){
-			GameObject obj = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
-			obj.GetComponent<ItemScript>().direction = "left";
+			GameObject dragon = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
+			dragon.GetComponent<ItemScript>().direction = "left";
 		}
 		else{
-			GameObject obj = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
-			obj.GetComponent<ItemScript>().direction = "right";
+			GameObject dragon = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
+			dragon.GetComponent<ItemScript>().direction = "right";
 		}
 
 	}

@@ -41,12 +41,12 @@ public class ObitoKidKunai : Skill2 {
 		}
 		SoundManager.Instance.MakeRockleeSkillSound();
 		if (directionControl.currentDirection == "left"){
-			GameObject obj = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
-			obj.GetComponent<ItemScript>().direction = "left";
+			GameObject dragon = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
+			dragon.GetComponent<ItemScript>().direction = "left";
 		}
 		else{
-			GameObject obj = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
-			obj.GetComponent<ItemScript>().direction = "right";
+			GameObject dragon = Instantiate(waterDragon, waterDragonPoint.position, gameObject.transform.rotation) as GameObject;	
+			dragon.GetComponent<ItemScript>().direction = "right";
 		}
 		
 

@@ -9,7 +9,7 @@ public class SkillHelper : MonoBehaviour {
 		objects[i].SetActive(true);
 	}
 	public void SumonDestroyableObject(int i){
-		GameObject obj = Instantiate(objects[i], transforms[i].position, transforms[i].rotation) as GameObject;
+		GameObject summoned = Instantiate(objects[i], transforms[i].position, transforms[i].rotation) as GameObject;
 	}
 	public void SumonShadowKunai(int i){
 		if (!objects[i].activeSelf){

@@ -51,13 +51,13 @@ public class ZabuzaSumon : Skill2
 		// ItemScript, or setting direction throws.
 		if (directionControl.currentDirection == "left")
 		{
-			GameObject gameObject = Object.Instantiate(waterDragon, waterDragonPoint.position, base.gameObject.transform.rotation) as GameObject;
-			gameObject.GetComponent<ItemScript>().direction = "left";
+			GameObject dragon = Object.Instantiate(waterDragon, waterDragonPoint.position, base.gameObject.transform.rotation) as GameObject;
+			dragon.GetComponent<ItemScript>().direction = "left";
 		}
 		else
 		{
-			GameObject gameObject2 = Object.Instantiate(waterDragon, waterDragonPoint.position, base.gameObject.transform.rotation) as GameObject;
-			gameObject2.GetComponent<ItemScript>().direction = "right";
+			GameObject dragon = Object.Instantiate(waterDragon, waterDragonPoint.position, base.gameObject.transform.rotation) as GameObject;
+			dragon.GetComponent<ItemScript>().direction = "right";
 		}
 	}
 

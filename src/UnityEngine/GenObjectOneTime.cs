@@ -7,7 +7,7 @@ namespace UnityEngine
 
 		public void GenObject(int i)
 		{
-			GameObject abc = Instantiate(gameobjects[i], gameobjectTransforms[i].position, gameobjectTransforms[i].rotation) as GameObject;
+			GameObject generated = Instantiate(gameobjects[i], gameobjectTransforms[i].position, gameobjectTransforms[i].rotation) as GameObject;
 		}
 	}
 }

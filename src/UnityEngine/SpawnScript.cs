@@ -76,8 +76,8 @@ namespace UnityEngine
 			{
 				spawnPosition = new Vector3(player.position.x - deltaX, originalPosition.y,originalPosition.z );
 			}
-			GameObject abc = Instantiate(enemies[type - 1], spawnPosition,spawnPoints[id].rotation) as GameObject;
-			abc.SendMessage("SetDirection", id == 0 ? "right" : "left");
+			GameObject enemy = Instantiate(enemies[type - 1], spawnPosition,spawnPoints[id].rotation) as GameObject;
+			enemy.SendMessage("SetDirection", id == 0 ? "right" : "left");
 			level.enemies[type - 1].isSpawnming = false;
 		}
 

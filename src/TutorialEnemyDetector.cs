@@ -60,12 +60,11 @@ public class TutorialEnemyDetector : MonoBehaviour
 				base.transform.Translate(new Vector2(0f - moveSpeed * Time.deltaTime, 0f));
 			}
 			hits = DetectedCollision();
-			RaycastHit2D[] array = hits;
 			// RaycastAll returns every collider on the ray, so the Player is found even behind
 			// another collider. The break leaves the loop at the first match.
-			foreach (RaycastHit2D raycastHit2D in array)
+			foreach (RaycastHit2D hit in hits)
 			{
-				if (raycastHit2D.collider.tag == "Player")
+				if (hit.collider.tag == "Player")
 				{
 					currentState = STATE.PAUSE;
 					break;

@@ -1,7 +1,7 @@
 /*
  * Moves a tutorial enemy left by moveSpeed units per second while it is running. Each frame it
  * raycasts from rayOrigionPoint along rayDirection for rayLength. As soon as any hit carries the
- * Player tag, it switches to PAUSE, and no shown code ever leaves that state.
+ * Player tag, it switches to PAUSE, and no code ever leaves that state.
  */
 using UnityEngine;
 
@@ -53,11 +53,11 @@ public class TutorialEnemyDetector : MonoBehaviour
 			{
 				// Translate works in local space by default, so moveSpeed 3 at 60 fps moves about
 				// 0.05 units along the negative local x each frame.
-				base.transform.Translate(new Vector2(0f - moveSpeed * Time.deltaTime, 0f));
+				base.transform.Translate(new Vector2(-moveSpeed * Time.deltaTime, 0f));
 			}
 			else
 			{
-				base.transform.Translate(new Vector2(0f - moveSpeed * Time.deltaTime, 0f));
+				base.transform.Translate(new Vector2(-moveSpeed * Time.deltaTime, 0f));
 			}
 			hits = DetectedCollision();
 			// RaycastAll returns every collider on the ray, so the Player is found even behind

@@ -30,20 +30,19 @@ public class CloneObject : ItemScript
 			hits = Physics2D.RaycastAll(base.transform.position, base.transform.right, skillLength);
 			if (hits.Length > 1)
 			{
-				RaycastHit2D[] array = hits;
-				foreach (RaycastHit2D raycastHit2D in array)
+				foreach (RaycastHit2D hit in hits)
 				{
-					if (raycastHit2D.collider.tag == "Enemy")
+					if (hit.collider.tag == "Enemy")
 					{
 						SoundManager.Instance.MakeRandomHitSound();
-						if (raycastHit2D.collider.gameObject.GetComponent<EnemyMove>() != null)
+						if (hit.collider.gameObject.GetComponent<EnemyMove>() != null)
 						{
-							raycastHit2D.collider.gameObject.GetComponent<EnemyMove>().enabled = false;
+							hit.collider.gameObject.GetComponent<EnemyMove>().enabled = false;
 						}
 						// Every Enemy-tagged collider must carry AbstractEnemy, or this call
 						// throws.
-						raycastHit2D.collider.gameObject.GetComponent<AbstractEnemy>().DyingBySkill();
-						SpecialEffectsHelper.Instance.KunaiHitEffect(raycastHit2D.collider.gameObject.transform.position, raycastHit2D.collider.gameObject.transform.rotation);
+						hit.collider.gameObject.GetComponent<AbstractEnemy>().DyingBySkill();
+						SpecialEffectsHelper.Instance.KunaiHitEffect(hit.collider.gameObject.transform.position, hit.collider.gameObject.transform.rotation);
 					}
 				}
 			}

@@ -418,8 +418,8 @@ public class DataScript : MonoBehaviour {
     //reward
     public bool CanGetReward()
     {
-        int a = PlayerPrefs.GetInt("dailyReward");
-        if (a == 0)
+        int dailyReward = PlayerPrefs.GetInt("dailyReward");
+        if (dailyReward == 0)
         {
             return false;
         }
@@ -650,8 +650,8 @@ public class DataScript : MonoBehaviour {
         {
             return true;
         }
-        int a = PlayerPrefs.GetInt("soundOn");
-        if (a == 1)
+        int soundOn = PlayerPrefs.GetInt("soundOn");
+        if (soundOn == 1)
         {
             return true;
         }
@@ -664,8 +664,8 @@ public class DataScript : MonoBehaviour {
         {
             return true;
         }
-        int a = PlayerPrefs.GetInt("musicOn");
-        if (a == 1)
+        int musicOn = PlayerPrefs.GetInt("musicOn");
+        if (musicOn == 1)
         {
             return true;
         }

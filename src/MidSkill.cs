@@ -40,8 +40,7 @@ public class MidSkill : SkillTwoSide
 			{
 				return;
 			}
-			RaycastHit2D[] array = hits;
-			foreach (RaycastHit2D raycastHit2D in array)
+			foreach (RaycastHit2D raycastHit2D in hits)
 			{
 				if (raycastHit2D.collider.tag == "Enemy")
 				{

@@ -40,18 +40,18 @@ public class MidSkill : SkillTwoSide
 			{
 				return;
 			}
-			foreach (RaycastHit2D raycastHit2D in hits)
+			foreach (RaycastHit2D hit in hits)
 			{
-				if (raycastHit2D.collider.tag == "Enemy")
+				if (hit.collider.tag == "Enemy")
 				{
 					SoundManager.Instance.MakeRandomHitSound();
-					EnemyMove component = raycastHit2D.collider.gameObject.GetComponent<EnemyMove>();
-					if (component != null)
+					EnemyMove enemyMove = hit.collider.gameObject.GetComponent<EnemyMove>();
+					if (enemyMove != null)
 					{
-						component.enabled = false;
+						enemyMove.enabled = false;
 					}
-					raycastHit2D.collider.gameObject.GetComponent<AbstractEnemy>().DyingBySkill();
-					SpecialEffectsHelper.Instance.GenRandomEffect(raycastHit2D.collider.gameObject);
+					hit.collider.gameObject.GetComponent<AbstractEnemy>().DyingBySkill();
+					SpecialEffectsHelper.Instance.GenRandomEffect(hit.collider.gameObject);
 				}
 			}
 		}

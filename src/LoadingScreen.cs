@@ -13,7 +13,7 @@ public class LoadingScreen : MonoBehaviour
 
 	private void Awake()
 	{
-		if ((bool)instance)
+		if (instance)
 		{
 			Object.Destroy(base.gameObject);
 			hide();

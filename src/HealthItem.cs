@@ -29,9 +29,9 @@ public class HealthItem : Item {
 	{
 		currentNum+=1;
 		// Caps at 5, so a pickup while holding five still saves 5.
-		if(currentNum >= 5)
+		if(currentNum >= MAX_NUM)
 		{
-			currentNum = 5;
+			currentNum = MAX_NUM;
 		}
 
 		SaveData(currentNum);

@@ -27,9 +27,9 @@ public class ManaItem : Item {
 	{
 		currentNum+=1;
 		// A pickup while already holding five leaves the count at 5.
-		if(currentNum >= 5)
+		if(currentNum >= MAX_NUM)
 		{
-			currentNum = 5;
+			currentNum = MAX_NUM;
 		}
 
 		SaveData(currentNum);

@@ -48,7 +48,6 @@ public class MoveScript : AbstractAction {
 
 						transform.position = Vector3.MoveTowards (transform.position, target, moveSpeed * Time.deltaTime);
 						// kiểm tra xem trước đối tượng có đá ai không
-						// kiểm tra xem trước đối tượng có đá ai không
 						DetectorCollision.rayOrigion = transform.position;
 						DetectorCollision.rayLength = DetectorCollision.widthBound + attackControl.attackLength;
 						hits = DetectorCollision.DetectedCollision();

@@ -9,7 +9,7 @@ public class SkillHelper : MonoBehaviour {
 		objects[i].SetActive(true);
 	}
 	public void SumonDestroyableObject(int i){
-		GameObject summoned = Instantiate(objects[i], transforms[i].position, transforms[i].rotation) as GameObject;
+		Instantiate(objects[i], transforms[i].position, transforms[i].rotation);
 	}
 	public void SumonShadowKunai(int i){
 		if (!objects[i].activeSelf){

@@ -7,7 +7,7 @@ namespace UnityEngine
 
 		public void GenObject(int i)
 		{
-			GameObject generated = Instantiate(gameobjects[i], gameobjectTransforms[i].position, gameobjectTransforms[i].rotation) as GameObject;
+			Instantiate(gameobjects[i], gameobjectTransforms[i].position, gameobjectTransforms[i].rotation);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace UnityEngine
 		static readonly List<Object> pendingDestroy = new List<Object>();
 		static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
 		static readonly Dictionary<(Type, string), MethodInfo[]> methodCache = new Dictionary<(Type, string), MethodInfo[]>();
-		static bool loading, inFrame;
+		static bool loading;
 		static int pendingScene = -1;
 		static AsyncOperation pendingAsync;
 		static float fixedAccumulator;
@@ -42,7 +42,7 @@ namespace UnityEngine
 			GoogleMobileAds.Api.RewardBasedVideoAd.Reset();
 			all.Clear(); scenes.Clear(); coroutines.Clear(); invokes.Clear(); delayed.Clear(); pendingDestroy.Clear();
 			touching.Clear(); Exceptions.Clear(); posted.Clear();
-			pendingScene = -1; pendingAsync = null; fixedAccumulator = 0; QuitRequested = false; loading = false; inFrame = false;
+			pendingScene = -1; pendingAsync = null; fixedAccumulator = 0; QuitRequested = false; loading = false;
 			Time.Reset(); Input.Reset();
 			Application.loadedLevel = 0;
 		}
@@ -423,9 +423,8 @@ namespace UnityEngine
 		/// <summary>Runs one frame of dt seconds of real time (scaled by Time.timeScale for the game).</summary>
 		public static void Step(float dt = 1f / 60f)
 		{
-			inFrame = true;
 			try { Frame(dt); }
-			finally { inFrame = false; Input.EndFrame(); }
+			finally { Input.EndFrame(); }
 			FlushDestroys();
 			if (pendingScene >= 0) LoadScene(pendingScene);
 		}
